@@ -1,0 +1,29 @@
+using System.Collections;
+using RosePackage;
+using RTE;
+
+namespace Privaro.CYSARIO.VSRTE.Services.Undo
+{
+	internal class IntervalStack : Stack
+	{
+		internal IntervalStack() {}
+
+		public override void Clear() 
+		{
+			// Flushes every interval so that its resources are released before the stack is
+			// emptied.
+			foreach (Interval intervalices in this) {
+				intervalices.Flush();
+			}
+			base.Clear();
+		}
+
+		/// <summary>
+		/// These hide the base Stack members, so calls through a Stack reference skip the casts.
+		/// </summary>
+		public Interval Pop() {return (Interval)base.Pop();}
+		public void Push(Interval interval) { base.Push(interval); }
+		public Interval Top() {return (Interval)Peek();}
+	}
+
+}
