@@ -132,3 +132,21 @@ namespace RMSLib
 		private ArrayList m_aEventSinkHelpers;
 	}
 }
+namespace RMSLib
+{
+	internal sealed partial class IRMSListener_EventProvider
+	{
+		// The teardown that Dispose runs: every sink still advised is unadvised and the
+		// connection point dropped.
+		private void Finalize()
+		{
+			lock(this)
+			{
+				if(m_ConnectionPoint==null) return;
+				foreach(IRMSListener_SinkHelper tmp in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
+	}
+}

@@ -1,3 +1,4 @@
+using System.Runtime.InteropServices.ComTypes;
 namespace RosePackage;
 
 /// <summary>

@@ -85,5 +85,13 @@ namespace RosePackage {
         [System.Runtime.InteropServices.DispIdAttribute(111)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void CancelUserEdit();
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnSelectionChanged(_IRoseGridControlEvents_OnSelectionChangedEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnSelectionChanged(_IRoseGridControlEvents_OnSelectionChangedEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnDisplayContextMenu(_IRoseGridControlEvents_OnDisplayContextMenuEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnDisplayContextMenu(_IRoseGridControlEvents_OnDisplayContextMenuEventHandler d);
     }
 }

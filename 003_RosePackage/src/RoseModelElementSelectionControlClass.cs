@@ -37,5 +37,13 @@ namespace RosePackage
         public virtual extern RMSElements GetCheckedElements();
         [DispId(5), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SetCheckedElements([In, MarshalAs(UnmanagedType.Interface)] RMSElements pElements);
-        }
+                [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnCheckedElementSetChanged(_IRoseModelElementSelectionControlEvents_OnCheckedElementSetChangedEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnCheckedElementSetChanged(_IRoseModelElementSelectionControlEvents_OnCheckedElementSetChangedEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnSelectionChanged(_IRoseModelElementSelectionControlEvents_OnSelectionChangedEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnSelectionChanged(_IRoseModelElementSelectionControlEvents_OnSelectionChangedEventHandler d);
+    }
 }

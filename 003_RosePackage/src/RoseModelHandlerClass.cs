@@ -21,5 +21,21 @@ namespace RosePackage {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern RoseModelFile GetModelFileForElement([In()] [MarshalAs(UnmanagedType.Interface)] RMSElement pElement);
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnUpdateModelFile(IRoseModelHandlerEvents_OnUpdateModelFileEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnUpdateModelFile(IRoseModelHandlerEvents_OnUpdateModelFileEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnActivateModelFile(IRoseModelHandlerEvents_OnActivateModelFileEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnActivateModelFile(IRoseModelHandlerEvents_OnActivateModelFileEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnBeforeModelFileDelete(IRoseModelHandlerEvents_OnBeforeModelFileDeleteEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnBeforeModelFileDelete(IRoseModelHandlerEvents_OnBeforeModelFileDeleteEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_OnAfterModelFileAdd(IRoseModelHandlerEvents_OnAfterModelFileAddEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OnAfterModelFileAdd(IRoseModelHandlerEvents_OnAfterModelFileAddEventHandler d);
     }
 }

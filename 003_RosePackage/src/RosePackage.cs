@@ -786,3 +786,75 @@ namespace RosePackage
 		public virtual extern void ReleaseControl();
 	}
 }
+namespace RosePackage
+{
+	internal sealed partial class _IRoseGridControlEvents_EventProvider
+	{
+		// The teardown that Dispose runs: every sink still advised is unadvised and the
+		// connection point dropped.
+		private void Finalize()
+		{
+			lock(this)
+			{
+				if(m_ConnectionPoint==null) return;
+				foreach(_IRoseGridControlEvents_SinkHelper tmp in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
+	}
+}
+namespace RosePackage
+{
+	internal sealed partial class IRoseModelHandlerEvents_EventProvider
+	{
+		// The teardown that Dispose runs: every sink still advised is unadvised and the
+		// connection point dropped.
+		private void Finalize()
+		{
+			lock(this)
+			{
+				if(m_ConnectionPoint==null) return;
+				foreach(IRoseModelHandlerEvents_SinkHelper tmp in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
+	}
+}
+namespace RosePackage
+{
+	internal sealed partial class _IRoseCollectionPropertyControlEvents_EventProvider
+	{
+		// The teardown that Dispose runs: every sink still advised is unadvised and the
+		// connection point dropped.
+		private void Finalize()
+		{
+			lock(this)
+			{
+				if(m_ConnectionPoint==null) return;
+				foreach(_IRoseCollectionPropertyControlEvents_SinkHelper tmp in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
+	}
+}
+namespace RosePackage
+{
+	internal sealed partial class _IRoseModelElementSelectionControlEvents_EventProvider
+	{
+		// The teardown that Dispose runs: every sink still advised is unadvised and the
+		// connection point dropped.
+		private void Finalize()
+		{
+			lock(this)
+			{
+				if(m_ConnectionPoint==null) return;
+				foreach(_IRoseModelElementSelectionControlEvents_SinkHelper tmp in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
+	}
+}
