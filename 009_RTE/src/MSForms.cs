@@ -73,6 +73,42 @@ namespace RTE {
         [DispId(1610809352)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void RaiseSorting([In()] [Out()] [MarshalAs(UnmanagedType.Interface)] ref ISyncPairs SyncPairs, [In()] [Out()] ref int Modifiers);
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_Sorting(RTE.__EngineEvents_SortingEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Sorting(RTE.__EngineEvents_SortingEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_Synchronized(RTE.__EngineEvents_SynchronizedEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Synchronized(RTE.__EngineEvents_SynchronizedEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_SynchronizedChildren(RTE.__EngineEvents_SynchronizedChildrenEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SynchronizedChildren(RTE.__EngineEvents_SynchronizedChildrenEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_SynchronizingChildren(RTE.__EngineEvents_SynchronizingChildrenEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SynchronizingChildren(RTE.__EngineEvents_SynchronizingChildrenEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_SynchronizedReferences(RTE.__EngineEvents_SynchronizedReferencesEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SynchronizedReferences(RTE.__EngineEvents_SynchronizedReferencesEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_SynchronizingReferences(RTE.__EngineEvents_SynchronizingReferencesEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SynchronizingReferences(RTE.__EngineEvents_SynchronizingReferencesEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_Synchronizing(RTE.__EngineEvents_SynchronizingEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Synchronizing(RTE.__EngineEvents_SynchronizingEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_RefiningMode(RTE.__EngineEvents_RefiningModeEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_RefiningMode(RTE.__EngineEvents_RefiningModeEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_GettingEngine(RTE.__EngineEvents_GettingEngineEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_GettingEngine(RTE.__EngineEvents_GettingEngineEventHandler d);
     }
     
     /// <summary>
@@ -99,6 +135,18 @@ namespace RTE {
         [DispId(1610809346)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void RaiseRemoved([In()] [MarshalAs(UnmanagedType.Interface)] IEngine Engine);
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_Removed(__EnginesEvents_RemovedEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Removed(__EnginesEvents_RemovedEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_Added(__EnginesEvents_AddedEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Added(__EnginesEvents_AddedEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_GettingEngine(__EnginesEvents_GettingEngineEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_GettingEngine(__EnginesEvents_GettingEngineEventHandler d);
     }
     
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
@@ -160,6 +208,46 @@ namespace RTE {
         [DispId(1610809353)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void RaiseFoundConflict([In()] [MarshalAs(UnmanagedType.Interface)] ISyncPair SyncPair, [In()] [Out()] [MarshalAs(UnmanagedType.Interface)] ref IMergeResult MR, [In()] [MarshalAs(UnmanagedType.Interface)] Scripting.Dictionary ModelProperties, [In()] [Out()] [MarshalAs(UnmanagedType.Interface)] ref Scripting.Dictionary AncestorProperties, [In()] [MarshalAs(UnmanagedType.Interface)] Scripting.Dictionary CodeProperties, [In()] [Out()] ref int Modifiers, [In()] [Out()] ref rteSyncStatus SyncStatus, [In()] [Out()] ref bool Overridden);
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_FoundConflict(__GeneratorEvents_FoundConflictEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_FoundConflict(__GeneratorEvents_FoundConflictEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_UpdatedModel(__GeneratorEvents_UpdatedModelEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_UpdatedModel(__GeneratorEvents_UpdatedModelEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_UpdatedCode(__GeneratorEvents_UpdatedCodeEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_UpdatedCode(__GeneratorEvents_UpdatedCodeEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_Merged(__GeneratorEvents_MergedEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Merged(__GeneratorEvents_MergedEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_DidCustom(__GeneratorEvents_DidCustomEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DidCustom(__GeneratorEvents_DidCustomEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_UpdatingModel(__GeneratorEvents_UpdatingModelEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_UpdatingModel(__GeneratorEvents_UpdatingModelEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_UpdatingCode(__GeneratorEvents_UpdatingCodeEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_UpdatingCode(__GeneratorEvents_UpdatingCodeEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_Merging(__GeneratorEvents_MergingEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Merging(__GeneratorEvents_MergingEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_DoingCustom(__GeneratorEvents_DoingCustomEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DoingCustom(__GeneratorEvents_DoingCustomEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_GettingGenerator(__GeneratorEvents_GettingGeneratorEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_GettingGenerator(__GeneratorEvents_GettingGeneratorEventHandler d);
     }
     
     /// <summary>
@@ -182,5 +270,17 @@ namespace RTE {
         [DispId(1610809346)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void RaiseRemoved([In()] [MarshalAs(UnmanagedType.Interface)] IGenerator Generator);
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_Removed(__GeneratorsEvents_RemovedEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Removed(__GeneratorsEvents_RemovedEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_Added(__GeneratorsEvents_AddedEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Added(__GeneratorsEvents_AddedEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_GettingGenerator(__GeneratorsEvents_GettingGeneratorEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_GettingGenerator(__GeneratorsEvents_GettingGeneratorEventHandler d);
     }
 }

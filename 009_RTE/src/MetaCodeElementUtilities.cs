@@ -49,6 +49,46 @@ namespace RTE
         public virtual extern void RaiseReadProperties([In, MarshalAs(UnmanagedType.Interface)] Item Item, [In, MarshalAs(UnmanagedType.Interface)] Scripting.Dictionary Properties, [In, Out] ref int Modifiers, [In, Out] ref rteSyncStatus SyncStatus);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60050009)]
         public virtual extern void RaiseWroteProperties([In, MarshalAs(UnmanagedType.Interface)] Item Item, [In, MarshalAs(UnmanagedType.Interface)] Scripting.Dictionary Properties, [In, MarshalAs(UnmanagedType.Interface)] RTECollection ChangedProperties, [In, Out] ref int Modifiers, [In, Out] ref rteSyncStatus SyncStatus);
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_WroteProperties(__AccessorEvents_WrotePropertiesEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_WroteProperties(__AccessorEvents_WrotePropertiesEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_ReadProperties(__AccessorEvents_ReadPropertiesEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ReadProperties(__AccessorEvents_ReadPropertiesEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_WritingProperties(__AccessorEvents_WritingPropertiesEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_WritingProperties(__AccessorEvents_WritingPropertiesEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_ReadingProperties(__AccessorEvents_ReadingPropertiesEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ReadingProperties(__AccessorEvents_ReadingPropertiesEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_PuttingCodeGUID(__AccessorEvents_PuttingCodeGUIDEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_PuttingCodeGUID(__AccessorEvents_PuttingCodeGUIDEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_GettingCodeGUID(__AccessorEvents_GettingCodeGUIDEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_GettingCodeGUID(__AccessorEvents_GettingCodeGUIDEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_GettingKind(__AccessorEvents_GettingKindEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_GettingKind(__AccessorEvents_GettingKindEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_GettingSignature(__AccessorEvents_GettingSignatureEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_GettingSignature(__AccessorEvents_GettingSignatureEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_GettingRawImage(__AccessorEvents_GettingRawImageEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_GettingRawImage(__AccessorEvents_GettingRawImageEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_GettingName(__AccessorEvents_GettingNameEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_GettingName(__AccessorEvents_GettingNameEventHandler d);
     }
 
     /// <summary>
@@ -64,6 +104,18 @@ namespace RTE
         public virtual extern void RaiseGettingPath([In, MarshalAs(UnmanagedType.Interface)] Item Item, [In, Out, MarshalAs(UnmanagedType.Interface)] ref ItemPath Path, [In, Out] ref int Modifiers, [In, Out] ref bool Overridden);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60050002)]
         public virtual extern void RaiseFinding([In, MarshalAs(UnmanagedType.Interface)] Item OtherItem, [In, Out, MarshalAs(UnmanagedType.Interface)] ref Item FoundItem, [In, Out] ref int Modifiers, [In, Out] ref bool Overridden);
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_Finding(__AdaptorEvents_FindingEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Finding(__AdaptorEvents_FindingEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_GettingPath(__AdaptorEvents_GettingPathEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_GettingPath(__AdaptorEvents_GettingPathEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_GettingAdaptor(__AdaptorEvents_GettingAdaptorEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_GettingAdaptor(__AdaptorEvents_GettingAdaptorEventHandler d);
     }
 
     /// <summary>
@@ -103,6 +155,18 @@ namespace RTE
         public virtual extern void RaiseStopped();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60050002)]
         public virtual extern void RaiseExecuted();
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_Executed(__CommandEvents_ExecutedEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Executed(__CommandEvents_ExecutedEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_Stopped(__CommandEvents_StoppedEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Stopped(__CommandEvents_StoppedEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_Executing(__CommandEvents_ExecutingEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Executing(__CommandEvents_ExecutingEventHandler d);
     }
 
     /// <summary>
@@ -206,5 +270,9 @@ namespace RTE
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         extern void IContextMenu.RaiseContextMenuOpening([In, MarshalAs(UnmanagedType.BStr)] string contextMenu);
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_ContextMenuOpening(__ContextMenuEvents_ContextMenuOpeningEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ContextMenuOpening(__ContextMenuEvents_ContextMenuOpeningEventHandler d);
     }
 }

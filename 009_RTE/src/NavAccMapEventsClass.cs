@@ -25,5 +25,13 @@ namespace RTE
     [DispId(1610809345)]
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern void RaiseRemoved([In] [MarshalAs(UnmanagedType.Interface)] INavAcc NavAcc);
-  }
+          [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_Removed(__NavAccMapEvents_RemovedEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Removed(__NavAccMapEvents_RemovedEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_Added(__NavAccMapEvents_AddedEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Added(__NavAccMapEvents_AddedEventHandler d);
+    }
 }

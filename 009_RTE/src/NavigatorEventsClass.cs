@@ -41,5 +41,21 @@ namespace RTE
     [DispId(1610809347)]
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern void RaiseNavigating([In] [MarshalAs(UnmanagedType.Interface)] Item Item, [In] [MarshalAs(UnmanagedType.Struct)] object Target, [In] [Out] ref int Modifiers, [In] [Out] ref bool Overridden);
-  }
+          [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_Navigating(__NavigatorEvents_NavigatingEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Navigating(__NavigatorEvents_NavigatingEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_GettingReferencedObjects(__NavigatorEvents_GettingReferencedObjectsEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_GettingReferencedObjects(__NavigatorEvents_GettingReferencedObjectsEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_GettingSubObjects(__NavigatorEvents_GettingSubObjectsEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_GettingSubObjects(__NavigatorEvents_GettingSubObjectsEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_GettingParent(__NavigatorEvents_GettingParentEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_GettingParent(__NavigatorEvents_GettingParentEventHandler d);
+    }
 }

@@ -33,5 +33,17 @@ namespace RTE {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(0x60030002)]
         public extern virtual void RaiseRemoved([In] [Out] [MarshalAs(UnmanagedType.Interface)] ref ISelectionProvider Provider);
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_Removed(__SelectionProvidersEvents_RemovedEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Removed(__SelectionProvidersEvents_RemovedEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_Added(__SelectionProvidersEvents_AddedEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Added(__SelectionProvidersEvents_AddedEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void add_GettingSelectionProvider(__SelectionProvidersEvents_GettingSelectionProviderEventHandler d);
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void remove_GettingSelectionProvider(__SelectionProvidersEvents_GettingSelectionProviderEventHandler d);
     }
 }

@@ -2,13 +2,6 @@ using System.Runtime.InteropServices;
 
 namespace RTE
 {
-	// Define the delegate signatures required by the interface
-	public delegate void __EnginesEvents_RemovedEventHandler(RTE.IEngine engine);
-	public delegate void __EnginesEvents_AddedEventHandler(RTE.IEngine engine);
-	/// <summary>
-	/// engine, instanceCount and duplicate are ref, so a handler can set them for the caller.
-	/// </summary>
-	public delegate void __EnginesEvents_GettingEngineEventHandler(RTE.ISyncPair syncPair,ref RTE.IEngine engine,ref int instanceCount,ref bool duplicate);
 
 	///////////////////////////////////////////////////////////////////////////////////////
 	// Define a helper class that actually sinks the events. When this object is bound

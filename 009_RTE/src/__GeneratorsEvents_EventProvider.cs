@@ -230,3 +230,21 @@ namespace RTE
 		#endregion
 	}
 }
+namespace RTE
+{
+	internal sealed partial class __GeneratorsEvents_EventProvider
+	{
+		// The teardown that Dispose runs: every sink still advised is unadvised and the
+		// connection point dropped.
+		private void Finalize()
+		{
+			lock(this)
+			{
+				if(m_ConnectionPoint==null) return;
+				foreach(__GeneratorsEvents_SinkHelper tmp in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
+	}
+}

@@ -2,8 +2,6 @@ using System.Runtime.InteropServices;
 
 namespace RTE
 {
-	// Define the delegate signatures required by the interface
-	public delegate void __SelectionProviderEvents_GettingItemsEventHandler(ref RTE.Items aItems);
 
 	///////////////////////////////////////////////////////////////////////////////////////
 	// Define a helper class that actually sinks the events. When this object is bound

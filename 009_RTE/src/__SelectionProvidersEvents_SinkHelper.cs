@@ -2,16 +2,6 @@ using System.Runtime.InteropServices;
 
 namespace RTE
 {
-	// Define the delegate signatures required by the interface
-	public delegate void __SelectionProvidersEvents_RemovedEventHandler(ref RTE.ISelectionProvider aSelectionProvider);
-	/// <summary>
-	/// ref lets a handler replace the provider that the COM caller sees.
-	/// </summary>
-	public delegate void __SelectionProvidersEvents_AddedEventHandler(ref RTE.ISelectionProvider aSelectionProvider);
-	/// <summary>
-	/// aDefaultUsed is ref, so a handler can read it and change it for the caller.
-	/// </summary>
-	public delegate void __SelectionProvidersEvents_GettingSelectionProviderEventHandler(ref RTE.ISelectionProvider aSelectionProvider,ref bool aDefaultUsed);
 
 	///////////////////////////////////////////////////////////////////////////////////////
 	// Define a helper class that actually sinks the events. When this object is bound

@@ -977,3 +977,21 @@ namespace RTE {
     }
   }
 }
+namespace RTE
+{
+	internal sealed partial class __StructorEvents_EventProvider
+	{
+		// The teardown that Dispose runs: every sink still advised is unadvised and the
+		// connection point dropped.
+		private void Finalize()
+		{
+			lock(this)
+			{
+				if(m_ConnectionPoint==null) return;
+				foreach(__StructorEvents_SinkHelper tmp in m_aEventSinkHelpers) m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
+	}
+}

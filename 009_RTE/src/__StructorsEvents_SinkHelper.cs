@@ -2,14 +2,6 @@ using System.Runtime.InteropServices;
 
 namespace RTE
 {
-	// Define the delegate signatures required by the interface
-	public delegate void __StructorsEvents_RemovedEventHandler(RTE.IStructor structor);
-	public delegate void __StructorsEvents_AddedEventHandler(RTE.IStructor structor);
-	/// <summary>
-	/// op, structor, instanceCount and duplicate are ref, so a handler can change what the caller
-	/// receives.
-	/// </summary>
-	public delegate void __StructorsEvents_GettingStructorEventHandler(RTE.ISyncPair syncPair,ref RTE.rteStructorOperation op,ref RTE.IStructor structor,ref int instanceCount,ref bool duplicate);
 
 	///////////////////////////////////////////////////////////////////////////////////////
 	// Define a helper class that actually sinks the events. When this object is bound
