@@ -206,6 +206,7 @@ namespace RMSLib
     [ComImport()]
     public class RMSImportEventClass : IRMSImportEvent, RMSImportEvent
     {
+        public virtual extern int get_Ordinal(ref bool theFlag);
         /// <summary>
         /// Gets the automation object a specified name
         /// </summary>

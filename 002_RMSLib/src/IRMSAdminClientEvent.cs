@@ -12,6 +12,8 @@ namespace RMSLib
 	[ComImport]
 	public interface IRMSAdminClientEvent : IRMSBaseEvent
 	{
+		RMSClientEventSequence EventSequence { get; }
+		object EventData { get; }
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(5)]
 		[return: MarshalAs(UnmanagedType.IDispatch)]

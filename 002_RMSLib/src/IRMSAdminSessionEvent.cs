@@ -12,6 +12,7 @@ namespace RMSLib
 	[ComImport]
 	public interface IRMSAdminSessionEvent : IRMSBaseEvent
 	{
+		object EventData { get; }
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(5)]
 		[return: MarshalAs(UnmanagedType.IDispatch)]

@@ -11,6 +11,7 @@ namespace RMSLib
 	[TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
 	public interface IRMSBaseEvent
 	{
+		int get_Ordinal(ref bool theFlag);
 		/// <summary>
 		/// Returns an IDispatch for the interface named by the string the caller passes in.
 		/// </summary>

@@ -11,6 +11,7 @@ namespace RMSLib
 	[ComImport]
 	public interface IRMSClient
 	{
+		RMSSession Session { get; }
 		[DispId(4)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void Close();

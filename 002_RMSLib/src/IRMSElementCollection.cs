@@ -15,6 +15,7 @@ namespace RMSLib
 	[ComImport]
 	public interface IRMSElementCollection
 	{
+		short Count { get; }
 		/// <summary>
 		/// Kinds and positions are plain shorts here. The ComAliasName only records the
 		/// type-library alias and adds no range check on the managed side.

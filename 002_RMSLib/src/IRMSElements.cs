@@ -16,6 +16,7 @@ namespace RMSLib
 	[ComImport]
 	public interface IRMSElements : IEnumerable
 	{
+		int Count { get; }
 		/// <summary>
 		/// An int index, so this collection is not limited to short positions.
 		/// </summary>

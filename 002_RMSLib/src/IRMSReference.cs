@@ -15,6 +15,8 @@ namespace RMSLib
     [Guid("FD43A191-3EE7-4114-B433-87EA75B3C7A0")]
     public interface IRMSReference
     {
+        string TargetName { get; }
+        string TargetSimpleName { get; }
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(8)]
         [return: MarshalAs(UnmanagedType.Interface)]

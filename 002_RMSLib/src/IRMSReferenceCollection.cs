@@ -17,6 +17,7 @@ namespace RMSLib
     [TypeLibType(TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IRMSReferenceCollection
     {
+        short Count { get; }
         /// <summary>
         /// InsertReferenceAt takes an element and builds the reference, while CopyReferenceAt takes
         /// an existing reference.

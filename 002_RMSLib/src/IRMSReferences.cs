@@ -18,6 +18,7 @@ namespace RMSLib
     [Guid("34A74C8C-D996-4185-B39B-2B0DC27174BE")]
     public interface IRMSReferences : IEnumerable
     {
+        int Count { get; }
         [DispId(0)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.Interface)]

@@ -16,6 +16,7 @@ namespace RMSLib
     [DefaultMember("LocalName")]
     public interface IRMSRule : IRMSLanguageItem
     {
+        string IdStr { get; }
         /// <summary>
         /// Returns four 16-bit version parts through out parameters, from major to nano in that
         /// order.

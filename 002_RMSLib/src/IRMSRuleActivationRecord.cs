@@ -17,6 +17,24 @@ namespace RMSLib
     [TypeLibType(TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IRMSRuleActivationRecord : IRMSStatusItem
     {
+        string RuleName { get; }
+        short ArgumentCount { get; }
+        string ClassIdStr { get; }
+        int HelpId { get; }
+        string IdStr { get; }
+        string InterfaceIdStr { get; }
+        string Message { get; }
+        int MessageId { get; }
+        short MessageParameterCount { get; }
+        string MessageParameters { get; }
+        RMSReference ReferencedElement { get; }
+        int ResultCode { get; }
+        RMSRule Rule { get; }
+        short RuleOrdinal { get; }
+        short RuleSubordinal { get; }
+        int Series { get; }
+        RMSStatusSeverityType Severity { get; }
+        short SubRecordCount { get; }
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(26)]
         void SetSeverity([In] RMSStatusSeverityType theStatus);

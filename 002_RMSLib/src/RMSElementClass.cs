@@ -12,6 +12,9 @@ namespace RMSLib
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class RMSElementClass : IRMSElement, RMSElement, IRMSElementEx, IRMSQuery, IRMSValidation
     {
+        public virtual extern bool IsModifiable { get; }
+        public virtual extern short LanguageElementKind { get; }
+        public virtual extern string Name { get; }
 
         /// <summary>
         /// Every member is extern with InternalCall, so the runtime forwards each call to the COM

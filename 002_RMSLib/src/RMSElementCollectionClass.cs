@@ -19,6 +19,7 @@ namespace RMSLib
     [ComImport()]
     public class RMSElementCollectionClass : IRMSElementCollection, RMSElementCollection, IRMSElementCollectionEx
     {
+        public virtual extern short Count { get; }
         
         // NOTE: The following symbol(s) were generated from user defined datatypes:
         // RMSLanguageElementOrdinal

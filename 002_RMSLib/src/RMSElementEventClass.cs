@@ -12,6 +12,7 @@ namespace RMSLib
     [ComImport()]
     public class RMSElementEventClass : IRMSElementEvent, RMSElementEvent, IRMSBaseEvent
     {
+        public virtual extern int get_Ordinal(ref bool theFlag);
         
         
         /// <summary>

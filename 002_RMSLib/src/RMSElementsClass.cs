@@ -15,6 +15,7 @@ namespace RMSLib
     [ComImport()]
     public class RMSElementsClass : IRMSElements, RMSElements, IEnumerable
     {
+        public virtual extern int Count { get; }
         
         /// <summary>
         /// Default indexer; takes an int, which matches RemoveAt but not the short positions used

@@ -98,6 +98,7 @@ namespace RMSLib
     [Guid("531CE27D-43AB-415E-82FE-13B94441576C"), ComImport, DefaultMember("Item"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class RMSReferencesClass : IRMSReferences, RMSReferences, IEnumerable
     {
+        public virtual extern int Count { get; }
         [return: MarshalAs(UnmanagedType.Interface)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0)]
         public virtual extern RMSReference Item([In] int Index);
@@ -143,6 +144,7 @@ namespace RMSLib
     [Guid("B492B541-806D-4DB2-89D9-718F0C1F8CA2"), ComImport, ClassInterface(ClassInterfaceType.None)]
     public class RMSProgressEventClass : IRMSProgressEvent, RMSProgressEvent, IRMSBaseEvent
     {
+        public virtual extern int get_Ordinal(ref bool theFlag);
         [return: MarshalAs(UnmanagedType.IDispatch)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(5)]
         public virtual extern object GetAutomationObject([MarshalAs(UnmanagedType.BStr), In] string theInterfaceName);
@@ -242,6 +244,8 @@ namespace RMSLib
     [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("7A59F886-19E2-4657-AC7F-40A038A04DBB"), ComImport]
     public class RMSReferenceClass : IRMSReference, RMSReference
     {
+        public virtual extern string TargetName { get; }
+        public virtual extern string TargetSimpleName { get; }
         [return: MarshalAs(UnmanagedType.Interface)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(8)]
         public virtual extern RMSElement Resolve();
@@ -276,6 +280,7 @@ namespace RMSLib
     [DefaultMember("BaseSlot"), Guid("C5278F78-03AD-4C1D-93DB-797D659307BE"), TypeLibType(TypeLibTypeFlags.FCanCreate), ComImport, ClassInterface(ClassInterfaceType.None)]
     public class RMSReferenceCollectionClass : IRMSReferenceCollection, RMSReferenceCollection
     {
+        public virtual extern short Count { get; }
         /// <summary>
         /// Positions are 16-bit, aliased as RMSCollectionPos, so an index above 32767 cannot be
         /// expressed.

@@ -66,6 +66,8 @@ public class RMSSlotClass : IRMSSlot, RMSSlot, IRMSLanguageItem {
 [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
 [System.Reflection.DefaultMemberAttribute("Image")]
 public class RMSSlotConditionClass : IRMSSlotCondition, RMSSlotCondition {
+    public virtual extern RMSCollectionMatchPolicy CollectionMatchPolicy { get; set; }
+    public virtual extern RMSQueryClause QueryClause { get; }
     /// <summary>
     /// theConditionData is optional. It is marshaled as a VARIANT (UnmanagedType.Struct on an
     /// object parameter), so any VARIANT-compatible value or none can be passed. IsNegated inverts
@@ -298,6 +300,7 @@ public enum RMSSlotConditionKind :int {
     /// kind.
     /// </summary>
     RMS_SLOTCONDITION_NONE = -1,
+    WhoseName = RMS_SLOTCONDITION_REFERENCE_NAME_VALUE, IsSameOrSubkind = RMS_SLOTCONDITION_ELEMENT_SUBTYPE,
 } //RMSSlotConditionKind
 
 /// <summary>
@@ -336,6 +339,7 @@ public class RMSSlotRulesClass : IRMSSlotRules, RMSSlotRules, System.Collections
 [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
 [System.Reflection.DefaultMemberAttribute("Image")]
 public class RMSSlotSelectorClass : IRMSSlotSelector, RMSSlotSelector {
+    public virtual extern RMSQueryClause Filter { get; set; }
     /// <summary>
     /// theDefaultDepth is a 32-bit int here, while slot and type ordinals are 16-bit shorts.
     /// </summary>
@@ -405,6 +409,7 @@ public enum RMSSlotSelectorKind :int {
     RMS_SLOTSELECTOR_RELATED_ELEMENTS_SEARCH = 5,
     RMS_SLOTSELECTOR_REFERENCE_SELECTION = 6,
     RMS_SLOTSELECTOR_NONE = -1,
+    Here = RMS_SLOTSELECTOR_ELEMENT_SELECTION, etSlotSelectSubclasses = RMS_SLOTSELECTOR_REFERENCE_SELECTION,
 } //RMSSlotSelectorKind
 
 /// <summary>

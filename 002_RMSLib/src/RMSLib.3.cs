@@ -17,6 +17,7 @@ namespace RMSLib
     [ComImport()]
     public interface IRMSSession
     {
+        IRMSServer Server { get; }
         
         /// <summary>
         /// The flag chooses whether the stored status is cleared as part of this read.

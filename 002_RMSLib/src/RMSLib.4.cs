@@ -13,6 +13,8 @@ namespace RMSLib
     [ComImport, Guid("94BEA940-3A1F-45DB-8C0B-92B74FDC0847"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), DefaultMember("Image")]
     public interface IRMSSlotCondition
     {
+        RMSCollectionMatchPolicy CollectionMatchPolicy { get; set; }
+        RMSQueryClause QueryClause { get; }
         /// <summary>
         /// Call this before ApplyTo. The optional VARIANT is left out by passing Type.Missing, not
         /// null, because the Optional attribute only marks the parameter as omittable for COM
@@ -110,6 +112,7 @@ namespace RMSLib
     [ComImport, DefaultMember("Image"), Guid("2DAD6106-41CE-4A7E-9725-104C9516D80C"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     public interface IRMSSlotSelector
     {
+        RMSQueryClause Filter { get; set; }
         /// <summary>
         /// The default depth is an RMSSlotSelectionDepth alias marshaled as int. It applies to
         /// every later Select or Find call on this selector.
@@ -233,6 +236,7 @@ namespace RMSLib
     [Guid("1BD7BD86-96EA-4621-A6D9-F40A56FDE15A"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual), ComImport]
     public interface IRMSStorageUnit
     {
+        RMSStorageUnitOptions Options { get; set; }
         [DispId(14)]
         void Open();
         [DispId(15)]

@@ -120,6 +120,9 @@ namespace RMSLib
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("391BFB98-E8B3-4261-AB23-42765A1221A3")]
     public class RMSAdminClientEventClass : IRMSAdminClientEvent, RMSAdminClientEvent, IRMSBaseEvent
     {
+        public virtual extern object EventData { get; }
+        public virtual extern RMSClientEventSequence EventSequence { get; }
+        public virtual extern int get_Ordinal(ref bool theFlag);
         /// <summary>
         /// The public method and the explicit IRMSBaseEvent implementation both map to the same
         /// native GetAutomationObject under dispatch id 5. Keep the two signatures identical.
@@ -162,6 +165,7 @@ namespace RMSLib
     [ComImport, Guid("60EB8838-5FD6-4247-B02F-D7A37BE7B946"), ClassInterface(ClassInterfaceType.None)]
     public class RMSAdminLanguageEventClass : IRMSAdminLanguageEvent, RMSAdminLanguageEvent, IRMSBaseEvent
     {
+        public virtual extern int get_Ordinal(ref bool theFlag);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(5)]
         [return: MarshalAs(UnmanagedType.IDispatch)]
         public virtual extern object GetAutomationObject(
@@ -175,6 +179,8 @@ namespace RMSLib
     [ComImport, Guid("366AD3E3-6722-4F31-9037-F1047761E02D"), ClassInterface(ClassInterfaceType.None)]
     public class RMSAdminSessionEventClass : IRMSAdminSessionEvent, RMSAdminSessionEvent, IRMSBaseEvent
     {
+        public virtual extern object EventData { get; }
+        public virtual extern int get_Ordinal(ref bool theFlag);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(5)]
         [return: MarshalAs(UnmanagedType.IDispatch)]
         public virtual extern object GetAutomationObject(
@@ -192,6 +198,7 @@ namespace RMSLib
     [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("E08553B5-2331-43D5-A0CD-02D5A52B6CC1"), ClassInterface(ClassInterfaceType.None)]
     public class RMSBaseEventClass : IRMSBaseEvent, RMSBaseEvent
     {
+        public virtual extern int get_Ordinal(ref bool theFlag);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(5)]
         [return: MarshalAs(UnmanagedType.IDispatch)]
         public virtual extern object GetAutomationObject(
@@ -333,6 +340,7 @@ namespace RMSLib
     [ComImport, Guid("8240C55B-D93F-4956-8393-E44DBC0985D5"), ClassInterface(ClassInterfaceType.None)]
     public class RMSClientClass : IRMSClient, RMSClient
     {
+        public virtual extern RMSSession Session { get; }
         /// <summary>
         /// Dispatch ids must match the native type library. Id 10 is absent here, so do not
         /// renumber the members to close the gap.
@@ -411,7 +419,8 @@ namespace RMSLib
     {
         RMS_COLLECTION_MATCH_ON_ANY = 0,
         RMS_COLLECTION_MATCH_ON_ALL = 1,
-        RMS_COLLECTION_MATCH_NOT_A_POLICY = -1
+        RMS_COLLECTION_MATCH_NOT_A_POLICY = -1,
+        MatchAnyElement = RMS_COLLECTION_MATCH_ON_ANY
     }
 
     /// <summary>

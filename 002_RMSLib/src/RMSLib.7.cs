@@ -120,6 +120,9 @@ namespace RMSLib
     [ComImport()]
     public class RMSModelClass : IRMSModel, RMSModel, IRMSQuery, IRMSValidation, IRMSModelRepair
     {
+        public virtual extern RMSLanguage Language { get; }
+        public virtual extern RMSElement Root { get; }
+        public virtual extern RMSSession Session { get; }
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(9)]
         public virtual extern void Open();
@@ -344,6 +347,7 @@ namespace RMSLib
     [ComImport()]
     public class RMSModelEventClass : IRMSModelEvent, RMSModelEvent, IRMSBaseEvent
     {
+        public virtual extern int get_Ordinal(ref bool theFlag);
         /// <summary>
         /// The result is marshaled as IDispatch, so callers receive a late-bound object chosen by
         /// the interface name they pass.

@@ -13,6 +13,24 @@ namespace RMSLib
 	[ComImport, GuidAttribute("2B163D78-CFEC-4878-9093-2956E241D406"), ClassInterface(ClassInterfaceType.None), DefaultMember("Message")]
 	public class RMSRuleActivationRecordClass : IRMSRuleActivationRecord, RMSRuleActivationRecord, IRMSStatusItem
 	{
+		public virtual extern short ArgumentCount { get; }
+		public virtual extern string ClassIdStr { get; }
+		public virtual extern int HelpId { get; }
+		public virtual extern string IdStr { get; }
+		public virtual extern string InterfaceIdStr { get; }
+		public virtual extern string Message { get; }
+		public virtual extern int MessageId { get; }
+		public virtual extern short MessageParameterCount { get; }
+		public virtual extern string MessageParameters { get; }
+		public virtual extern RMSReference ReferencedElement { get; }
+		public virtual extern int ResultCode { get; }
+		public virtual extern RMSRule Rule { get; }
+		public virtual extern string RuleName { get; }
+		public virtual extern short RuleOrdinal { get; }
+		public virtual extern short RuleSubordinal { get; }
+		public virtual extern int Series { get; }
+		public virtual extern RMSStatusSeverityType Severity { get; }
+		public virtual extern short SubRecordCount { get; }
 		[DispId(26), MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void SetSeverity([In] RMSStatusSeverityType theStatus);
 		[DispId(27), MethodImpl(MethodImplOptions.InternalCall)]
@@ -72,6 +90,7 @@ namespace RMSLib
 	[ComImport, ClassInterface(ClassInterfaceType.None), DefaultMember("LocalName"), GuidAttribute("F42B7E5F-5B1F-4BE2-9661-C8C4A8DFE7F8")]
 	public class RMSRuleClass : IRMSRule, RMSRule, IRMSLanguageItem
 	{
+		public virtual extern string IdStr { get; }
 		[DispId(8), MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void GetVersion([ComAliasName("RMSLib.RMSVersionNumber")] out short pMajorVersion, [ComAliasName("RMSLib.RMSVersionNumber")] out short pMinorVersion, [ComAliasName("RMSLib.RMSVersionNumber")] out short pMicroVersion, [ComAliasName("RMSLib.RMSVersionNumber")] out short pNanoVersion);
 		/// <summary>

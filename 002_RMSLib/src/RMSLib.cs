@@ -151,6 +151,9 @@ namespace RMSLib
     [ComImport(), GuidAttribute("E384F496-6BB3-4361-9F9A-4F5ECBEFEB98"), TypeLibTypeAttribute(((short)4288))]
     public interface IRMSModel
     {
+        RMSElement Root { get; }
+        RMSLanguage Language { get; }
+        RMSSession Session { get; }
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(9)]

@@ -10,6 +10,10 @@ namespace RMSLib
     [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     public interface IRMSElement
     {
+        string Name { get; }
+        short LanguageElementKind { get; }
+        bool IsModifiable { get; }
+
         [System.Runtime.InteropServices.DispId(1)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
         string GetFullyQualifiedName([System.Runtime.InteropServices.In()] bool Formatted);
@@ -403,6 +407,15 @@ namespace RMSLib
         string CopySelectionToString([In, MarshalAs(UnmanagedType.Interface)] RMSSelection pSelection);
 
         void PasteSelectionFromString([In, MarshalAs(UnmanagedType.BStr)] string theClipString, [In, MarshalAs(UnmanagedType.Interface)] RMSSelection pSelection);
+    }
+
+    [ComImport, Guid("A3E1C3B0-6F0E-5B1D-9C37-4D8E2F7B6A21")]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
+    public interface IRMSServer
+    {
+        IRMSClipManager ClipManager { get; }
+
+        RMSLanguage GetModelingLanguage([In, MarshalAs(UnmanagedType.BStr)] string theLanguageName);
     }
 
     [ComImport, Guid("501F1B9D-A1E3-54F3-A07D-85CB3F8BD0BD")]

@@ -12,6 +12,7 @@ namespace RMSLib {
     [System.Runtime.InteropServices.GuidAttribute("B7B9C045-7A5A-44B9-9448-2746D06C612A")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class RMSSessionClass : RMSLib.IRMSSession, RMSSession, IRMSListener_Event {
+        public virtual extern IRMSServer Server { get; }
         /// <summary>
         /// Every method carries a DispId so late-bound callers dispatch by number. Changing or
         /// reusing an id breaks those callers even when the managed signature still compiles.

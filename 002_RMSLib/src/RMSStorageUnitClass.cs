@@ -10,6 +10,7 @@ namespace RMSLib
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("402E5A1E-F895-4408-8611-852D4422569A")]
     public class RMSStorageUnitClass : IRMSStorageUnit, RMSStorageUnit
     {
+        public virtual extern RMSStorageUnitOptions Options { get; set; }
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(14)]
         public virtual extern void Open();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(15)]

@@ -454,6 +454,7 @@ namespace RMSLib
 	[ComImport, Guid("C957B785-195F-4AA1-8C86-BDAF39E42EB0"), ClassInterface(ClassInterfaceType.None), TypeLibType(1026)]
 	public class RMSLanguageEventInstanceClass : IRMSLanguageEventInstance, RMSLanguageEventInstance, IRMSBaseEvent
 	{
+		public virtual extern int get_Ordinal(ref bool theFlag);
 		/// <summary>
 		/// The result is marshalled as IDispatch, so callers receive a late-bound object and must
 		/// cast or use reflection to call into it.

@@ -8,6 +8,8 @@ namespace RosePackage;
 [System.Runtime.InteropServices.GuidAttribute("27F15062-DCD1-11D2-8D39-00105A133BD7")]
 public interface IRoseApp
 {
+	object ModelHandler { get; }
+	RoseRulesEvaluator RulesEvaluator { get; }
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 	[System.Runtime.InteropServices.DispId(102)]
 	void ReportErrorInfo([System.Runtime.InteropServices.In][System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Error)] int hrError);

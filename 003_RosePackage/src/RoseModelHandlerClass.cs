@@ -12,6 +12,7 @@ namespace RosePackage {
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("RosePackage.IRoseModelHandlerEvents\0\0")]
     public class RoseModelHandlerClass : IRoseModelHandler, RoseModelHandler, IRoseModelHandlerEvents_Event {
+        public virtual extern RMSLib.RMSSession ModelSession { get; }
         
         /// <summary>
         /// Returns the model file that holds the given element; the result comes straight from the

@@ -423,6 +423,7 @@ namespace RosePackage
 	[TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
 	public interface IRoseModelHandler
 	{
+		RMSLib.RMSSession ModelSession { get; }
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(104)]
 		[return: MarshalAs(UnmanagedType.Interface)]

@@ -506,6 +506,8 @@ namespace RosePackage {
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public class RoseAppClass : IRoseApp, RoseApp {
+        public virtual extern object ModelHandler { get; }
+        public virtual extern RoseRulesEvaluator RulesEvaluator { get; }
         
         /// <summary>
         /// ReportErrorInfo 方法的包装类

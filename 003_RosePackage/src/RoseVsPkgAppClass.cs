@@ -13,6 +13,8 @@ namespace RosePackage {
 	public class  RoseVsPkgAppClass : IRoseApp
 	, RoseVsPkgApp
 	{ 
+		virtual public extern object ModelHandler { get; }
+		virtual public extern RoseRulesEvaluator RulesEvaluator { get; }
 
 		/// <summary>
 		/// DispId 102 must match the type library; the HRESULT is marshalled as an error code.

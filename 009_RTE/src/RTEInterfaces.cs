@@ -162,7 +162,7 @@ namespace RTE
     {
         RosePackage.IRoseApp RoseApp { get; }
 
-        RMSLib.IRMSClient RoseClient { get; }
+        RMSLib.RMSClient RoseClient { get; }
 
         ICodeEventListener CodeEventListener { get; }
 

@@ -391,7 +391,7 @@ namespace Privaro.CYSARIO.VSRTE.Services.Profile
 			IRMSElements tvsetReferencers = GatherTVSReferencers(model, taggedValueSet);
 			IRMSElements tdReferencers = GatherTDReferencers(model, taggedValueSet);
 			referencers = tvsetReferencers;
-			foreach (IRMSElement element in tdReferencers)
+			foreach (RMSElement element in tdReferencers)
 			{
 				referencers.Add(element);
 			}
@@ -413,7 +413,7 @@ namespace Privaro.CYSARIO.VSRTE.Services.Profile
 				IRMSElements tdRefs = query.SearchForElementReferencers(tagDef, (RMSSlotSelector)selector);
 				if (tdRefs != null)
 				{
-					foreach (IRMSElement element in tdRefs)
+					foreach (RMSElement element in tdRefs)
 					{
 						referencers.Add(element);
 					}

@@ -48,7 +48,7 @@ namespace Privaro.CYSARIO.VSRTE.Services.Semantic
 			RMSLib.RMSRuleActivationRecords ruleActivationRecords = new RMSLib.RMSRuleActivationRecordsClass();
 			try  
 			{
-				_rulesEvaluator.EvaluateElement( rmsElement, _rmsClient, _rmsSession, ref ruleActivationRecords);
+				_rulesEvaluator.EvaluateElement( rmsElement, _rmsClient, _rmsSession, out ruleActivationRecords);
 			}
 			catch( Exception theException )
 			{

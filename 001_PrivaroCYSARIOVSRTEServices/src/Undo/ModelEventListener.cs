@@ -73,12 +73,12 @@ namespace Privaro.CYSARIO.VSRTE.Services.Undo
 				IRMSAdminClientEvent clientEvent;
 				bool ordinalFlag = false;
 				switch(ordinal = (RMSBaseEventOrdinalEnumeration) baseEvent.get_Ordinal(ref ordinalFlag)) {
-					case RMSBaseEventOrdinalEnumeration.RMSFlushedUndoIntervalLiteral:
-					case RMSBaseEventOrdinalEnumeration.RMSOpenUndoIntervalLiteral:
-					case RMSBaseEventOrdinalEnumeration.RMSPerformedUndoIntervalLiteral:
+					case RMSBaseEventOrdinalEnumeration.RMSRedidUndoIntervalEventLiteral:
+					case RMSBaseEventOrdinalEnumeration.RMSClosedUndoIntervalEventLiteral:
+					case RMSBaseEventOrdinalEnumeration.RMSUndidUndoIntervalEventLiteral:
 						clientEvent = baseEvent as IRMSAdminClientEvent;
 						// Only the main event in the sequence is handled; the others are ignored.
-						if (clientEvent.EventSequence == RMSClientEventSequence.RMSEventLiteral) {
+						if (clientEvent.EventSequence == RMSClientEventSequence.RMS_CLIENTSEQUENCE_ONLY_EVENT) {
 							// Undo operation
 							string where = "decoding event";
 							try {
@@ -92,17 +92,15 @@ namespace Privaro.CYSARIO.VSRTE.Services.Undo
 									mRTE.Reporter.Trace("undo MEL: got special interval id RMSEmptyUndoInterval", "", null);
 								} else {
 									switch(ordinal) {
-										// An open interval event is reported as ClosedInterval,
-										// and a flushed interval event as RedidInterval.
-										case RMSBaseEventOrdinalEnumeration.RMSOpenUndoIntervalLiteral:
+										case RMSBaseEventOrdinalEnumeration.RMSClosedUndoIntervalEventLiteral:
 											if (mTrace)
 												mRTE.Reporter.Trace("undo MEL: closing interval #"+intervalId, "", null);
 											why = Reasons.ClosedInterval; break;
-										case RMSBaseEventOrdinalEnumeration.RMSPerformedUndoIntervalLiteral:
+										case RMSBaseEventOrdinalEnumeration.RMSUndidUndoIntervalEventLiteral:
 											if (mTrace)
 												mRTE.Reporter.Trace("undo MEL: undoing interval #"+intervalId, "", null);
 											why = Reasons.UndidInterval; break;
-										case RMSBaseEventOrdinalEnumeration.RMSFlushedUndoIntervalLiteral:
+										case RMSBaseEventOrdinalEnumeration.RMSRedidUndoIntervalEventLiteral:
 											if (mTrace)
 												mRTE.Reporter.Trace("undo MEL: redoing interval #"+intervalId, "", null);
 											why = Reasons.RedidInterval; break;

@@ -148,10 +148,10 @@ namespace Privaro.CYSARIO.VSRTE.Services.Profile.Converters.DotNet
         {
             IRMSQuery query = (IRMSQuery)model;
             RMSSlotSelector typeSelector = query.CreateSlotSelector(RMSSlotSelectorKind.Here,-1);
-            typeSelector.MatchTargetElementType((short) RMSLib.UMLLanguageElementKind.TaggedValue, RMSTypeRelationKind.Kind, false);
+            typeSelector.MatchTargetElementType((short) UML70INTERFACELib.UMLLanguageElementKind.TaggedValue, RMSTypeRelationKind.Kind, false);
             RMSSlotCondition condition = new RMSSlotConditionClass();
             condition.Initialize(((IRMSModel)model.GetRMSModel()).Language,
-                (short)RMSLib.UMLLanguageElementKind.ExtensibilityElement,
+                (short)UML70INTERFACELib.UMLLanguageElementKind.ExtensibilityElement,
                 RMSLib.RMSSlotConditionKind.IsSameOrSubkind, false, null);
             condition.MatchStringValue(name, true);
             typeSelector.Filter = condition.QueryClause;
