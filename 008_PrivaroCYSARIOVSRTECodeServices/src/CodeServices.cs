@@ -21,7 +21,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices
 	public class VSProjectElement : ProjectElement
 	{
 		private Dte.Project _project;
-		private Dte._DTE _dte;
+		private Dte.DTE _dte;
 		private bool _initialized = false;
 		private Queue _sfeQueue = null;
 		private bool _isValid = false;

@@ -7,6 +7,7 @@ using Privaro.CYSARIO.VSRTE.TypeServices;
 using Privaro.CYSARIO.VSRTE.CodeServices.CLOM;
 
 using EnvDTE;
+using Language = Privaro.CYSARIO.VSRTE.CodeServices.CLOM.Language;
 
 namespace Privaro.CYSARIO.VSRTE.CodeServices
 {

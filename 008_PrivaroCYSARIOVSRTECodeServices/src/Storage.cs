@@ -7,9 +7,6 @@ using Privaro.CYSARIO.VSRTE.CodeServices.CLOM;
 
 namespace Privaro.CYSARIO.VSRTE.CodeServices
 {
-	// Constants used in TextManager implementation
-	internal enum OperationType {Insert, InsertAndAdjust, Erase, Move, Export, MoveAndAdjust}
-
 	// First element in history list is a nil init dummy. Subsequent elements in history list identify posterior modifications of the text.	
 	[Guid("371CD813-C428-4bc6-AC24-606A32FF20F5")]
 	public class TextManager

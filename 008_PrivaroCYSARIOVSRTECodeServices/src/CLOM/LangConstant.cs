@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Runtime.InteropServices;
 using System.Security.Policy;
-using Privaro.CYSARIO.VSRTE.CodeServices.Analysis;
 
 namespace Privaro.CYSARIO.VSRTE.CodeServices.CLOM
 {
