@@ -42,18 +42,30 @@ namespace Host
         static string Kind(CLRTypeWrapper type) => type.IsInterface() ? "interface" : type.IsClass() ? "class" : "value type";
     }
 
-    // The engine's collection (RTE.ICollection). It is handed to the type service's loading domain,
-    // so it is called there through a proxy.
-    public class RteCollection : MarshalByRefObject, RTE.ICollection
+    // The engine's collection (RTE.ICollection). It is handed to the type service's loading domain by
+    // value and adds there to a list that stays in the host's domain, so only the items cross the
+    // domains (the optional arguments, Missing.Value, can't be sent between domains under Mono).
+    [Serializable]
+    public class RteCollection : RTE.ICollection
     {
-        readonly ArrayList items = new ArrayList();
+        readonly Items items = new Items();
 
         public void Add(ref object item, ref object key, ref object before, ref object after) { items.Add(item); }
 
-        public object Item(ref object index) => items[Convert.ToInt32(index) - 1];
+        public object Item(ref object index) => items.At(Convert.ToInt32(index) - 1);
 
         public void Remove(ref object index) { items.RemoveAt(Convert.ToInt32(index) - 1); }
 
-        public IEnumerator GetEnumerator() => items.GetEnumerator();
+        public IEnumerator GetEnumerator() => items.All().GetEnumerator();
+
+        class Items : MarshalByRefObject
+        {
+            readonly ArrayList list = new ArrayList();
+
+            public void Add(object item) { list.Add(item); }
+            public object At(int index) => list[index];
+            public void RemoveAt(int index) { list.RemoveAt(index); }
+            public object[] All() => list.ToArray();
+        }
     }
 }
