@@ -662,12 +662,11 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices
 			if (trace != null)
 			{
 				int index = trace.IndexOf(tracee);
-				// Matches only from position 1 onward, so a name at the very start of the variable
-				// never enables tracing. A name right after '^' is treated as switched off, for
-				// example "x^Browse" leaves Browse disabled.
-				if (index > 0)
+				// A name right after '^' is treated as switched off, for example "x^Browse" leaves
+				// Browse disabled.
+				if (index >= 0)
 				{
-					if (index == 1)
+					if (index == 0)
 						enabled = true;
 					else if (trace[index - 1] != '^')
 						enabled = true;
