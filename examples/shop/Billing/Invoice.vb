@@ -1,0 +1,2 @@
+Public Class Invoice
+End Class

@@ -1,0 +1,5 @@
+Namespace Catalog
+    Public Class Product
+        Public Name As String
+    End Class
+End Namespace

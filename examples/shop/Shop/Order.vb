@@ -1,0 +1,3 @@
+Public Class Order
+    Public Lines As New List(Of Product)
+End Class

@@ -1,0 +1,4 @@
+namespace Acme.Lib
+{
+    public class Greeter { }
+}
