@@ -37,7 +37,8 @@ namespace Host
         public EngineServices(Host host) { this.host = host; }
     }
 
-    // The engine's reporter: each entry is printed as "kind: text" and kept in Entries.
+    // The engine's reporter: each entry is printed as "kind: text" and kept in Entries; bugs (the
+    // code's reports of its own faults) go to the error stream.
     public class Reporter
     {
         readonly Host host;
@@ -56,7 +57,7 @@ namespace Host
         {
             Entries.Add(kind + ": " + description);
             if (kind != "trace" || Environment.GetEnvironmentVariable("HOST_TRACE") != null)
-                host.Out.WriteLine(kind + ": " + description);
+                (kind == "bug" ? host.Error : host.Out).WriteLine(kind + ": " + description);
             return null;
         }
     }

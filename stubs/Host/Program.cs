@@ -39,6 +39,7 @@ namespace Host
         public string SolutionFolder { get; private set; }
         public string ModelFile { get; private set; }
         public System.IO.TextWriter Out { get; set; } = Console.Out;
+        public System.IO.TextWriter Error { get; set; } = Console.Error;
 
         public static int Main(string[] args)
         {
@@ -49,7 +50,7 @@ namespace Host
         public static int Run(string[] args, System.IO.TextWriter output, System.IO.TextWriter error)
         {
             var commands = Methods<CommandAttribute>().ToDictionary(m => m.Item2.Name, m => m);
-            var host = new Host { Out = output };
+            var host = new Host { Out = output, Error = error };
             var rest = new List<string>();
             try
             {
