@@ -26,7 +26,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems
 
         /// <summary>
         /// The getter reads the cached name only; the setter also edits the source while the
-        /// element is in the Created state.
+        /// element is in sync with the code.
         /// </summary>
         public string Type
         {
@@ -37,7 +37,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems
 			set
 			{
 				// Try updating sourcefile if type has changed
-				if (_owner.State == ElementState.Created)
+				if (_owner.State == ElementState.SyncWithCode)
 				{
 					try
 					{
@@ -85,7 +85,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems
 						((StructuralElement)_owner).ReportBug(e);
 					}
 				}
-				// The cached name is updated even when the element is not Created or the source
+				// The cached name is updated even when the element is not in sync or the source
 				// edit failed.
 				_type.Name = value;
 			}

@@ -5,7 +5,6 @@ using System.Text;
 using Privaro.CYSARIO.VSRTE.CodeServices.CLOM;
 
 using Privaro.CYSARIO.VSRTE.TypeServices;
-using Privaro.CYSARIO.VSRTE.CodeServices.LMCommon;
 
 namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems
 {
@@ -174,7 +173,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems
       // null and control reaches the Q.4 throw.
       switch( prefixRef.Kind )
       {
-        case ReferenceElementKind.LangTypeRef:
+        case ReferenceElementKind.LangType:
         {
           LangType prefixType = (LangType)prefixRef.Unwrap;
           LangType nestedType = prefixType.GetNestedType(suffix, true);      
@@ -184,7 +183,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems
           }      
           break;
         }
-        case ReferenceElementKind.CLRTypeRef:
+        case ReferenceElementKind.CLRType:
         {
           CLRTypeWrapper prefixCLRType = (CLRTypeWrapper)prefixRef.Unwrap;
 
@@ -195,7 +194,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems
           }
           break;
         }
-        case ReferenceElementKind.DTETypeRef:
+        case ReferenceElementKind.DTEType:
         {        
           try 
           {

@@ -1391,7 +1391,13 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices
 		/// <summary>
 		/// Parser failure
 		/// </summary>
-		FailedInParse = 2
+		FailedInParse = 2,
+
+		/// <summary>
+		/// The names the VB parser (007) gives these results: ERROR when the preprocessor fails,
+		/// WARNING when the parser does.
+		/// </summary>
+		OK = Success, ERROR = FailedInPreprocess, WARNING = FailedInParse
 		}
 
 	/// <summary>
@@ -1698,7 +1704,13 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.CLOM
 		///<summary>
 		///protected internal access specifier, in .NET specific
 		///</summary>
-		ProtectedInternalAccess = 5
+		ProtectedInternalAccess = 5,
+		///<summary>
+		///The names the VB writers (005) use; each of the four names for no access specifier is NoAccess.
+		///</summary>
+		Unspecified = NoAccess, NA = NoAccess, Unknown = NoAccess, Derived = NoAccess,
+		Public = PublicAccess, Protected = ProtectedAccess, Private = PrivateAccess,
+		Friend = InternalAccess, Internal = InternalAccess, ProtFriend = ProtectedInternalAccess, ProtectedInternal = ProtectedInternalAccess
 	}
 
 	///<summary>
@@ -1721,7 +1733,12 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.CLOM
 		/// <summary>
 		/// An interface
 		/// </summary>
-		InterfaceBase = 2
+		InterfaceBase = 2,
+
+		/// <summary>
+		/// The VB keywords for the two kinds, as the VB parser (007) names them
+		/// </summary>
+		Inherits = ClassBase, Implements = InterfaceBase
 	}
 
 	///<summary>
@@ -1749,7 +1766,16 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.CLOM
 		/// <summary>
 		/// element is a phantom node
 		/// </summary> 
-		Phantom = 3
+		Phantom = 3,
+
+		/// <summary>
+		/// The names the VB writers (005) and parser (007) use. Being built by the parser: Normal,
+		/// Created, Existing, PersistentModified. Created by the model (the VB factory): Writable.
+		/// In sync with the code, where edits go into the text: Stable, Settled, Loaded, MemberEditable.
+		/// </summary>
+		Normal = CreatingFromCode, Created = CreatingFromCode, Existing = CreatingFromCode, PersistentModified = CreatingFromCode,
+		Writable = CreatingFromModel,
+		Stable = SyncWithCode, Settled = SyncWithCode, Loaded = SyncWithCode, MemberEditable = SyncWithCode
 	}
 	#endregion
 }

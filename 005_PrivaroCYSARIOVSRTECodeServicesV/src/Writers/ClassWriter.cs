@@ -9,7 +9,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
 	ClassInterface(ClassInterfaceType.AutoDual)]
 	public class ClassWriter : ElementWriter, IClassWriter
 	{
-		private TextInfo			_bodyTextInfo			= null;
+		private TextInfo			_bodyTextInfo			= TextInfo.Nil;
 		private TextRef				_whereAddBaseClass		= TextRef.Nil;
 		private TextRef				_whereAddBaseInterface	= TextRef.Nil;
 		private TextRef				_whereAddMember			= TextRef.Nil;

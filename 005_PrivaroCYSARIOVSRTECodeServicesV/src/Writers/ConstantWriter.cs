@@ -1,7 +1,6 @@
 namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
 {
 
-using Privaro.CYSARIO.VSRTE.Solutions;
 using System.Runtime.InteropServices;
 using Privaro.CYSARIO.VSRTE.CodeServices.CLOM;
 
@@ -119,6 +118,11 @@ public class ConstantWriter : ElementWriter, IConstantWriter
 
 		// The owner's value is taken from the parsed text so generation reproduces it.
 		Owner.InitialValue = _initialValueInfo.Name;
+	}
+
+	public void SetInitialValue(string initialValue)
+	{
+		SetInitialValueText(ref _initialValueInfo, ref _whereEquals, initialValue, _type.TypeEndWhere());
 	}
 
 	/// <summary>

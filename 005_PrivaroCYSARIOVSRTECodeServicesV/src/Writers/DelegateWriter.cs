@@ -2,7 +2,6 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
 {
 
 using System;
-using Privaro.CYSARIO.VSRTE.Solutions;
 using Privaro.CYSARIO.VSRTE.CodeServices.CLOM;
 using System.Runtime.InteropServices;
 using System.Text;

@@ -25,7 +25,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
 
 		#region "Fields"
 		private ElementState		_state;
-		private TextInfo			_docInfo		= null;
+		private TextInfo			_docInfo		= TextInfo.Nil;
 		protected Access			_access			= Access.Unspecified;
 		private TextRange			_attributeRange;
 		private TextRange			_nameRange;

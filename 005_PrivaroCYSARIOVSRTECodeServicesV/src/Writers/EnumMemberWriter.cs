@@ -1,7 +1,6 @@
 namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
 {
 
-using Privaro.CYSARIO.VSRTE.Solutions;
 using Privaro.CYSARIO.VSRTE.CodeServices.CLOM;
 using System.Runtime.InteropServices;
 
@@ -83,6 +82,11 @@ public class EnumMemberWriter : ElementWriter, IEnumMemberWriter
 
 		// The owner's value is taken from the parsed text so generation reproduces it.
 		Owner.InitialValue = _initialValueInfo.Name;
+	}
+
+	public void SetInitialValue(string initialValue)
+	{
+		SetInitialValueText(ref _initialValueInfo, ref _whereEquals, initialValue, NameSource.Where.End);
 	}
 
 	/// <summary>

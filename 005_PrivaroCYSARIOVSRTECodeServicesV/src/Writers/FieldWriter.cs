@@ -2,9 +2,7 @@ using System;
 using System.Text;
 using System.Runtime.InteropServices;
 using Privaro.CYSARIO.VSRTE.CodeServices.CLOM;
-using Privaro.CYSARIO.VSRTE.CodeServices.Server;
 using Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems;
-using Privaro.CYSARIO.VSRTE.CodeServices.Common;
 
 namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
 {
@@ -280,6 +278,11 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
             this._initialValueInfo = initialValue;
             this._whereEquals = whereEquals;
             Owner.InitialValue = this._initialValueInfo.Name;
+        }
+
+        public void SetInitialValue(string initialValue)
+        {
+            SetInitialValueText(ref _initialValueInfo, ref _whereEquals, initialValue, _type.TypeEndWhere());
         }
 
         public void SetNewRange(TextRange tr)

@@ -1,8 +1,6 @@
 using System;
 using System.Text;
 using Privaro.CYSARIO.VSRTE.CodeServices.CLOM;
-using Privaro.CYSARIO.VSRTE.CodeServices.Common;
-using Privaro.CYSARIO.VSRTE.CodeServices.Server;
 using System.Runtime.InteropServices;
 
 namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers

@@ -148,6 +148,11 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
 			_whereEquals = whereEquals;
 			Owner.InitialValue = _initialValueInfo.Name;
 		}
+
+		public void SetInitialValue(string initialValue)
+		{
+			SetInitialValueText(ref _initialValueInfo, ref _whereEquals, initialValue, _type.TypeEndWhere());
+		}
 		
 		protected override void GetAccessFromModifiers()
 		{

@@ -80,7 +80,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
                     {
                         if (!isFirst)
                         {
-                            code.Append(this.Comma);
+                            code.Append(Comma);
                         }
                         isFirst = false;
                         
@@ -103,7 +103,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
         {
             try
             {
-                CheckState(ElementState.Created);
+                CheckState(ElementState.SyncWithCode);
                 ParameterWriter paramWriter = (ParameterWriter)parameter.Writer;
                 TextRange range = paramWriter.ElementRange;
                 TextRef where = range.Begin;

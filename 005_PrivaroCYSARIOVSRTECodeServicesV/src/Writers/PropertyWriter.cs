@@ -78,7 +78,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
                     {
                         if ( !isFirst )
                         {
-                            code.Append(this.Comma);
+                            code.Append(Comma);
                         }
                         isFirst = false;
                         lp.CodeString(code);
@@ -165,7 +165,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
 
         public void RemoveParameter(LangParameter parameter)
         {
-            CheckState(ElementState.Created);
+            CheckState(ElementState.SyncWithCode);
             try
             {
                 IParameterWriter paramWriter = parameter.Writer;
@@ -231,7 +231,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
         /// </summary>
         public void RemoveGetter(LangPropertyGet  getter)
         {
-            CheckState(ElementState.Created);
+            CheckState(ElementState.SyncWithCode);
             if (Owner.Setter != null)
             {
                 AddModifier(TokenWriteOnly);
@@ -249,7 +249,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
         /// </summary>
         public void RemoveSetter(LangPropertySet setter)
         {
-            CheckState(ElementState.Created);
+            CheckState(ElementState.SyncWithCode);
             if (Owner.Getter != null)
             {
                 AddModifier(TokenReadOnly);

@@ -139,13 +139,13 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
 
         public void RemoveField(LangField variable)
         {
-            CheckState(ElementState.Created);
+            CheckState(ElementState.SyncWithCode);
             RemoveLangElement(variable);
         }
 
         public void RemoveConstant(LangConstant constant)
         {
-            CheckState( ElementState.Created);
+            CheckState( ElementState.SyncWithCode);
             RemoveLangElement(constant);
         }
 

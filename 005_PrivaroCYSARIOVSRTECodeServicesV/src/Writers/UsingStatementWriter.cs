@@ -1,7 +1,5 @@
 using System;
 using Privaro.CYSARIO.VSRTE.CodeServices.CLOM;
-using Privaro.CYSARIO.VSRTE.CodeServices.Common;
-using Privaro.CYSARIO.VSRTE.CodeServices.Server;
 using System.Runtime.InteropServices;
 using System.Text;
 

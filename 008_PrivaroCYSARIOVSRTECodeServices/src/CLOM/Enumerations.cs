@@ -44,7 +44,10 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.CLOM
 		RegularMethod,
 		ExternalMethod,
 		InstanceConstructor,
-		StaticConstructor
+		StaticConstructor,
+
+		// The names the VB parser (007) uses
+		Regular = RegularMethod, PInvoke = ExternalMethod, Constructor = InstanceConstructor, Constructor_Static = StaticConstructor
 	}
 
 }

@@ -1,0 +1,22 @@
+// File: PropertyWriter.2.cs
+using System;
+using Privaro.CYSARIO.VSRTE.CodeServices.CLOM;
+
+namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
+{
+	/// <summary>
+	/// The other half of PropertyWriter: the members the property implements.
+	/// </summary>
+	public partial class PropertyWriter
+	{
+		public void AddMethodImplementation(string methodImplementation)
+		{
+			AddImplementation(_implementations, ref _implementationsRange, methodImplementation);
+		}
+
+		protected void RemoveMethodImplementation(TextInfo methodImplementation)
+		{
+			RemoveImplementation(_implementations, ref _implementationsRange, methodImplementation);
+		}
+	}
+}
