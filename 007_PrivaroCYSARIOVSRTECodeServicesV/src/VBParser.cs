@@ -147,8 +147,8 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.Parser
       if (configurationProperties.Contains("DefineConstants"))
       {
         string customConstants = (string)configurationProperties["DefineConstants"];
-        // Entries without "=" are skipped, so a bare name such as "FOO" defines nothing. For "A=1,
-        // B = \"x\"" this yields "#Const A = 1" and "#Const B = \"x\"".
+        // A bare name such as "FOO" is defined as True. For "A=1, B = \"x\"" this yields
+        // "#Const A = 1" and "#Const B = \"x\"".
         foreach (string customConstant in customConstants.Split(','))
         {
           int sepIndex = customConstant.IndexOf('=');
@@ -161,6 +161,8 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.Parser
 
             result.Append("#Const " + name + " = " + value + "\n");
           }
+          else if (customConstant.Trim() != "")
+            result.Append("#Const " + customConstant.Trim() + " = True\n");
         }
       }
       return result.ToString();

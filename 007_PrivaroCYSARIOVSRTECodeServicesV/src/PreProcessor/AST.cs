@@ -616,10 +616,10 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.Parser.PreProcessor
 	public class ConstantTable {
 		private Hashtable _table = null;
 		public ConstantTable() {
-			_table = new Hashtable();
+			_table = new Hashtable(StringComparer.OrdinalIgnoreCase);
 		}
 		/// <summary>
-		/// Names are compared case-sensitively, as the default Hashtable does. A null value can be
+		/// Names are compared ignoring case, as VB does. A null value can be
 		/// stored, and Lookup returns it the same way as a missing name.
 		/// </summary>
 		public void Define(string name, object value) {
@@ -870,7 +870,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.Parser.PreProcessor
 				// before the next element's directive, so the directive text itself is never
 				// blanked. The values are used as character offsets into the input by ClearRegion,
 				// so LineStart and LineEnd must be positions in the input text, not line numbers.
-				localGroup.InitRegion(localGroup.LineEnd+1, localGroups[i+1].LineStart-1);
+				localGroup.InitRegion(localGroup.LineEnd+1, localGroups[i+1].LineStart);
 			}
 
 			// Now, start processing them in order
@@ -975,16 +975,24 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.Parser.PreProcessor
 				}
 			}
 			/// <summary>
-			/// Always yields 0 whatever the text.
+			/// Reads the digits after the "&amp;H" prefix, less a type suffix; text that fails to parse
+			/// yields 0.
 			/// </summary>
 			public static Int ParseHex(string text) {
-				return new Int(0);
+				return ParseDigits(text, 16);
 			}
 			/// <summary>
-			/// Always yields 0 whatever the text.
+			/// Reads the digits after the "&amp;O" prefix, as ParseHex does.
 			/// </summary>
 			public static Int ParseOct(string text) {
-				return new Int(0);
+				return ParseDigits(text, 8);
+			}
+			private static Int ParseDigits(string text, int radix) {
+				try {
+					return new Int(Convert.ToInt64(text.Substring(2).TrimEnd('S', 's', 'I', 'i', 'L', 'l', 'U', 'u', '%', '&'), radix));
+				} catch {
+					return new Int(0);
+				}
 			}
 			public override object GetValue(ConstantTable table) {
 				return _value;

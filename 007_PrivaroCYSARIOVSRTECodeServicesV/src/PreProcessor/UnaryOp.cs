@@ -38,15 +38,15 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.Parser.PreProcessor
             }
 
             /// <summary>
-            /// An undefined operand yields a Boolean-compatible undefined value instead of an
-            /// error; any non-Boolean value throws EvaluationException.
+            /// An undefined operand counts as False, so Not gives True; any non-Boolean value
+            /// throws EvaluationException.
             /// </summary>
             public override object GetValue(ConstantTable table)
             {
                 object value = this._subExpr.GetValue(table);
                 if (value == null)
                 {
-                    return CompatibleUndefinedValue(typeof(bool));
+                    value = CompatibleUndefinedValue(typeof(bool));
                 }
                 if (!(value is bool))
                 {
