@@ -24,6 +24,20 @@ namespace Privaro.CYSARIO.VSRTE.Services.Undo
 		public Interval Pop() {return (Interval)base.Pop();}
 		public void Push(Interval interval) { base.Push(interval); }
 		public Interval Top() {return (Interval)Peek();}
+
+		/// <summary>
+		/// Flushes the intervals up to intervalId, which lie at the bottom of the stack.
+		/// </summary>
+		public void FlushThrough(int intervalId)
+		{
+			object[] frames = ToArray();
+			base.Clear();
+			for (int i = frames.Length - 1; i >= 0; i--)
+			{
+				Interval frame = (Interval)frames[i];
+				if (frame.IntervalId <= intervalId) frame.Flush(); else base.Push(frame);
+			}
+		}
 	}
 
 }

@@ -88,7 +88,7 @@ namespace Privaro.CYSARIO.VSRTE.Services.Undo
             if (mMEL != null) { mMEL.Finalize(); }
             mRedoStack.Clear();
             mUndoStack.Clear();
-            mPending.Clear();
+            mPending.Flush();
         }
 
         void IServicesManager.ShowDebugSettingsDialog()
@@ -116,7 +116,8 @@ namespace Privaro.CYSARIO.VSRTE.Services.Undo
                     MoveAndRestoreFrame(false, intervalId, mRedoStack, mUndoStack);
                     break;
                 case ModelEventListener.Reasons.FlushedInterval:
-                    // An id of -1 flushes all history; any other id only discards redo.
+                    // An id of -1 flushes all history; any other id is the high water mark: redo
+                    // and the frames up to that interval are discarded.
                     if (intervalId == -1)
                     {
                         mRedoStack.Clear();
@@ -125,6 +126,7 @@ namespace Privaro.CYSARIO.VSRTE.Services.Undo
                     else
                     {
                         mRedoStack.Clear();
+                        mUndoStack.FlushThrough(intervalId);
                     }
                     break;
             }

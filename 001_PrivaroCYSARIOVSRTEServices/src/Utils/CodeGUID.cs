@@ -56,9 +56,12 @@ namespace Privaro.CYSARIO.VSRTE.Services.Utils
 			set
 			{
 				// The value is only taken while the GUID is empty, so a set or renewed GUID cannot
-				// be overwritten; _isValid is left unchanged here.
+				// be overwritten.
 				if(_guid == Guid.Empty)
+				{
 					_guid = new Guid(StripBraces(value));
+					_isValid = true;
+				}
 			}
 		}
 		#endregion
