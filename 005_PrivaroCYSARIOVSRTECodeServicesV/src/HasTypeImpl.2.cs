@@ -44,7 +44,9 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems
         private void AddTypeFresh(string type)
         {
             ElementWriter writer = _owner.Writer as ElementWriter;
+            // As in SetInitialValueText, the "As" range starts after the space.
             _whereAs = writer.InsertInElement(TypeBeginWhere(), " As ");
+            _whereAs = new TextRange(_whereAs.Begin + 1, _whereAs.End);
             _type.Where = writer.InsertInElement(_whereAs.End, type);
         }
 

@@ -151,8 +151,8 @@ public class ConstantWriter : ElementWriter, IConstantWriter
 		GenerateModifiers(code);
 		code.Append("Const " + Owner.Name);
 
-		// An empty type gives a constant with no As clause.
-		if (Owner.Type != "")
+		// A null or empty type gives a constant with no As clause.
+		if (Owner.Type != null && Owner.Type != "")
 		{
 			code.Append(" As " + Owner.Type);
 		}

@@ -68,9 +68,9 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
 			{
 				if (_attributes.Count == 0)
 				{
-					_attributeRange = InsertInElement(ElementRange.Begin, TokenAttributesBegin + attribute + TokenAttributesEnd);
-					InsertInElement(_attributeRange.End, Space);
-					where = new TextRange(_attributeRange.Begin + TokenAttributesBegin.Length, _attributeRange.End - TokenAttributesEnd.Length);
+					TextRange block = InsertAtBegin(TokenAttributesBegin + attribute + TokenAttributesEnd + Space);
+					_attributeRange = new TextRange(block.Begin, block.End - Space.Length);
+					where = new TextRange(block.Begin + TokenAttributesBegin.Length, _attributeRange.End - TokenAttributesEnd.Length);
 				}
 				else
 				{
@@ -102,8 +102,8 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
 				}
 				else
 				{
-					where = InsertInElement(ElementRange.Begin, modifier);
-					InsertInElement(where.End, Space);
+					where = InsertAtBegin(modifier + Space);
+					where = new TextRange(where.Begin, where.End - Space.Length);
 				}
 			}
 			_modifiers.Add(new TextInfo(modifier, where));
@@ -117,6 +117,17 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
 			if (Synching())
 				_attributeRange = EraseListEntry(_attributes, attributeInfo, _attributeRange);
 			_attributes.Remove(attributeInfo);
+		}
+
+		/// <summary>
+		/// Inserts text at the start of the element, ahead of the ranges that start there (such as
+		/// a parameter's name), and widens the element's range over it. Returns the new text's range.
+		/// </summary>
+		TextRange InsertAtBegin(String text)
+		{
+			TextRef begin = TextManager.Insert(ElementRange.Begin, text);
+			_elementRange = new TextRange(begin, _elementRange.End);
+			return new TextRange(begin, begin + text.Length);
 		}
 
 		/// <summary>
@@ -169,6 +180,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
 				{
 					TextRange comma = InsertInElement(((TextInfo)implementations[implementations.Count - 1]).Where.End, Comma);
 					where = InsertInElement(comma.End, implementation);
+					implementationsRange = new TextRange(implementationsRange.Begin, where.End);
 				}
 			}
 			implementations.Add(new TextInfo(implementation, where));
@@ -196,7 +208,10 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
 			}
 			else if (initialValue.Where.IsNil())
 			{
+				// The "=" range starts after the space, away from the end of what comes before it,
+				// which a replace of that text would carry along.
 				whereEquals = InsertInElement(addAt, " = ");
+				whereEquals = new TextRange(whereEquals.Begin + 1, whereEquals.End);
 				initialValue = new TextInfo(value, InsertInElement(whereEquals.End, value));
 			}
 			else

@@ -105,7 +105,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
                     code.Append("Dim ");
                 }
                 code.Append(this.Owner.Name);
-                if (Owner.Type != "")
+                if (Owner.Type != null && Owner.Type != "")
                 {
                     code.Append(" As " + Owner.Type);
                 }

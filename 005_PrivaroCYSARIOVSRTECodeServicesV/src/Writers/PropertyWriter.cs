@@ -86,9 +86,9 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
                     code.Append( ")" );
                 }
 
-                // An empty type leaves out the "As" clause, so the type comes from the declaration
+                // A null or empty type leaves out the "As" clause, so the type comes from the declaration
                 // or the default.
-                if (Owner.Type != "")
+                if (Owner.Type != null && Owner.Type != "")
                 {
                     code.Append(" As " + Owner.Type);
                 }
