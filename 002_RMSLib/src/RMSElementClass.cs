@@ -14,7 +14,8 @@ namespace RMSLib
     {
         public virtual extern bool IsModifiable { get; }
         public virtual extern short LanguageElementKind { get; }
-        public virtual extern string Name { get; }
+        public virtual extern string Name { get; set; }
+        public virtual extern string IdStr { get; }
 
         /// <summary>
         /// Every member is extern with InternalCall, so the runtime forwards each call to the COM

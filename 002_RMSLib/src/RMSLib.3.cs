@@ -18,6 +18,7 @@ namespace RMSLib
     public interface IRMSSession
     {
         IRMSServer Server { get; }
+        RMSModels Models { get; }
         
         /// <summary>
         /// The flag chooses whether the stored status is cleared as part of this read.

@@ -386,6 +386,7 @@ namespace RMSLib
     [DefaultMember("Item")]
     public class RMSModelsClass : IRMSModels, RMSModels, IRMSQuery, System.Collections.IEnumerable
     {
+        public virtual extern int Count { get; }
         /// <summary>
         /// Unlike the language collections, this Item index is a 32-bit int.
         /// </summary>

@@ -327,6 +327,7 @@ namespace RMSLib
     [ComImport(), DefaultMemberAttribute("Item"), GuidAttribute("39C01F6A-43D9-482D-B78D-E0BC8C6D6AEB"), TypeLibTypeAttribute(((short)4288))]
     public interface IRMSModels : System.Collections.IEnumerable
     {
+        int Count { get; }
         
         /// <summary>
         /// Item takes an int index and is the default member through DispId 0.

@@ -10,7 +10,8 @@ namespace RMSLib
     [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     public interface IRMSElement
     {
-        string Name { get; }
+        string Name { get; set; }
+        string IdStr { get; }
         short LanguageElementKind { get; }
         bool IsModifiable { get; }
 

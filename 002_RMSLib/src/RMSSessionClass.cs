@@ -13,6 +13,7 @@ namespace RMSLib {
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class RMSSessionClass : RMSLib.IRMSSession, RMSSession, IRMSListener_Event {
         public virtual extern IRMSServer Server { get; }
+        public virtual extern RMSModels Models { get; }
         /// <summary>
         /// Every method carries a DispId so late-bound callers dispatch by number. Changing or
         /// reusing an id breaks those callers even when the managed signature still compiles.

@@ -196,7 +196,8 @@ namespace RTE
 		rteCSEnumTypeInt = 5,
 		rteCSEnumTypeUint = 6,
 		rteCSEnumTypeLong = 7,
-		rteCSEnumTypeUlong = 8
+		rteCSEnumTypeUlong = 8,
+		rteCSEnumTypeInvalid = rteCSEnumTypeUnspecified, rteCSEnumTypeInt16 = rteCSEnumTypeShort, rteCSEnumTypeInt32 = rteCSEnumTypeInt
 	}
 
 	[Guid("5B1EB75E-28C4-4D3E-ADEF-A31C70359FD8")]
@@ -282,7 +283,9 @@ namespace RTE
 		rteModelActionWriteReasonNotOurAction = 0,
 		rteModelActionWriteReasonSync = 1,
 		rteModelActionWriteReasonFixupProxies = 2,
-		rteModelActionWriteReasonOther = 3
+		rteModelActionWriteReasonOther = 3,
+		epersistent = 4,
+		rteModelEditWithNewElement = 5
 	}
 
 	[Guid("F4B039F9-FF45-44CB-89F9-948E26631AFD")]

@@ -440,6 +440,24 @@ namespace RTE
         RTE_VB_ELEMENT_PROPERTY = 13,
         RTE_VB_ELEMENT_DELEGATE = 14,
         RTE_VB_ELEMENT_EVENT = 15,
+        // Kinds of the element that a type is chosen for (TypeChooser) or created as.
+        RTE_ELEMENT_KIND_CLASS = 16, RTE_ELEMENT_KIND_GENERIC_CLASS = 17, RTE_ELEMENT_KIND_INTERFACE = 18,
+        RTE_ELEMENT_KIND_GENERIC_INTERFACE = 19, RTE_ELEMENT_KIND_DELEGATE = 20, RTE_ELEMENT_KIND_EVENT = 21,
+        RTE_ELEMENT_KIND_EVENT_REFERENCE = 22, RTE_ELEMENT_KIND_GENERALIZATION = 23, RTE_IK_DELEGATE = 24,
+        RTE_IK_VALUE = 25, RTE_LIBRARY_DELEGATE = 26, RTE_UML_CLASS = 27, RTE_UML_ATTRIBUTE = 28, TE_ALL = 29,
+    }
+
+    // The model server's kinds (language element ordinals) of the UML elements that the engine and
+    // the model assistant create.
+    public abstract class MappingConstants
+    {
+        public const short umlAttribute = 15, umlClass = 27, umlDependency = 48, umlEnumeration = 56, umlEnumerationLiteral = 57,
+            umlGeneralization = 66, umlInterface = 80, umlOperation = 111, umlParameter = 113, umlRealization = 123;
+    }
+
+    public enum RTE_UML_METAMODEL_ELEMENT : short
+    {
+        RTE_MM_UML_GENERALIZATION = MappingConstants.umlGeneralization,
     }
 
     //*  Constants that represent the RTE LanguageKind(s)

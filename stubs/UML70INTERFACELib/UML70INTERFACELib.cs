@@ -22,7 +22,7 @@ namespace UML70INTERFACELib
     public partial interface IUMLNamedModelElement : IUMLModelElement
     {
         new string Name { get; set; }
-        string StereotypeName { get; }
+        string StereotypeName { get; set; }
         RMSElement GetContainer();
         RMSReferenceCollection GetTaggedValueSetReferenceCollection();
         RMSReferences GetTaggedValueSetReferences();
@@ -39,7 +39,7 @@ namespace UML70INTERFACELib
 
     public partial interface IUMLDependency : IUMLDirectedRelationship
     {
-        RMSElement To { get; }
+        RMSElement To { get; set; }
     }
 
     public partial interface IUMLPackage : IUMLNamedModelElement
@@ -135,7 +135,8 @@ namespace UML70INTERFACELib
 
     public partial interface UMLTagDefinition : IUMLTagDefinition { }
 
-    public enum UMLLanguageElementKind { Generalization, Realization, Type, AssociationEnd, TaggedValue, ExtensibilityElement }
+    public enum UMLLanguageElementKind { Generalization, Realization, Type, AssociationEnd, TaggedValue, ExtensibilityElement,
+        eUMLAttribute = 15, eUMLDependency = 48, eUMLOperation = 111, eUMLParameter = 113 }
 
     public enum UMLLanguageBaseSlotKind { }
 

@@ -1303,7 +1303,7 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
             {
                 // Attributes of general elements go through the profile mapping, not through a
                 // named property.
-                Rte.Profile.Mapping.set_Attributes(umlElement, strAttributes);
+                Rte.Profile.Mapping[umlElement] = strAttributes;
             }
             catch (System.Exception exc)
             {

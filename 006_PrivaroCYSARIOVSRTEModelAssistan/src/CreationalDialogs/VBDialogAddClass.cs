@@ -12,7 +12,7 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
 	/// <summary>
 	/// Dialog for adding a Visual Basic class.
 	/// </summary>
-	internal class VBDialogAddClass : BaseDialog
+	internal partial class VBDialogAddClass : BaseDialog
 	{
 		private const string strContextId = @"%%%XDE_Add_VB_Class";
 		private System.Windows.Forms.Button buttonCancel;

@@ -12,7 +12,7 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
 	/// <summary>
 	/// Dialog for adding a Visual Basic delegate.
 	/// </summary>
-	internal class VBDialogAddDelegate : BaseDialog
+	internal partial class VBDialogAddDelegate : BaseDialog
 	{
 		private const string strContextId = @"%%%XDE_Add_VB_Delegate";
 		private System.Windows.Forms.ComboBox comboBoxAccess;

@@ -12,7 +12,7 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
 	/// <summary>
 	/// Dialog for adding a Visual Basic enumeration.
 	/// </summary>
-	internal class VBDialogAddEnum : BaseDialog
+	internal partial class VBDialogAddEnum : BaseDialog
 	{
 		private const string strContextId = "%%%XDE_Add_VB_Enum";
 

@@ -372,7 +372,7 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.ModelAssistantUtil
 									lSignedParameter.Kind = lParameter.Kind;
 									lSignedParameter.TypeExpression = lParameter.TypeExpression;
 									mRTE.Profile.Mapping.set_Modifiers(lSignedParameter, mRTE.Profile.Mapping.get_Modifiers(lParameter));
-									mRTE.Profile.Mapping.set_Attributes(lSignedParameter, mRTE.Profile.Mapping.get_Attributes(lParameter));
+									mRTE.Profile.Mapping[lSignedParameter] = mRTE.Profile.Mapping[lParameter];
 									lIndex++;
 								}
 							}
@@ -434,7 +434,7 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.ModelAssistantUtil
 					// modifiers were empty.
 					lModifier = "override " + lModifier;
 					mRTE.Profile.Mapping.set_Modifiers(lExistingMember, lModifier);
-					mRTE.Profile.Mapping.set_Attributes(lExistingMember, mRTE.Profile.Mapping.get_Attributes(pMember));
+					mRTE.Profile.Mapping[lExistingMember] = mRTE.Profile.Mapping[pMember];
 
 					// handle content delegators, add their implementation methods too
 					if ((lMember is UML70INTERFACELib.IUMLAttribute) 

@@ -366,8 +366,8 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.ModelAssistantUtil {
                                     // The profile's modifiers and attributes are keyed by element,
                                     // so they must be copied explicitly for each parameter or the
                                     // new parameter loses them.
-                                    mRTE.Profile.Mapping.Modifiers[pNewParam] = mRTE.Profile.Mapping.Modifiers[pOrigParam];
-                                    mRTE.Profile.Mapping.Attributes[pNewParam] = mRTE.Profile.Mapping.Attributes[pOrigParam];
+                                    mRTE.Profile.Mapping.set_Modifiers(pNewParam, mRTE.Profile.Mapping.get_Modifiers(pOrigParam));
+                                    mRTE.Profile.Mapping[pNewParam] = mRTE.Profile.Mapping[pOrigParam];
 
                                     i++;
                                 }
@@ -412,8 +412,8 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.ModelAssistantUtil {
 
 
                             // copy attributes
-                            mRTE.Profile.Mapping.Modifiers[pNewMemberForWrapping] = mRTE.Profile.Mapping.Modifiers[pMember];
-                            mRTE.Profile.Mapping.Attributes[pNewMemberForWrapping] = mRTE.Profile.Mapping.Attributes[pMember];
+                            mRTE.Profile.Mapping.set_Modifiers(pNewMemberForWrapping, mRTE.Profile.Mapping.get_Modifiers(pMember));
+                            mRTE.Profile.Mapping[pNewMemberForWrapping] = mRTE.Profile.Mapping[pMember];
 
                         }
 

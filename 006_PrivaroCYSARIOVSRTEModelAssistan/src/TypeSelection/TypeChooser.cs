@@ -298,7 +298,7 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.TypeSelection
 				modAct = m_rte.Services.ModelAssistantActionManager.CreateReadAction(  );
 
 				// get the profile of this element
-				UMLProfile  getprofile = ((IUMLModel) element.GetModel()).GetProfile(".Net");
+				IUMLProfile getprofile = ((IUMLModel) element.GetModel()).GetProfile(".Net");
        
 			    if (getprofile != null)
 				{
@@ -1018,7 +1018,7 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.TypeSelection
 					{
 						IUMLClass theClass = (IUMLClass) instance;
 						string stereotype = theClass.StereotypeName;
-						string modifiers = m_rte.Profile.Mapping.Modifiers[instance];
+						string modifiers = m_rte.Profile.Mapping.get_Modifiers(instance);
 						valid = (modifiers.IndexOf("sealed") == -1 && !(stereotype == "delegate"));
 					}
 				}
