@@ -47,6 +47,9 @@ namespace Host
 
         public List<string> Entries { get; } = new List<string>();
 
+        // The reporter is started with the engine.
+        public bool Started => true;
+
         public RTE.LogEntry Trace(string description, string category, object context) { return Add("trace", description); }
         public RTE.LogEntry Log(string description, string category, object context) { return Add("log", description); }
         public RTE.LogEntry Warning(string description, string category, object context) { return Add("warning", description); }

@@ -7,7 +7,15 @@
 //   [<profile>] <tag> = <value>    a tagged value of that element
 //
 // The first element is the model's root; a name runs to the end of its line. Each element stands for
-// the UML interface of its kind (Kinds), or for IUMLNamedModelElement.
+// the UML interface of its kind (Kinds), or for IUMLNamedModelElement. Profiles (ModelServerProfiles.cs):
+//
+//   Profile <name>                 a profile of the model, .Version = <version>
+//     TaggedValueSet <name>        .elementKind = <kind of element it applies to>, .UICategoryName = ...
+//       TagDefinition <tag>        .defaultValue = <value>, .UIHideValue = true|false
+//   .TaggedValueSets = <a>; <b>    an element's references to tagged value sets, by name
+//   .To = A::B                     what a generalization, realization or dependency leads to
+//
+// The model server saves a model back in this format.
 namespace Host
 {
     using System;
@@ -19,7 +27,7 @@ namespace Host
     using RMSLib;
     using UML70INTERFACELib;
 
-    public class Model
+    public partial class Model
     {
         readonly Session session;
 
@@ -28,9 +36,21 @@ namespace Host
             this.session = session;
             FileName = fileName;
             if (!File.Exists(fileName)) throw new UsageException("no model file " + fileName);
+            StorageUnit = new StorageUnit(this, (File.GetAttributes(fileName) & FileAttributes.ReadOnly) != 0);
+            Read(File.ReadAllLines(fileName), null, fileName);
+            if (RootElement == null) throw new UsageException(fileName + ": no element");
+            Object = StandIn.For<RMSModel>(this);
+        }
+
+        // Reads elements in the file format, each under the element above it with less indentation; the
+        // first element of a file is the root, the top elements of a clip go under the given parent.
+        internal List<ModelElement> Read(IEnumerable<string> lines, ModelElement parent, string source)
+        {
             var open = new List<Tuple<int, ModelElement>>();
+            if (parent != null) open.Add(Tuple.Create(-1, parent));
+            var read = new List<ModelElement>();
             int number = 0;
-            foreach (string line in File.ReadAllLines(fileName))
+            foreach (string line in lines)
             {
                 number++;
                 string text = line.Trim();
@@ -48,16 +68,17 @@ namespace Host
                     var element = new ModelElement(this, m.Groups[1].Value, m.Groups[2].Value, above);
                     if (above == null) RootElement = element;
                     open.Add(Tuple.Create(indent, element));
+                    read.Add(element);
                 }
-                else throw new UsageException(fileName + ":" + number + ": not an element, slot or tagged value of an element: " + text);
+                else throw new UsageException(source + ":" + number + ": not an element, slot or tagged value of an element: " + text);
             }
-            if (RootElement == null) throw new UsageException(fileName + ": no element");
-            Object = StandIn.For<RMSModel>(this);
+            ResolveReferences(read);
+            return read;
         }
 
-        public string FileName { get; }
+        public string FileName { get; private set; }
 
-        public ModelElement RootElement { get; }
+        public ModelElement RootElement { get; private set; }
 
         public RMSModel Object { get; }
 
@@ -81,11 +102,12 @@ namespace Host
         // The UML interface that an element of each kind stands for.
         public static readonly Dictionary<string, Type> Kinds = new Dictionary<string, Type>
         {
-            ["Model"] = typeof(IUMLModel), ["Package"] = typeof(IUMLPackage), ["Profile"] = typeof(IUMLProfile),
+            ["Model"] = typeof(UMLModelQuery), ["Package"] = typeof(IUMLPackage), ["Profile"] = typeof(UMLProfile),
             ["Class"] = typeof(IUMLClassifier), ["Operation"] = typeof(IUMLOperation), ["Attribute"] = typeof(IUMLAttribute),
+            ["Generalization"] = typeof(IUMLDirectedRelationship), ["Realization"] = typeof(IUMLDirectedRelationship),
+            ["Dependency"] = typeof(IUMLDependency), ["Stereotype"] = typeof(IUMLStereotype),
+            ["TaggedValueSet"] = typeof(IUMLTaggedValueSet), ["TagDefinition"] = typeof(UMLTagDefinition), ["TaggedValue"] = typeof(IUMLTaggedValue),
         };
-
-        readonly List<Tuple<string, string, string>> taggedValues = new List<Tuple<string, string, string>>();
 
         public ModelElement(Model model, string kind, string name, ModelElement owner)
         {
@@ -101,7 +123,17 @@ namespace Host
 
         public string Kind { get; }
 
-        public string Name { get; set; }
+        // A name can't be changed while the element's storage unit is not modifiable.
+        public string Name
+        {
+            get { return name; }
+            set
+            {
+                if (name != null && !IsModifiable) throw new InvalidOperationException("the storage unit of " + name + " is not modifiable");
+                name = value;
+            }
+        }
+        string name;
 
         public ModelElement Owner { get; }
 
@@ -118,22 +150,27 @@ namespace Host
         public short LanguageElementKind =>
             Enum.IsDefined(typeof(UMLLanguageElementKind), Kind) ? (short)(UMLLanguageElementKind)Enum.Parse(typeof(UMLLanguageElementKind), Kind) : (short)-1;
 
-        public bool IsModifiable => true;
+        public bool IsModifiable => (Model.StorageUnit.Options & RMSStorageUnitOptions.RMS_SU_NONMODIFIABLE) == 0;
 
         public string StereotypeName => Slots.TryGetValue("Stereotype", out string stereotype) ? stereotype : "";
 
         public RMSElement GetContainer() { return Owner?.Object; }
 
-        // Tagged values are kept by profile and tag name; one not set reads as "".
+        // The element's tagged values, each of a profile and a tag (ModelServerProfiles.cs).
+        public List<TaggedValue> TaggedValues { get; } = new List<TaggedValue>();
+
+        // Tagged values are kept by profile and tag name; one not set reads as the default of the tag's
+        // definition in the model's profile of that name, or as "" when there is none.
         public string GetTaggedValueAsString(string profileName, string tagName)
         {
-            return taggedValues.FirstOrDefault(t => t.Item1 == profileName && t.Item2 == tagName)?.Item3 ?? "";
+            return (TaggedValues.FirstOrDefault(t => t.Profile == profileName && t.Name == tagName) ?? Default(profileName, tagName))?.Value ?? "";
         }
 
         public void SetTaggedValueFromString(string profileName, string tagName, string value)
         {
-            taggedValues.RemoveAll(t => t.Item1 == profileName && t.Item2 == tagName);
-            taggedValues.Add(Tuple.Create(profileName, tagName, value));
+            var taggedValue = TaggedValues.FirstOrDefault(t => t.Profile == profileName && t.Name == tagName);
+            if (taggedValue == null) TaggedValues.Add(taggedValue = new TaggedValue(this, profileName, tagName));
+            taggedValue.Value = value;
         }
     }
 

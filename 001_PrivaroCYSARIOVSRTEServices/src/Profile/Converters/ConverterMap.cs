@@ -209,16 +209,16 @@ namespace Privaro.CYSARIO.VSRTE.Services.Profile.Converters
 		//
 		public static readonly string[] DotNetConverters = 
 			{
-				"Rational.CYSARIO.VSRTE.Services.Profile.Converters.DotNet.Version10To11a",
-				"Rational.CYSARIO.VSRTE.Services.Profile.Converters.DotNet.Version11aTo11b",
-				"Rational.CYSARIO.VSRTE.Services.Profile.Converters.DotNet.Version11bTo11c",
-				"Rational.CYSARIO.VSRTE.Services.Profile.Converters.DotNet.Version11cTo11d",
-				"Rational.CYSARIO.VSRTE.Services.Profile.Converters.DotNet.Version11dTo11e",
-			    "Rational.CYSARIO.VSRTE.Services.Profile.Converters.DotNet.Version11eTo11f"
+				"Privaro.CYSARIO.VSRTE.Services.Profile.Converters.DotNet.Version10To11a",
+				"Privaro.CYSARIO.VSRTE.Services.Profile.Converters.DotNet.Version11aTo11b",
+				"Privaro.CYSARIO.VSRTE.Services.Profile.Converters.DotNet.Version11bTo11c",
+				"Privaro.CYSARIO.VSRTE.Services.Profile.Converters.DotNet.Version11cTo11d",
+				"Privaro.CYSARIO.VSRTE.Services.Profile.Converters.DotNet.Version11dTo11e",
+			    "Privaro.CYSARIO.VSRTE.Services.Profile.Converters.DotNet.Version11eTo11f"
 			};
 		public static readonly string[] UserPreferencesConverters = 
 			{
-				"Rational.CYSARIO.VSRTE.Services.Profile.Converters.UserPreferences.Version10To11a"
+				"Privaro.CYSARIO.VSRTE.Services.Profile.Converters.UserPreferences.Version10To11a"
 			};
 	}
 }

@@ -1,3 +1,5 @@
+// Left out of the build (see README): the COM declaration of RMSElementsClass, which 001 creates
+// with new; stubs/RMSLib holds the stand-in built in its place.
 namespace RMSLib
 {
     using System;
