@@ -84,7 +84,11 @@ namespace Tests
             var master = File.ReadAllLines(Path.Combine(Bin, MasterProfileModel.MasterProfileFileName))
                 .SkipWhile(l => l != "  Profile .Net1.1b").Skip(1).TakeWhile(l => !l.StartsWith("  Profile "));
             string model = "Model Billing\n  .Stereotype = C#\n  Profile .Net\n" + string.Join("\n", master) + "\n";
-            Assert.Null(Convert(model, Bin, ".Net", "1.1b", "1.1d", out string[] steps));
+            // An installed master model is read-only: checking a copy out makes its storage unit modifiable.
+            string folder = Folder(), copy = Path.Combine(folder, MasterProfileModel.MasterProfileFileName);
+            File.Copy(Path.Combine(Bin, MasterProfileModel.MasterProfileFileName), copy);
+            File.SetAttributes(copy, FileAttributes.ReadOnly);
+            Assert.Null(Convert(model, folder, ".Net", "1.1b", "1.1d", out string[] steps));
             Assert.Equal(new[] { ".Net1.1c", ".Net1.1d" }, steps);
         }
 
