@@ -28,7 +28,7 @@ namespace Host
     {
         public const string UmlLanguage = "UML 7.0";
 
-        readonly RMSLanguage uml = StandIn.For<RMSLanguage>(new Language { Name = UmlLanguage });
+        readonly RMSLanguage uml = StandIn.For<RMSLanguage>(new ModelingLanguage { Name = UmlLanguage });
 
         public Server()
         {
@@ -47,7 +47,7 @@ namespace Host
     }
 
     // A modelling language (RMSLanguage).
-    public class Language
+    public class ModelingLanguage
     {
         public string Name { get; set; }
     }
