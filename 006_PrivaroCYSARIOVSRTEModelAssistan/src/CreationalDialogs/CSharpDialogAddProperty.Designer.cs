@@ -1,54 +1,401 @@
 namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
 {
-	using System.Windows.Forms;
-
-	// The designer half of CSharpDialogAddProperty: creates the controls that its code reads, with the items the code
-	// selects by index, and wires its handlers. The layout of the controls is not written yet.
+	// The designer half of CSharpDialogAddProperty: its controls, their layout and the handlers they are wired to.
 	partial class CSharpDialogAddProperty
 	{
+		#region Windows Form Designer generated code
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
 		private void InitializeComponent()
 		{
-			this.panel1 = new Panel();
-			this.pictureBox1 = new PictureBox();
-			this.label5 = new Label();
-			this.label6 = new Label();
-			this.buttonTypePicker = new Button();
-			this.buttonOK = new Button();
-			this.buttonCancel = new Button();
-			this.buttonHelp = new Button();
-			this.textBoxName = new TextBox();
-			this.comboBoxAccess = new ComboBox();
-			this.comboBoxType = new ComboBox();
-			this.textBoxAttributes = new TextBox();
-			this.checkBoxStatic = new CheckBox();
-			this.checkBoxVirtual = new CheckBox();
-			this.checkBoxOverride = new CheckBox();
-			this.checkBoxNew = new CheckBox();
-			this.checkBoxSealed = new CheckBox();
-			this.checkBoxExtern = new CheckBox();
-			this.checkBoxUnsafe = new CheckBox();
-			this.textBoxFieldName = new TextBox();
-			this.labelName = new Label();
-			this.labelAccess = new Label();
-			this.labelType = new Label();
-			this.groupBoxModifiers = new GroupBox();
-			this.groupBoxAssociatedField = new GroupBox();
-			this.labelFieldName = new Label();
-			this.labelAttributes = new Label();
-			this.checkBoxCreateField = new CheckBox();
-			this.checkBoxAbstract = new CheckBox();
-			this.radioButtonGet = new RadioButton();
-			this.radioButtonSet = new RadioButton();
-			this.radioButtonGetSet = new RadioButton();
-			this.label1 = new Label();
-			this.checkBoxCreateField.CheckedChanged += this.checkBoxCreateField_CheckedChanged;
-			this.buttonTypePicker.Click += this.buttonTypePicker_Click;
-			this.buttonHelp.Click += this.buttonHelp_Click;
-			this.KeyDown += this.CSharpDialogAddProperty_KeyDown;
-			this.buttonOK.Click += this.buttonOK_Click;
+			this.panel1 = new System.Windows.Forms.Panel();
+			this.pictureBox1 = new System.Windows.Forms.PictureBox();
+			this.label5 = new System.Windows.Forms.Label();
+			this.label6 = new System.Windows.Forms.Label();
+			this.labelName = new System.Windows.Forms.Label();
+			this.textBoxName = new System.Windows.Forms.TextBox();
+			this.labelAccess = new System.Windows.Forms.Label();
+			this.comboBoxAccess = new System.Windows.Forms.ComboBox();
+			this.labelType = new System.Windows.Forms.Label();
+			this.comboBoxType = new System.Windows.Forms.ComboBox();
+			this.buttonTypePicker = new System.Windows.Forms.Button();
+			this.labelAttributes = new System.Windows.Forms.Label();
+			this.textBoxAttributes = new System.Windows.Forms.TextBox();
+			this.label1 = new System.Windows.Forms.Label();
+			this.radioButtonGet = new System.Windows.Forms.RadioButton();
+			this.radioButtonSet = new System.Windows.Forms.RadioButton();
+			this.radioButtonGetSet = new System.Windows.Forms.RadioButton();
+			this.groupBoxModifiers = new System.Windows.Forms.GroupBox();
+			this.checkBoxStatic = new System.Windows.Forms.CheckBox();
+			this.checkBoxAbstract = new System.Windows.Forms.CheckBox();
+			this.checkBoxVirtual = new System.Windows.Forms.CheckBox();
+			this.checkBoxOverride = new System.Windows.Forms.CheckBox();
+			this.checkBoxNew = new System.Windows.Forms.CheckBox();
+			this.checkBoxSealed = new System.Windows.Forms.CheckBox();
+			this.checkBoxExtern = new System.Windows.Forms.CheckBox();
+			this.checkBoxUnsafe = new System.Windows.Forms.CheckBox();
+			this.groupBoxAssociatedField = new System.Windows.Forms.GroupBox();
+			this.checkBoxCreateField = new System.Windows.Forms.CheckBox();
+			this.labelFieldName = new System.Windows.Forms.Label();
+			this.textBoxFieldName = new System.Windows.Forms.TextBox();
+			this.buttonOK = new System.Windows.Forms.Button();
+			this.buttonCancel = new System.Windows.Forms.Button();
+			this.buttonHelp = new System.Windows.Forms.Button();
+			this.panel1.SuspendLayout();
+			this.groupBoxModifiers.SuspendLayout();
+			this.groupBoxAssociatedField.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// panel1
+			// 
+			this.panel1.BackColor = System.Drawing.SystemColors.Window;
+			this.panel1.Controls.AddRange(new System.Windows.Forms.Control[] {
+															  this.pictureBox1,
+															  this.label5,
+															  this.label6});
+			this.panel1.Location = new System.Drawing.Point(0, 0);
+			this.panel1.Name = "panel1";
+			this.panel1.Size = new System.Drawing.Size(424, 52);
+			this.panel1.TabIndex = 0;
+			// 
+			// pictureBox1
+			// 
+			this.pictureBox1.Location = new System.Drawing.Point(12, 10);
+			this.pictureBox1.Name = "pictureBox1";
+			this.pictureBox1.Size = new System.Drawing.Size(32, 32);
+			this.pictureBox1.TabStop = false;
+			// 
+			// label5
+			// 
+			this.label5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.label5.Location = new System.Drawing.Point(52, 8);
+			this.label5.Name = "label5";
+			this.label5.Size = new System.Drawing.Size(364, 16);
+			this.label5.TabIndex = 1;
+			this.label5.Text = "Add Property";
+			// 
+			// label6
+			// 
+			this.label6.Location = new System.Drawing.Point(64, 26);
+			this.label6.Name = "label6";
+			this.label6.Size = new System.Drawing.Size(352, 20);
+			this.label6.TabIndex = 2;
+			this.label6.Text = "Adds a C# property to the selected class, struct or interface.";
+			// 
+			// labelName
+			// 
+			this.labelName.Location = new System.Drawing.Point(12, 67);
+			this.labelName.Name = "labelName";
+			this.labelName.Size = new System.Drawing.Size(96, 16);
+			this.labelName.TabIndex = 1;
+			this.labelName.Text = "&Name:";
+			// 
+			// textBoxName
+			// 
+			this.textBoxName.Location = new System.Drawing.Point(112, 64);
+			this.textBoxName.Name = "textBoxName";
+			this.textBoxName.Size = new System.Drawing.Size(300, 20);
+			this.textBoxName.TabIndex = 2;
+			// 
+			// labelAccess
+			// 
+			this.labelAccess.Location = new System.Drawing.Point(12, 93);
+			this.labelAccess.Name = "labelAccess";
+			this.labelAccess.Size = new System.Drawing.Size(96, 16);
+			this.labelAccess.TabIndex = 3;
+			this.labelAccess.Text = "&Access:";
+			// 
+			// comboBoxAccess
+			// 
+			this.comboBoxAccess.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.comboBoxAccess.Location = new System.Drawing.Point(112, 90);
+			this.comboBoxAccess.Name = "comboBoxAccess";
+			this.comboBoxAccess.Size = new System.Drawing.Size(300, 21);
+			this.comboBoxAccess.TabIndex = 4;
+			// 
+			// labelType
+			// 
+			this.labelType.Location = new System.Drawing.Point(12, 119);
+			this.labelType.Name = "labelType";
+			this.labelType.Size = new System.Drawing.Size(96, 16);
+			this.labelType.TabIndex = 5;
+			this.labelType.Text = "T&ype:";
+			// 
+			// comboBoxType
+			// 
+			this.comboBoxType.Items.AddRange(new object[] {
+															  "bool",
+															  "byte",
+															  "char",
+															  "decimal",
+															  "double",
+															  "float",
+															  "int",
+															  "long",
+															  "object",
+															  "sbyte",
+															  "string",
+															  "short",
+															  "uint",
+															  "ulong",
+															  "ushort"});
+			this.comboBoxType.Location = new System.Drawing.Point(112, 116);
+			this.comboBoxType.Name = "comboBoxType";
+			this.comboBoxType.Size = new System.Drawing.Size(270, 21);
+			this.comboBoxType.TabIndex = 6;
+			// 
+			// buttonTypePicker
+			// 
+			this.buttonTypePicker.Location = new System.Drawing.Point(388, 116);
+			this.buttonTypePicker.Name = "buttonTypePicker";
+			this.buttonTypePicker.Size = new System.Drawing.Size(24, 21);
+			this.buttonTypePicker.TabIndex = 7;
+			this.buttonTypePicker.Text = "...";
+			this.buttonTypePicker.Click += new System.EventHandler(this.buttonTypePicker_Click);
+			// 
+			// labelAttributes
+			// 
+			this.labelAttributes.Location = new System.Drawing.Point(12, 145);
+			this.labelAttributes.Name = "labelAttributes";
+			this.labelAttributes.Size = new System.Drawing.Size(96, 16);
+			this.labelAttributes.TabIndex = 8;
+			this.labelAttributes.Text = "A&ttributes:";
+			// 
+			// textBoxAttributes
+			// 
+			this.textBoxAttributes.Location = new System.Drawing.Point(112, 142);
+			this.textBoxAttributes.Name = "textBoxAttributes";
+			this.textBoxAttributes.Size = new System.Drawing.Size(300, 20);
+			this.textBoxAttributes.TabIndex = 9;
+			// 
+			// label1
+			// 
+			this.label1.Location = new System.Drawing.Point(12, 171);
+			this.label1.Name = "label1";
+			this.label1.Size = new System.Drawing.Size(96, 16);
+			this.label1.TabIndex = 10;
+			this.label1.Text = "Accessors:";
+			// 
+			// radioButtonGet
+			// 
+			this.radioButtonGet.Location = new System.Drawing.Point(112, 168);
+			this.radioButtonGet.Name = "radioButtonGet";
+			this.radioButtonGet.Size = new System.Drawing.Size(76, 20);
+			this.radioButtonGet.TabIndex = 11;
+			this.radioButtonGet.Text = "&get";
+			// 
+			// radioButtonSet
+			// 
+			this.radioButtonSet.Location = new System.Drawing.Point(192, 168);
+			this.radioButtonSet.Name = "radioButtonSet";
+			this.radioButtonSet.Size = new System.Drawing.Size(76, 20);
+			this.radioButtonSet.TabIndex = 12;
+			this.radioButtonSet.Text = "&set";
+			// 
+			// radioButtonGetSet
+			// 
+			this.radioButtonGetSet.Checked = true;
+			this.radioButtonGetSet.Location = new System.Drawing.Point(272, 168);
+			this.radioButtonGetSet.Name = "radioButtonGetSet";
+			this.radioButtonGetSet.Size = new System.Drawing.Size(100, 20);
+			this.radioButtonGetSet.TabIndex = 13;
+			this.radioButtonGetSet.Text = "get &and set";
+			// 
+			// groupBoxModifiers
+			// 
+			this.groupBoxModifiers.Controls.AddRange(new System.Windows.Forms.Control[] {
+															  this.checkBoxStatic,
+															  this.checkBoxAbstract,
+															  this.checkBoxVirtual,
+															  this.checkBoxOverride,
+															  this.checkBoxNew,
+															  this.checkBoxSealed,
+															  this.checkBoxExtern,
+															  this.checkBoxUnsafe});
+			this.groupBoxModifiers.Location = new System.Drawing.Point(8, 194);
+			this.groupBoxModifiers.Name = "groupBoxModifiers";
+			this.groupBoxModifiers.Size = new System.Drawing.Size(408, 66);
+			this.groupBoxModifiers.TabIndex = 14;
+			this.groupBoxModifiers.Text = "Modifiers";
+			// 
+			// checkBoxStatic
+			// 
+			this.checkBoxStatic.Location = new System.Drawing.Point(12, 18);
+			this.checkBoxStatic.Name = "checkBoxStatic";
+			this.checkBoxStatic.Size = new System.Drawing.Size(92, 20);
+			this.checkBoxStatic.TabIndex = 0;
+			this.checkBoxStatic.Text = "static";
+			this.checkBoxStatic.CheckedChanged += new System.EventHandler(this.Modifier_CheckedChanged);
+			// 
+			// checkBoxAbstract
+			// 
+			this.checkBoxAbstract.Location = new System.Drawing.Point(108, 18);
+			this.checkBoxAbstract.Name = "checkBoxAbstract";
+			this.checkBoxAbstract.Size = new System.Drawing.Size(92, 20);
+			this.checkBoxAbstract.TabIndex = 1;
+			this.checkBoxAbstract.Text = "abstract";
+			this.checkBoxAbstract.CheckedChanged += new System.EventHandler(this.Modifier_CheckedChanged);
+			// 
+			// checkBoxVirtual
+			// 
+			this.checkBoxVirtual.Location = new System.Drawing.Point(204, 18);
+			this.checkBoxVirtual.Name = "checkBoxVirtual";
+			this.checkBoxVirtual.Size = new System.Drawing.Size(92, 20);
+			this.checkBoxVirtual.TabIndex = 2;
+			this.checkBoxVirtual.Text = "virtual";
+			this.checkBoxVirtual.CheckedChanged += new System.EventHandler(this.Modifier_CheckedChanged);
+			// 
+			// checkBoxOverride
+			// 
+			this.checkBoxOverride.Location = new System.Drawing.Point(300, 18);
+			this.checkBoxOverride.Name = "checkBoxOverride";
+			this.checkBoxOverride.Size = new System.Drawing.Size(92, 20);
+			this.checkBoxOverride.TabIndex = 3;
+			this.checkBoxOverride.Text = "override";
+			this.checkBoxOverride.CheckedChanged += new System.EventHandler(this.Modifier_CheckedChanged);
+			// 
+			// checkBoxNew
+			// 
+			this.checkBoxNew.Location = new System.Drawing.Point(12, 40);
+			this.checkBoxNew.Name = "checkBoxNew";
+			this.checkBoxNew.Size = new System.Drawing.Size(92, 20);
+			this.checkBoxNew.TabIndex = 4;
+			this.checkBoxNew.Text = "new";
+			this.checkBoxNew.CheckedChanged += new System.EventHandler(this.Modifier_CheckedChanged);
+			// 
+			// checkBoxSealed
+			// 
+			this.checkBoxSealed.Location = new System.Drawing.Point(108, 40);
+			this.checkBoxSealed.Name = "checkBoxSealed";
+			this.checkBoxSealed.Size = new System.Drawing.Size(92, 20);
+			this.checkBoxSealed.TabIndex = 5;
+			this.checkBoxSealed.Text = "sealed";
+			this.checkBoxSealed.CheckedChanged += new System.EventHandler(this.Modifier_CheckedChanged);
+			// 
+			// checkBoxExtern
+			// 
+			this.checkBoxExtern.Location = new System.Drawing.Point(204, 40);
+			this.checkBoxExtern.Name = "checkBoxExtern";
+			this.checkBoxExtern.Size = new System.Drawing.Size(92, 20);
+			this.checkBoxExtern.TabIndex = 6;
+			this.checkBoxExtern.Text = "extern";
+			this.checkBoxExtern.CheckedChanged += new System.EventHandler(this.Modifier_CheckedChanged);
+			// 
+			// checkBoxUnsafe
+			// 
+			this.checkBoxUnsafe.Location = new System.Drawing.Point(300, 40);
+			this.checkBoxUnsafe.Name = "checkBoxUnsafe";
+			this.checkBoxUnsafe.Size = new System.Drawing.Size(92, 20);
+			this.checkBoxUnsafe.TabIndex = 7;
+			this.checkBoxUnsafe.Text = "unsafe";
+			this.checkBoxUnsafe.CheckedChanged += new System.EventHandler(this.Modifier_CheckedChanged);
+			// 
+			// groupBoxAssociatedField
+			// 
+			this.groupBoxAssociatedField.Controls.AddRange(new System.Windows.Forms.Control[] {
+															  this.checkBoxCreateField,
+															  this.labelFieldName,
+															  this.textBoxFieldName});
+			this.groupBoxAssociatedField.Location = new System.Drawing.Point(8, 268);
+			this.groupBoxAssociatedField.Name = "groupBoxAssociatedField";
+			this.groupBoxAssociatedField.Size = new System.Drawing.Size(408, 70);
+			this.groupBoxAssociatedField.TabIndex = 15;
+			this.groupBoxAssociatedField.Text = "Associated field";
+			// 
+			// checkBoxCreateField
+			// 
+			this.checkBoxCreateField.Location = new System.Drawing.Point(12, 18);
+			this.checkBoxCreateField.Name = "checkBoxCreateField";
+			this.checkBoxCreateField.Size = new System.Drawing.Size(200, 20);
+			this.checkBoxCreateField.TabIndex = 0;
+			this.checkBoxCreateField.Text = "&Create a field for the property";
+			this.checkBoxCreateField.CheckedChanged += new System.EventHandler(this.checkBoxCreateField_CheckedChanged);
+			// 
+			// labelFieldName
+			// 
+			this.labelFieldName.Location = new System.Drawing.Point(12, 45);
+			this.labelFieldName.Name = "labelFieldName";
+			this.labelFieldName.Size = new System.Drawing.Size(88, 16);
+			this.labelFieldName.TabIndex = 1;
+			this.labelFieldName.Text = "&Field name:";
+			// 
+			// textBoxFieldName
+			// 
+			this.textBoxFieldName.Location = new System.Drawing.Point(104, 42);
+			this.textBoxFieldName.Name = "textBoxFieldName";
+			this.textBoxFieldName.Size = new System.Drawing.Size(292, 20);
+			this.textBoxFieldName.TabIndex = 2;
+			// 
+			// buttonOK
+			// 
+			this.buttonOK.Location = new System.Drawing.Point(181, 350);
+			this.buttonOK.Name = "buttonOK";
+			this.buttonOK.Size = new System.Drawing.Size(75, 23);
+			this.buttonOK.TabIndex = 16;
+			this.buttonOK.Text = "OK";
+			this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
+			// 
+			// buttonCancel
+			// 
+			this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.buttonCancel.Location = new System.Drawing.Point(262, 350);
+			this.buttonCancel.Name = "buttonCancel";
+			this.buttonCancel.Size = new System.Drawing.Size(75, 23);
+			this.buttonCancel.TabIndex = 17;
+			this.buttonCancel.Text = "Cancel";
+			// 
+			// buttonHelp
+			// 
+			this.buttonHelp.Location = new System.Drawing.Point(343, 350);
+			this.buttonHelp.Name = "buttonHelp";
+			this.buttonHelp.Size = new System.Drawing.Size(75, 23);
+			this.buttonHelp.TabIndex = 18;
+			this.buttonHelp.Text = "&Help";
+			this.buttonHelp.Click += new System.EventHandler(this.buttonHelp_Click);
+			// 
+			// CSharpDialogAddProperty
+			// 
+			this.AcceptButton = this.buttonOK;
+			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
+			this.CancelButton = this.buttonCancel;
+			this.ClientSize = new System.Drawing.Size(424, 385);
 			this.Controls.AddRange(new System.Windows.Forms.Control[] {
-				this.panel1, this.pictureBox1, this.label5, this.label6, this.buttonTypePicker, this.buttonOK, this.buttonCancel, this.buttonHelp, this.textBoxName, this.comboBoxAccess, this.comboBoxType, this.textBoxAttributes, this.checkBoxStatic, this.checkBoxVirtual, this.checkBoxOverride, this.checkBoxNew, this.checkBoxSealed, this.checkBoxExtern, this.checkBoxUnsafe, this.textBoxFieldName, this.labelName, this.labelAccess, this.labelType, this.groupBoxModifiers, this.groupBoxAssociatedField, this.labelFieldName, this.labelAttributes, this.checkBoxCreateField, this.checkBoxAbstract, this.radioButtonGet, this.radioButtonSet, this.radioButtonGetSet, this.label1 });
-			this.Text = "CSharpDialogAddProperty";
+										  this.panel1,
+										  this.labelName,
+										  this.textBoxName,
+										  this.labelAccess,
+										  this.comboBoxAccess,
+										  this.labelType,
+										  this.comboBoxType,
+										  this.buttonTypePicker,
+										  this.labelAttributes,
+										  this.textBoxAttributes,
+										  this.label1,
+										  this.radioButtonGet,
+										  this.radioButtonSet,
+										  this.radioButtonGetSet,
+										  this.groupBoxModifiers,
+										  this.groupBoxAssociatedField,
+										  this.buttonOK,
+										  this.buttonCancel,
+										  this.buttonHelp});
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+			this.KeyPreview = true;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.Name = "CSharpDialogAddProperty";
+			this.ShowInTaskbar = false;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.Text = "Add C# Property";
+			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CSharpDialogAddProperty_KeyDown);
+			this.panel1.ResumeLayout(false);
+			this.groupBoxModifiers.ResumeLayout(false);
+			this.groupBoxAssociatedField.ResumeLayout(false);
+			this.ResumeLayout(false);
+
 		}
+		#endregion
 	}
 }

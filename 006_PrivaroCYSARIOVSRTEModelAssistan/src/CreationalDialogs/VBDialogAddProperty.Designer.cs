@@ -1,58 +1,421 @@
 namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
 {
-	using System.Windows.Forms;
-
-	// The designer half of VBDialogAddProperty: creates the controls that its code reads, with the items the code
-	// selects by index, and wires its handlers. The layout of the controls is not written yet.
+	// The designer half of VBDialogAddProperty: its controls, their layout and the handlers they are wired to.
 	partial class VBDialogAddProperty
 	{
+		#region Windows Form Designer generated code
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
 		private void InitializeComponent()
 		{
-			this.label1 = new Label();
-			this.labelAttributes = new Label();
-			this.buttonHelp = new Button();
-			this.buttonCancel = new Button();
-			this.buttonOK = new Button();
-			this.groupBoxAssociatedField = new GroupBox();
-			this.textBoxFieldName = new TextBox();
-			this.labelFieldName = new Label();
-			this.checkBoxCreateField = new CheckBox();
-			this.buttonTypePicker = new Button();
-			this.textBoxAttributes = new TextBox();
-			this.labelName = new Label();
-			this.comboBoxType = new ComboBox();
-			this.comboBoxAccess = new ComboBox();
-			this.textBoxName = new TextBox();
-			this.labelAccess = new Label();
-			this.labelType = new Label();
-			this.pictureBox1 = new PictureBox();
-			this.panel1 = new Panel();
-			this.label5 = new Label();
-			this.label6 = new Label();
-			this.radioButtonGetSet = new RadioButton();
-			this.radioButtonGet = new RadioButton();
-			this.radioButtonSet = new RadioButton();
-			this.groupBoxModifiers = new GroupBox();
-			this.checkBoxShared = new CheckBox();
-			this.checkBoxMustOverride = new CheckBox();
-			this.checkBoxOverrides = new CheckBox();
-			this.checkBoxShadows = new CheckBox();
-			this.checkBoxOverridable = new CheckBox();
-			this.groupBoxParameters = new GroupBox();
-			this.checkBoxSpecifyParameters = new CheckBox();
+			this.panel1 = new System.Windows.Forms.Panel();
+			this.pictureBox1 = new System.Windows.Forms.PictureBox();
+			this.label5 = new System.Windows.Forms.Label();
+			this.label6 = new System.Windows.Forms.Label();
+			this.labelName = new System.Windows.Forms.Label();
+			this.textBoxName = new System.Windows.Forms.TextBox();
+			this.labelAccess = new System.Windows.Forms.Label();
+			this.comboBoxAccess = new System.Windows.Forms.ComboBox();
+			this.labelType = new System.Windows.Forms.Label();
+			this.comboBoxType = new System.Windows.Forms.ComboBox();
+			this.buttonTypePicker = new System.Windows.Forms.Button();
+			this.labelAttributes = new System.Windows.Forms.Label();
+			this.textBoxAttributes = new System.Windows.Forms.TextBox();
+			this.label1 = new System.Windows.Forms.Label();
+			this.radioButtonGet = new System.Windows.Forms.RadioButton();
+			this.radioButtonSet = new System.Windows.Forms.RadioButton();
+			this.radioButtonGetSet = new System.Windows.Forms.RadioButton();
+			this.groupBoxModifiers = new System.Windows.Forms.GroupBox();
+			this.checkBoxShared = new System.Windows.Forms.CheckBox();
+			this.checkBoxMustOverride = new System.Windows.Forms.CheckBox();
+			this.checkBoxOverridable = new System.Windows.Forms.CheckBox();
+			this.checkBoxNotOverridable = new System.Windows.Forms.CheckBox();
+			this.checkBoxOverrides = new System.Windows.Forms.CheckBox();
+			this.checkBoxShadows = new System.Windows.Forms.CheckBox();
+			this.checkBoxDefault = new System.Windows.Forms.CheckBox();
+			this.groupBoxAssociatedField = new System.Windows.Forms.GroupBox();
+			this.checkBoxCreateField = new System.Windows.Forms.CheckBox();
+			this.labelFieldName = new System.Windows.Forms.Label();
+			this.textBoxFieldName = new System.Windows.Forms.TextBox();
+			this.groupBoxParameters = new System.Windows.Forms.GroupBox();
+			this.checkBoxSpecifyParameters = new System.Windows.Forms.CheckBox();
 			this.paramsUserControl = new VBParamsUserControl();
-			this.checkBoxNotOverridable = new CheckBox();
-			this.checkBoxDefault = new CheckBox();
-			this.buttonOK.Click += this.buttonOK_Click;
-			this.buttonHelp.Click += this.buttonHelp_Click;
-			this.KeyDown += this.VBDialogAddProperty_KeyDown;
-			this.checkBoxCreateField.CheckedChanged += this.checkBoxCreateField_CheckedChanged;
-			this.checkBoxDefault.CheckedChanged += this.checkBoxDefault_CheckedChanged;
-			this.checkBoxSpecifyParameters.CheckedChanged += this.checkBoxSpecifyParameters_CheckedChanged;
-			this.buttonTypePicker.Click += this.buttonTypePicker_Click;
+			this.buttonOK = new System.Windows.Forms.Button();
+			this.buttonCancel = new System.Windows.Forms.Button();
+			this.buttonHelp = new System.Windows.Forms.Button();
+			this.panel1.SuspendLayout();
+			this.groupBoxModifiers.SuspendLayout();
+			this.groupBoxAssociatedField.SuspendLayout();
+			this.groupBoxParameters.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// panel1
+			// 
+			this.panel1.BackColor = System.Drawing.SystemColors.Window;
+			this.panel1.Controls.AddRange(new System.Windows.Forms.Control[] {
+															  this.pictureBox1,
+															  this.label5,
+															  this.label6});
+			this.panel1.Location = new System.Drawing.Point(0, 0);
+			this.panel1.Name = "panel1";
+			this.panel1.Size = new System.Drawing.Size(424, 52);
+			this.panel1.TabIndex = 0;
+			// 
+			// pictureBox1
+			// 
+			this.pictureBox1.Location = new System.Drawing.Point(12, 10);
+			this.pictureBox1.Name = "pictureBox1";
+			this.pictureBox1.Size = new System.Drawing.Size(32, 32);
+			this.pictureBox1.TabStop = false;
+			// 
+			// label5
+			// 
+			this.label5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.label5.Location = new System.Drawing.Point(52, 8);
+			this.label5.Name = "label5";
+			this.label5.Size = new System.Drawing.Size(364, 16);
+			this.label5.TabIndex = 1;
+			this.label5.Text = "Add Property";
+			// 
+			// label6
+			// 
+			this.label6.Location = new System.Drawing.Point(64, 26);
+			this.label6.Name = "label6";
+			this.label6.Size = new System.Drawing.Size(352, 20);
+			this.label6.TabIndex = 2;
+			this.label6.Text = "Adds a Visual Basic property to the selected class, structure or interface.";
+			// 
+			// labelName
+			// 
+			this.labelName.Location = new System.Drawing.Point(12, 67);
+			this.labelName.Name = "labelName";
+			this.labelName.Size = new System.Drawing.Size(96, 16);
+			this.labelName.TabIndex = 1;
+			this.labelName.Text = "&Name:";
+			// 
+			// textBoxName
+			// 
+			this.textBoxName.Location = new System.Drawing.Point(112, 64);
+			this.textBoxName.Name = "textBoxName";
+			this.textBoxName.Size = new System.Drawing.Size(300, 20);
+			this.textBoxName.TabIndex = 2;
+			// 
+			// labelAccess
+			// 
+			this.labelAccess.Location = new System.Drawing.Point(12, 93);
+			this.labelAccess.Name = "labelAccess";
+			this.labelAccess.Size = new System.Drawing.Size(96, 16);
+			this.labelAccess.TabIndex = 3;
+			this.labelAccess.Text = "&Access:";
+			// 
+			// comboBoxAccess
+			// 
+			this.comboBoxAccess.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.comboBoxAccess.Location = new System.Drawing.Point(112, 90);
+			this.comboBoxAccess.Name = "comboBoxAccess";
+			this.comboBoxAccess.Size = new System.Drawing.Size(300, 21);
+			this.comboBoxAccess.TabIndex = 4;
+			// 
+			// labelType
+			// 
+			this.labelType.Location = new System.Drawing.Point(12, 119);
+			this.labelType.Name = "labelType";
+			this.labelType.Size = new System.Drawing.Size(96, 16);
+			this.labelType.TabIndex = 5;
+			this.labelType.Text = "T&ype:";
+			// 
+			// comboBoxType
+			// 
+			this.comboBoxType.Items.AddRange(new object[] {
+															  "Boolean",
+															  "Byte",
+															  "Char",
+															  "Date",
+															  "Decimal",
+															  "Double",
+															  "Integer",
+															  "Long",
+															  "Object",
+															  "Short",
+															  "Single",
+															  "String"});
+			this.comboBoxType.Location = new System.Drawing.Point(112, 116);
+			this.comboBoxType.Name = "comboBoxType";
+			this.comboBoxType.Size = new System.Drawing.Size(270, 21);
+			this.comboBoxType.TabIndex = 6;
+			// 
+			// buttonTypePicker
+			// 
+			this.buttonTypePicker.Location = new System.Drawing.Point(388, 116);
+			this.buttonTypePicker.Name = "buttonTypePicker";
+			this.buttonTypePicker.Size = new System.Drawing.Size(24, 21);
+			this.buttonTypePicker.TabIndex = 7;
+			this.buttonTypePicker.Text = "...";
+			this.buttonTypePicker.Click += new System.EventHandler(this.buttonTypePicker_Click);
+			// 
+			// labelAttributes
+			// 
+			this.labelAttributes.Location = new System.Drawing.Point(12, 145);
+			this.labelAttributes.Name = "labelAttributes";
+			this.labelAttributes.Size = new System.Drawing.Size(96, 16);
+			this.labelAttributes.TabIndex = 8;
+			this.labelAttributes.Text = "A&ttributes:";
+			// 
+			// textBoxAttributes
+			// 
+			this.textBoxAttributes.Location = new System.Drawing.Point(112, 142);
+			this.textBoxAttributes.Name = "textBoxAttributes";
+			this.textBoxAttributes.Size = new System.Drawing.Size(300, 20);
+			this.textBoxAttributes.TabIndex = 9;
+			// 
+			// label1
+			// 
+			this.label1.Location = new System.Drawing.Point(12, 171);
+			this.label1.Name = "label1";
+			this.label1.Size = new System.Drawing.Size(96, 16);
+			this.label1.TabIndex = 10;
+			this.label1.Text = "Accessors:";
+			// 
+			// radioButtonGet
+			// 
+			this.radioButtonGet.Location = new System.Drawing.Point(112, 168);
+			this.radioButtonGet.Name = "radioButtonGet";
+			this.radioButtonGet.Size = new System.Drawing.Size(88, 20);
+			this.radioButtonGet.TabIndex = 11;
+			this.radioButtonGet.Text = "&ReadOnly";
+			// 
+			// radioButtonSet
+			// 
+			this.radioButtonSet.Location = new System.Drawing.Point(202, 168);
+			this.radioButtonSet.Name = "radioButtonSet";
+			this.radioButtonSet.Size = new System.Drawing.Size(88, 20);
+			this.radioButtonSet.TabIndex = 12;
+			this.radioButtonSet.Text = "&WriteOnly";
+			// 
+			// radioButtonGetSet
+			// 
+			this.radioButtonGetSet.Checked = true;
+			this.radioButtonGetSet.Location = new System.Drawing.Point(292, 168);
+			this.radioButtonGetSet.Name = "radioButtonGetSet";
+			this.radioButtonGetSet.Size = new System.Drawing.Size(110, 20);
+			this.radioButtonGetSet.TabIndex = 13;
+			this.radioButtonGetSet.Text = "R&ead and write";
+			// 
+			// groupBoxModifiers
+			// 
+			this.groupBoxModifiers.Controls.AddRange(new System.Windows.Forms.Control[] {
+															  this.checkBoxShared,
+															  this.checkBoxMustOverride,
+															  this.checkBoxOverridable,
+															  this.checkBoxNotOverridable,
+															  this.checkBoxOverrides,
+															  this.checkBoxShadows,
+															  this.checkBoxDefault});
+			this.groupBoxModifiers.Location = new System.Drawing.Point(8, 194);
+			this.groupBoxModifiers.Name = "groupBoxModifiers";
+			this.groupBoxModifiers.Size = new System.Drawing.Size(408, 88);
+			this.groupBoxModifiers.TabIndex = 14;
+			this.groupBoxModifiers.Text = "Modifiers";
+			// 
+			// checkBoxShared
+			// 
+			this.checkBoxShared.Location = new System.Drawing.Point(12, 18);
+			this.checkBoxShared.Name = "checkBoxShared";
+			this.checkBoxShared.Size = new System.Drawing.Size(96, 20);
+			this.checkBoxShared.TabIndex = 0;
+			this.checkBoxShared.Text = "Shared";
+			this.checkBoxShared.CheckedChanged += new System.EventHandler(this.Modifier_CheckedChanged);
+			// 
+			// checkBoxMustOverride
+			// 
+			this.checkBoxMustOverride.Location = new System.Drawing.Point(112, 18);
+			this.checkBoxMustOverride.Name = "checkBoxMustOverride";
+			this.checkBoxMustOverride.Size = new System.Drawing.Size(96, 20);
+			this.checkBoxMustOverride.TabIndex = 1;
+			this.checkBoxMustOverride.Text = "MustOverride";
+			this.checkBoxMustOverride.CheckedChanged += new System.EventHandler(this.Modifier_CheckedChanged);
+			// 
+			// checkBoxOverridable
+			// 
+			this.checkBoxOverridable.Location = new System.Drawing.Point(212, 18);
+			this.checkBoxOverridable.Name = "checkBoxOverridable";
+			this.checkBoxOverridable.Size = new System.Drawing.Size(96, 20);
+			this.checkBoxOverridable.TabIndex = 2;
+			this.checkBoxOverridable.Text = "Overridable";
+			this.checkBoxOverridable.CheckedChanged += new System.EventHandler(this.Modifier_CheckedChanged);
+			// 
+			// checkBoxNotOverridable
+			// 
+			this.checkBoxNotOverridable.Location = new System.Drawing.Point(12, 40);
+			this.checkBoxNotOverridable.Name = "checkBoxNotOverridable";
+			this.checkBoxNotOverridable.Size = new System.Drawing.Size(96, 20);
+			this.checkBoxNotOverridable.TabIndex = 3;
+			this.checkBoxNotOverridable.Text = "NotOverridable";
+			this.checkBoxNotOverridable.CheckedChanged += new System.EventHandler(this.Modifier_CheckedChanged);
+			// 
+			// checkBoxOverrides
+			// 
+			this.checkBoxOverrides.Location = new System.Drawing.Point(112, 40);
+			this.checkBoxOverrides.Name = "checkBoxOverrides";
+			this.checkBoxOverrides.Size = new System.Drawing.Size(96, 20);
+			this.checkBoxOverrides.TabIndex = 4;
+			this.checkBoxOverrides.Text = "Overrides";
+			this.checkBoxOverrides.CheckedChanged += new System.EventHandler(this.Modifier_CheckedChanged);
+			// 
+			// checkBoxShadows
+			// 
+			this.checkBoxShadows.Location = new System.Drawing.Point(212, 40);
+			this.checkBoxShadows.Name = "checkBoxShadows";
+			this.checkBoxShadows.Size = new System.Drawing.Size(96, 20);
+			this.checkBoxShadows.TabIndex = 5;
+			this.checkBoxShadows.Text = "Shadows";
+			this.checkBoxShadows.CheckedChanged += new System.EventHandler(this.Modifier_CheckedChanged);
+			// 
+			// checkBoxDefault
+			// 
+			this.checkBoxDefault.Location = new System.Drawing.Point(12, 62);
+			this.checkBoxDefault.Name = "checkBoxDefault";
+			this.checkBoxDefault.Size = new System.Drawing.Size(96, 20);
+			this.checkBoxDefault.TabIndex = 6;
+			this.checkBoxDefault.Text = "Default";
+			this.checkBoxDefault.CheckedChanged += new System.EventHandler(this.checkBoxDefault_CheckedChanged);
+			// 
+			// groupBoxAssociatedField
+			// 
+			this.groupBoxAssociatedField.Controls.AddRange(new System.Windows.Forms.Control[] {
+															  this.checkBoxCreateField,
+															  this.labelFieldName,
+															  this.textBoxFieldName});
+			this.groupBoxAssociatedField.Location = new System.Drawing.Point(8, 290);
+			this.groupBoxAssociatedField.Name = "groupBoxAssociatedField";
+			this.groupBoxAssociatedField.Size = new System.Drawing.Size(408, 70);
+			this.groupBoxAssociatedField.TabIndex = 15;
+			this.groupBoxAssociatedField.Text = "Associated field";
+			// 
+			// checkBoxCreateField
+			// 
+			this.checkBoxCreateField.Location = new System.Drawing.Point(12, 18);
+			this.checkBoxCreateField.Name = "checkBoxCreateField";
+			this.checkBoxCreateField.Size = new System.Drawing.Size(200, 20);
+			this.checkBoxCreateField.TabIndex = 0;
+			this.checkBoxCreateField.Text = "&Create a field for the property";
+			this.checkBoxCreateField.CheckedChanged += new System.EventHandler(this.checkBoxCreateField_CheckedChanged);
+			// 
+			// labelFieldName
+			// 
+			this.labelFieldName.Location = new System.Drawing.Point(12, 45);
+			this.labelFieldName.Name = "labelFieldName";
+			this.labelFieldName.Size = new System.Drawing.Size(88, 16);
+			this.labelFieldName.TabIndex = 1;
+			this.labelFieldName.Text = "&Field name:";
+			// 
+			// textBoxFieldName
+			// 
+			this.textBoxFieldName.Location = new System.Drawing.Point(104, 42);
+			this.textBoxFieldName.Name = "textBoxFieldName";
+			this.textBoxFieldName.Size = new System.Drawing.Size(292, 20);
+			this.textBoxFieldName.TabIndex = 2;
+			// 
+			// groupBoxParameters
+			// 
+			this.groupBoxParameters.Controls.AddRange(new System.Windows.Forms.Control[] {
+															  this.checkBoxSpecifyParameters,
+															  this.paramsUserControl});
+			this.groupBoxParameters.Location = new System.Drawing.Point(8, 368);
+			this.groupBoxParameters.Name = "groupBoxParameters";
+			this.groupBoxParameters.Size = new System.Drawing.Size(408, 260);
+			this.groupBoxParameters.TabIndex = 16;
+			this.groupBoxParameters.Text = "Parameters";
+			// 
+			// checkBoxSpecifyParameters
+			// 
+			this.checkBoxSpecifyParameters.Location = new System.Drawing.Point(12, 18);
+			this.checkBoxSpecifyParameters.Name = "checkBoxSpecifyParameters";
+			this.checkBoxSpecifyParameters.Size = new System.Drawing.Size(200, 20);
+			this.checkBoxSpecifyParameters.TabIndex = 0;
+			this.checkBoxSpecifyParameters.Text = "&Specify parameters";
+			this.checkBoxSpecifyParameters.CheckedChanged += new System.EventHandler(this.checkBoxSpecifyParameters_CheckedChanged);
+			// 
+			// paramsUserControl
+			// 
+			this.paramsUserControl.Enabled = false;
+			this.paramsUserControl.Location = new System.Drawing.Point(16, 44);
+			this.paramsUserControl.Name = "paramsUserControl";
+			this.paramsUserControl.Size = new System.Drawing.Size(368, 208);
+			this.paramsUserControl.TabIndex = 1;
+			// 
+			// buttonOK
+			// 
+			this.buttonOK.Location = new System.Drawing.Point(181, 640);
+			this.buttonOK.Name = "buttonOK";
+			this.buttonOK.Size = new System.Drawing.Size(75, 23);
+			this.buttonOK.TabIndex = 17;
+			this.buttonOK.Text = "OK";
+			this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
+			// 
+			// buttonCancel
+			// 
+			this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.buttonCancel.Location = new System.Drawing.Point(262, 640);
+			this.buttonCancel.Name = "buttonCancel";
+			this.buttonCancel.Size = new System.Drawing.Size(75, 23);
+			this.buttonCancel.TabIndex = 18;
+			this.buttonCancel.Text = "Cancel";
+			// 
+			// buttonHelp
+			// 
+			this.buttonHelp.Location = new System.Drawing.Point(343, 640);
+			this.buttonHelp.Name = "buttonHelp";
+			this.buttonHelp.Size = new System.Drawing.Size(75, 23);
+			this.buttonHelp.TabIndex = 19;
+			this.buttonHelp.Text = "&Help";
+			this.buttonHelp.Click += new System.EventHandler(this.buttonHelp_Click);
+			// 
+			// VBDialogAddProperty
+			// 
+			this.AcceptButton = this.buttonOK;
+			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
+			this.CancelButton = this.buttonCancel;
+			this.ClientSize = new System.Drawing.Size(424, 675);
 			this.Controls.AddRange(new System.Windows.Forms.Control[] {
-				this.label1, this.labelAttributes, this.buttonHelp, this.buttonCancel, this.buttonOK, this.groupBoxAssociatedField, this.textBoxFieldName, this.labelFieldName, this.checkBoxCreateField, this.buttonTypePicker, this.textBoxAttributes, this.labelName, this.comboBoxType, this.comboBoxAccess, this.textBoxName, this.labelAccess, this.labelType, this.pictureBox1, this.panel1, this.label5, this.label6, this.radioButtonGetSet, this.radioButtonGet, this.radioButtonSet, this.groupBoxModifiers, this.checkBoxShared, this.checkBoxMustOverride, this.checkBoxOverrides, this.checkBoxShadows, this.checkBoxOverridable, this.groupBoxParameters, this.checkBoxSpecifyParameters, this.paramsUserControl, this.checkBoxNotOverridable, this.checkBoxDefault });
-			this.Text = "VBDialogAddProperty";
+										  this.panel1,
+										  this.labelName,
+										  this.textBoxName,
+										  this.labelAccess,
+										  this.comboBoxAccess,
+										  this.labelType,
+										  this.comboBoxType,
+										  this.buttonTypePicker,
+										  this.labelAttributes,
+										  this.textBoxAttributes,
+										  this.label1,
+										  this.radioButtonGet,
+										  this.radioButtonSet,
+										  this.radioButtonGetSet,
+										  this.groupBoxModifiers,
+										  this.groupBoxAssociatedField,
+										  this.groupBoxParameters,
+										  this.buttonOK,
+										  this.buttonCancel,
+										  this.buttonHelp});
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+			this.KeyPreview = true;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.Name = "VBDialogAddProperty";
+			this.ShowInTaskbar = false;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.Text = "Add Visual Basic Property";
+			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.VBDialogAddProperty_KeyDown);
+			this.panel1.ResumeLayout(false);
+			this.groupBoxModifiers.ResumeLayout(false);
+			this.groupBoxAssociatedField.ResumeLayout(false);
+			this.groupBoxParameters.ResumeLayout(false);
+			this.ResumeLayout(false);
+
 		}
+		#endregion
 	}
 }
