@@ -45,7 +45,7 @@ namespace Host
 
         public RMSSession Object { get; }
 
-        public List<Model> Models { get; } = new List<Model>();
+        public List<Model> Opened { get; } = new List<Model>();
 
         // The journal: closed intervals that can be undone (last is undone first) and undone ones
         // that can be redone (last is redone first).
@@ -57,7 +57,7 @@ namespace Host
         public Model Open(string fileName)
         {
             var opened = new Model(this, fileName);
-            Models.Add(opened);
+            Opened.Add(opened);
             return opened;
         }
 

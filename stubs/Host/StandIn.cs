@@ -1,7 +1,8 @@
 // Stand-in plumbing of the host: makes a plain object stand for one of the host's interfaces.
 // StandIn.For<T>(impl) returns a T whose calls go to the public member of impl with the same name and
-// parameter count (properties by their get_/set_ names too). A member that impl lacks throws
-// NotImplementedException naming it, so a stand-in answers just the members that the project calls.
+// parameter count (properties by their get_/set_ names too), or to its method named Interface_member
+// (see Find). A member that impl lacks throws NotImplementedException naming it, so a stand-in
+// answers just the members that the project calls.
 namespace Host
 {
     using System;
@@ -53,6 +54,10 @@ namespace Host
 
         MethodInfo Find(MethodInfo wanted, int count)
         {
+            // A member that impl has with another meaning is answered by a method named for the
+            // interface, e.g. IUMLParameter_get_Kind for IUMLParameter.Kind.
+            MethodInfo named = impl.GetType().GetMethod(wanted.DeclaringType.Name + "_" + wanted.Name, BindingFlags.Public | BindingFlags.Instance);
+            if (named != null && named.GetParameters().Length == count) return named;
             var methods = impl.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance)
                 .Where(m => m.DeclaringType != typeof(object) && m.Name == wanted.Name && m.GetParameters().Length == count).ToArray();
             return methods.FirstOrDefault(m => m.GetParameters().Select(p => p.ParameterType)

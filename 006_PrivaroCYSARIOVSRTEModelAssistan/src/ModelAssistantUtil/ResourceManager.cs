@@ -7,7 +7,7 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.ModelAssistantUtil
 		{
 			// Strings come from the "ModelAssistant" resource set embedded in this assembly. A
 			// missing id gives null.
-			m_Resource = new System.Resources.ResourceManager("Rational.CYSARIO.VSRTE.ModelAssistant.ModelAssistant",
+			m_Resource = new System.Resources.ResourceManager("Privaro.CYSARIO.VSRTE.ModelAssistant.ModelAssistant",
 				System.Reflection.Assembly.GetExecutingAssembly());
 		}
 

@@ -84,6 +84,33 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.TypeSelection
 		private	bool	m_firstActivation;
 
 		/// <summary>
+		/// Creates the dialog with its utilities and the folder captions; Initialize fills it.
+		/// </summary>
+		public ImplementsForm()
+		{
+			InitializeComponent();
+			m_intfUtil = new InterfaceUtilities();
+			m_modelUtil = new ModelUtilities();
+			m_abstractClassUtil = new AbstractClassUtilities();
+			m_Reporter = new ReportManager();
+			m_interfaceList = new ArrayList();
+			m_memberNamesToUpdate = new Hashtable();
+			m_baseToImplementorMap = new Hashtable();
+			m_firstActivation = true;
+
+			ModelAssistantUtil.ResourceManager strings = new ModelAssistantUtil.ResourceManager();
+			m_interfacesText = strings.GetString("ImplementationForm.strInterfaces");
+			m_abstractClassText = strings.GetString("ImplementationForm.strAbstractClasses");
+			m_noRealizationsText = strings.GetString("ImplementationForm.strNoRealizations");
+
+			// The distances from the form's right and bottom edges that ImplementsForm_SizeChanged keeps.
+			m_difference = this.Size - tvwAncestors.Size;
+			m_okayLocation = new Point(this.Width - cbOk.Left, this.Height - cbOk.Top);
+			m_cancelLocation = new Point(this.Width - cbCancel.Left, this.Height - cbCancel.Top);
+			m_helpLocation = new Point(this.Width - buttonHelp.Left, this.Height - buttonHelp.Top);
+		}
+
+		/// <summary>
 		/// Initializes the implements dialog box.
 		/// </summary>
 		/// <param name="implementor">The class being implemented.</param>
@@ -99,9 +126,10 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.TypeSelection
 				string rmsName = m_modelUtil.GetRMSName((RMSElement)m_implementor);
 				m_root = new TreeNode (rmsName, (int)imageIndex.classImage, (int)imageIndex.classImage);
 				tvwAncestors.Nodes.Add (m_root);
-				// Only realized interfaces are added here. Abstract ancestors are added by
-				// addGeneralizationsToTree.
+				// The realized interfaces, then the abstract ancestors with the interfaces they
+				// realize.
 				addRealizationsToTree();
+				addGeneralizationsToTree();
 			}
 			catch (Exception e)
 			{
