@@ -186,9 +186,10 @@ namespace Host
                 if (text != null)
                 {
                     host.Out.WriteLine("message: " + text.GetValue(top));
-                    var buttons = top.Controls.OfType<Button>().ToList();
-                    string answer = buttons.Any(b => b.DialogResult == DialogResult.Yes) ? (options.Answers.Count > 0 ? options.Answers.Dequeue() : "yes") : "ok";
-                    buttons.First(b => b.DialogResult.ToString().Equals(answer, StringComparison.OrdinalIgnoreCase)).PerformClick();
+                    var buttons = ((Button[])top.GetType().GetField("buttons", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(top)).Where(b => b != null).ToList();
+                    Func<Button, string> label = b => b.Text.Replace("&", "");
+                    string answer = buttons.Any(b => label(b) == "Yes") ? (options.Answers.Count > 0 ? options.Answers.Dequeue() : "yes") : "ok";
+                    Press(buttons.First(b => label(b).Equals(answer, StringComparison.OrdinalIgnoreCase)));
                 }
                 else if (dialog == null)
                 {
@@ -201,15 +202,19 @@ namespace Host
                     pressed = true;
                     if (options.Screenshot != null) Screenshot(dialog, options.Screenshot);
                     PressedOk = !options.Cancel;
-                    (options.Cancel ? Button(dialog, dialog.CancelButton, "buttonCancel") : Button(dialog, dialog.AcceptButton, "buttonOK")).PerformClick();
+                    Press(options.Cancel ? Button(dialog, dialog.CancelButton, "buttonCancel") : Button(dialog, dialog.AcceptButton, "buttonOK"));
                 }
                 else if (top == dialog && pressed)
                 {
                     host.Out.WriteLine("the dialog stays open: cancel");
                     PressedOk = false;
-                    Button(dialog, dialog.CancelButton, "buttonCancel").PerformClick();
+                    Press(Button(dialog, dialog.CancelButton, "buttonCancel"));
                 }
             }
+
+            // A press runs from the message loop, not inside the timer's tick, so that the ticks go
+            // on while what it opens (a message box) waits for the user.
+            static void Press(Button button) { button.BeginInvoke(new Action(button.PerformClick)); }
 
             // The dialog's OK or Cancel button (an Add dialog names them buttonOK and buttonCancel).
             static Button Button(Form form, IButtonControl button, string name) => (Button)button ?? Control<Button>(form, name);
