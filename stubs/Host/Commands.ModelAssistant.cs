@@ -41,7 +41,7 @@ namespace Host
             int modifiers = 0;
             user.Run(() => command.Exec(ref modifiers, ref element));
             if (!user.PressedOk) return 1;
-            ModelText.Save(model);
+            model.Save(null);
             host.Out.Write(ModelText.Of(model));
             return 0;
         }

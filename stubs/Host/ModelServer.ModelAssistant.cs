@@ -35,7 +35,6 @@ namespace Host
 
         static ModelElement()
         {
-            Kinds["Model"] = typeof(UMLModel);
             Kinds["Package"] = typeof(UMLPackage);
             Kinds["Class"] = typeof(IUMLClass);
             Kinds["Interface"] = typeof(IUMLInterface);
@@ -60,11 +59,7 @@ namespace Host
 
         public static ModelElement Of(object element) => (ModelElement)StandIn.Impl(element);
 
-        public void IUMLNamedModelElement_set_StereotypeName(string value) { Slots["Stereotype"] = value; }
-
-        public IUMLModel GetModel() => (IUMLModel)Model.Root;
-
-        public IUMLProfile GetProfile(string name) => (IUMLProfile)Children.FirstOrDefault(c => c.Kind == "Profile" && c.Name == name)?.Object;
+        public void IUMLNamedModelElement_set_StereotypeName(string value) { SetSlot("Stereotype", value); }
 
         // A profile's value of a tag for an element: the element's own, else the profile's default.
         public string GetTaggedValueAsString(IUMLExtensibleElement element, string tagName)
@@ -75,10 +70,11 @@ namespace Host
 
         // Slots read and written as the UML properties.
         string Slot(string name, string otherwise = "") => Slots.TryGetValue(name, out string value) ? value : otherwise;
-        public string TypeExpression { get => Slot("TypeExpression"); set => Slots["TypeExpression"] = value; }
-        public string Description { get => Slot("Description"); set => Slots["Description"] = value; }
-        public string Body { get => Slot("Body"); set => Slots["Body"] = value; }
-        public string value { get => Slot("value"); set => Slots["value"] = value; }
+        void SetSlot(string name, string value) { if (string.IsNullOrEmpty(value)) Slots.Remove(name); else Slots[name] = value; }
+        public string TypeExpression { get => Slot("TypeExpression"); set => SetSlot("TypeExpression", value); }
+        public string Description { get => Slot("Description"); set => SetSlot("Description", value); }
+        public string Body { get => Slot("Body"); set => SetSlot("Body", value); }
+        public string value { get => Slot("value"); set => SetSlot("value", value); }
         public bool IsAbstract { get => Slot("IsAbstract") == "true"; set => Slots["IsAbstract"] = value ? "true" : "false"; }
         public UMLVisibilityKindType Visibility
         {
@@ -127,14 +123,13 @@ namespace Host
         }
         public RMSElement Type { get => Ref("Type")?.Object; set => SetRef("Type", value); }
         public IUMLNamedModelElement Supplier { get => (IUMLNamedModelElement)Ref("Supplier")?.Object; set => SetRef("Supplier", value); }
-        public RMSElement To { get => Supplier; set => SetRef("Supplier", value); }
+        public void IUMLDependency_set_To(RMSElement value) { SetRef("Supplier", value); }
+        public void IUMLConsumerSupplierRelationship_set_To(RMSElement value) { SetRef("Supplier", value); }
         public IUMLNamedModelElement Consumer { get => (IUMLNamedModelElement)(Ref("Consumer") ?? Owner)?.Object; set => SetRef("Consumer", value); }
 
         // The slots as saved: references by the qualified name that their element has now.
         public IEnumerable<KeyValuePair<string, string>> SavedSlots =>
             Slots.Select(s => refs.TryGetValue(s.Key, out ModelElement e) && e != null ? new KeyValuePair<string, string>(s.Key, e.Reference) : s);
-
-        public IEnumerable<Tuple<string, string, string>> TaggedValues => taggedValues;
 
         // Collections of the children of some kinds; a created child gets the first of them.
         RMSElementCollection Collection(params string[] kinds) => StandIn.For<RMSElementCollection>(new ChildCollection(this, kinds));
@@ -153,29 +148,23 @@ namespace Host
             foreach (ModelElement element in elements) list.Add(element.Object);
             return list.Object;
         }
-        IEnumerable<ModelElement> ChildrenOf(params string[] kinds) => Children.Where(c => kinds.Contains(c.Kind));
-        public RMSElements GetAttributes() => List(ChildrenOf("Attribute"));
-        public RMSElements GetOperations() => List(ChildrenOf("Operation"));
-        public RMSElements GetParameters() => List(ChildrenOf("Parameter"));
-        public RMSElements GetNestedPackages() => List(ChildrenOf("Package"));
-        public RMSElements GetClassifiers() => List(ChildrenOf(Classifiers));
-        public RMSElements GetNestedClassifiers() => List(ChildrenOf(Classifiers));
-        public RMSElements GetAssociations() => List(ChildrenOf("Association"));
+        public RMSElements GetAssociations() => List(Children.Where(c => c.Kind == "Association"));
 
-        // The relationships that this element takes part in, wherever they are owned.
+        // The relationships that this element takes part in, wherever they are owned (those of a
+        // classifier, IUMLClassifier.GetRelationships, are the ones that it owns).
         IEnumerable<ModelElement> Related(string kind, bool asSupplierToo) =>
             Model.RootElement.All().Where(r => (kind == null ? Relationships.Contains(r.Kind) : r.Kind == kind)
                 && (Of(r.Consumer)?.Equals(this) == true || asSupplierToo && Equals(r.Ref("Supplier"))));
-        public RMSElements GetRelationships() => List(Related(null, true));
+        public RMSElements IUMLNamedModelElement_GetRelationships() => List(Related(null, true));
         public RMSElements GetRealizations() => List(Related("Realization", false));
         public RMSElements GetGeneralizations() => List(Related("Generalization", false));
-        public RMSElements GetDependencies() => List(Related("Dependency", false));
+        public RMSElements IUMLAttribute_GetDependencies() => List(Related("Dependency", false));
 
         // A tagged value of the profile that is set, or removed when empty.
         public void SetOrRemoveTaggedValue(string profileName, string tagName, string value)
         {
-            taggedValues.RemoveAll(t => t.Item1 == profileName && t.Item2 == tagName);
-            if (!string.IsNullOrEmpty(value)) taggedValues.Add(Tuple.Create(profileName, tagName, value));
+            TaggedValues.RemoveAll(t => t.Profile == profileName && t.Name == tagName);
+            if (!string.IsNullOrEmpty(value)) SetTaggedValueFromString(profileName, tagName, value);
         }
 
         // The state of this element and all below it, and the way back to it (a write action's
@@ -184,7 +173,7 @@ namespace Host
         {
             string name = Name;
             var slots = new Dictionary<string, string>(Slots);
-            var tagged = taggedValues.ToList();
+            var tagged = TaggedValues.ToList();
             var references = new Dictionary<string, ModelElement>(refs);
             var children = Children.ToList();
             var below = children.Select(c => c.Snapshot()).ToList();
@@ -193,8 +182,8 @@ namespace Host
                 Name = name;
                 Slots.Clear();
                 foreach (var slot in slots) Slots[slot.Key] = slot.Value;
-                taggedValues.Clear();
-                taggedValues.AddRange(tagged);
+                TaggedValues.Clear();
+                TaggedValues.AddRange(tagged);
                 refs.Clear();
                 foreach (var reference in references) refs[reference.Key] = reference.Value;
                 Children.Clear();
@@ -289,24 +278,14 @@ namespace Host
         }
     }
 
-    // Writes a model in the format that it was read from (ModelServerModel.cs).
+    // A model in the format that it was read from (Model.Write).
     public static class ModelText
     {
         public static string Of(Model model)
         {
-            var text = new StringWriter();
-            Write(model.RootElement, "", text);
+            var text = new System.Text.StringBuilder();
+            Model.Write(model.RootElement, 0, text);
             return text.ToString();
-        }
-
-        public static void Save(Model model) { File.WriteAllText(model.FileName, Of(model)); }
-
-        static void Write(ModelElement element, string indent, TextWriter text)
-        {
-            text.WriteLine(indent + element.Kind + " " + element.Name);
-            foreach (var slot in element.SavedSlots.Where(s => s.Value != "")) text.WriteLine(indent + "  ." + slot.Key + " = " + slot.Value);
-            foreach (var tagged in element.TaggedValues) text.WriteLine(indent + "  [" + tagged.Item1 + "] " + tagged.Item2 + " = " + tagged.Item3);
-            foreach (ModelElement child in element.Children) Write(child, indent + "  ", text);
         }
     }
 }

@@ -1,6 +1,6 @@
-// Stand-in for the model server's element list (a COM class that can't be created here): 001 and 006
-// create one with new. Built into 002 in place of the COM declaration, which stays in
-// 002_RMSLib/src/RMSElementsClass.ComImport.cs, left out of the build.
+// Stand-in for the model server's element list (a COM class that can't be created here): 001's
+// profile utilities create one with new and add the referencers they gather. Built into 002 in place of
+// the COM declaration, which stays in 002_RMSLib/src/RMSElementsClass.ComImport.cs, left out of the build.
 namespace RMSLib
 {
     using System.Collections;
