@@ -33,11 +33,11 @@ namespace Tests
             string circle = output.Substring(output.IndexOf("    Class Circle"));
             circle = circle.Substring(0, circle.IndexOf("    Class Square"));
             Assert.Contains("      Operation IShape_Move\n        .Visibility = Private\n        Parameter dx\n          .Kind = In\n          .TypeExpression = Integer\n"
-                + "        Parameter dy\n          .Kind = In\n          .TypeExpression = Integer\n      Realization \n        .Supplier = Geometry::IShape::Move\n"
+                + "        Parameter dy\n          .Kind = In\n          .TypeExpression = Integer\n      Realization \n        .To = Geometry::IShape::Move\n"
                 + "        .Consumer = Geometry::Circle::IShape_Move\n", circle);
             Assert.Contains("      Attribute IShape_Name\n        .TypeExpression = String\n", circle);
-            Assert.Contains("      Dependency \n        .Supplier = Geometry::Circle::IShape_Name#3\n        .Consumer = Geometry::Circle::IShape_Name#1\n", circle);
-            Assert.Contains("      Realization \n        .Supplier = Geometry::IShape::Name\n        .Consumer = Geometry::Circle::IShape_Name#1\n", circle);
+            Assert.Contains("      Dependency \n        .To = Geometry::Circle::IShape_Name#3\n        .Consumer = Geometry::Circle::IShape_Name#1\n", circle);
+            Assert.Contains("      Realization \n        .To = Geometry::IShape::Name\n        .Consumer = Geometry::Circle::IShape_Name#1\n", circle);
             Assert.Contains("      Operation Area\n        .Visibility = Public\n        [.Net] LanguageModifiers = override \n", circle);
             Assert.Equal(output.Substring(output.IndexOf("Model Shapes")), File.ReadAllText(model).Replace("\r", ""));
         }

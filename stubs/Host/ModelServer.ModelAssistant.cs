@@ -1,11 +1,11 @@
 // Stand-in for the model server (can't be had here), the part that the model assistant (006) reaches:
 // the UML members of the model's elements (collections that create elements by kind, relationships
 // with their supplier and consumer, the attribute, operation and parameter details), the session's
-// models as a collection that resolves names, and saving a model back to its file.
+// models as a collection that resolves names.
 //
 // In a model file a relationship is an element under its owner, e.g. `Realization IShape` with
-// `.Supplier = Shapes::IShape` (a qualified name); its consumer is its owner unless a `.Consumer`
-// slot names another element.
+// `.To = Geometry::IShape` (a qualified name, the supplier; A::B#2 is the second B); its consumer is
+// its owner unless a `.Consumer` slot names another element.
 namespace Host
 {
     using System;
@@ -122,9 +122,9 @@ namespace Host
             if (element == null) Slots.Remove(slot); else Slots[slot] = element.Reference;
         }
         public RMSElement Type { get => Ref("Type")?.Object; set => SetRef("Type", value); }
-        public IUMLNamedModelElement Supplier { get => (IUMLNamedModelElement)Ref("Supplier")?.Object; set => SetRef("Supplier", value); }
-        public void IUMLDependency_set_To(RMSElement value) { SetRef("Supplier", value); }
-        public void IUMLConsumerSupplierRelationship_set_To(RMSElement value) { SetRef("Supplier", value); }
+        public IUMLNamedModelElement Supplier { get => (IUMLNamedModelElement)Ref("To")?.Object; set => SetRef("To", value); }
+        public void IUMLDependency_set_To(RMSElement value) { SetRef("To", value); }
+        public void IUMLConsumerSupplierRelationship_set_To(RMSElement value) { SetRef("To", value); }
         public IUMLNamedModelElement Consumer { get => (IUMLNamedModelElement)(Ref("Consumer") ?? Owner)?.Object; set => SetRef("Consumer", value); }
 
         // The slots as saved: references by the qualified name that their element has now.
@@ -154,7 +154,7 @@ namespace Host
         // classifier, IUMLClassifier.GetRelationships, are the ones that it owns).
         IEnumerable<ModelElement> Related(string kind, bool asSupplierToo) =>
             Model.RootElement.All().Where(r => (kind == null ? Relationships.Contains(r.Kind) : r.Kind == kind)
-                && (Of(r.Consumer)?.Equals(this) == true || asSupplierToo && Equals(r.Ref("Supplier"))));
+                && (Of(r.Consumer)?.Equals(this) == true || asSupplierToo && Equals(r.Ref("To"))));
         public RMSElements IUMLNamedModelElement_GetRelationships() => List(Related(null, true));
         public RMSElements GetRealizations() => List(Related("Realization", false));
         public RMSElements GetGeneralizations() => List(Related("Generalization", false));
