@@ -61,7 +61,7 @@ namespace Tests
             var model = host.ModelServer.Session.Open(Path.Combine(Folder("user.model", modelText), "user.model"));
             var converter = new ProfileConverter();
             converter.Initialize(host.ModelServer.Client, masterFolder, null);
-            var master = host.ModelServer.Session.Models.Last();
+            var master = host.ModelServer.Session.Opened.Last();
             try
             {
                 converter.ConvertProfile((IUMLProfile)model.FindProfile(profile).Object, from, to, false);

@@ -35,7 +35,7 @@ namespace Host
             host.Out.WriteLine("opened " + model.FileName);
             var converter = new ProfileConverter();
             converter.Initialize(host.ModelServer.Client, folder, host.Rte);
-            var master = host.ModelServer.Session.Models.Last();
+            var master = host.ModelServer.Session.Opened.Last();
             host.Out.WriteLine("master profile model " + master.FileName);
             try
             {

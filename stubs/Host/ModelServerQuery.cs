@@ -14,7 +14,7 @@ namespace Host
     using UML70INTERFACELib;
 
     // A model's root element answers queries on the model, as the server's model elements do.
-    public interface UMLModelQuery : IUMLModel, IRMSQuery { }
+    public interface UMLModelQuery : UMLModel, IRMSQuery { }
 
     public partial class Session
     {
