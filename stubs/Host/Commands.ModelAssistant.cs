@@ -14,15 +14,15 @@ namespace Host
     using RTE;
     using UML70INTERFACELib;
 
-    static class ModelAssistantCommands
+    static partial class ModelAssistantCommands
     {
-        [Command("model-command", "<command> <element> [--check <node>]... [--answer yes|no]... [--cancel] [--screenshot <png>]: runs an engine command "
+        [Command("model-command", "<command> <element> [<field>]... [--check <node>]... [--answer yes|no]... [--cancel] [--screenshot <png>]: runs an engine command "
             + "of the model assistant (vbimplement, csharpclass, ...) on an element (A::B::C) of the --model file; --check clicks a member, an interface "
-            + "or a class of the implements dialog (Interfaces/IShape/Draw); after OK the model is saved and printed")]
+            + "or a class of the implements dialog (Interfaces/IShape/Draw); a field fills an Add dialog: " + FieldsUsage + "; after OK the model is saved and printed")]
         static int ModelCommand(Host host, string[] args)
         {
             var options = new Options(args);
-            if (options.Rest.Count != 2) throw new UsageException("model-command needs a command and an element");
+            if (options.Rest.Count < 2) throw new UsageException("model-command needs a command and an element");
             FieldInfo guid = typeof(CommandGUIDs).GetField("rte_command" + options.Rest[0] + "GUID")
                 ?? throw new UsageException("no command " + options.Rest[0]);
             ICommand command = host.Rte.Commands.Item(guid.GetValue(null))
@@ -37,6 +37,7 @@ namespace Host
                     foreach (string path in options.Checks) Click(tree, Node(tree.Nodes, path));
                     host.Out.WriteLine(Tree(tree.Nodes, "", n => Mark(n) == "" ? "" : " [" + Mark(n) + "]"));
                 }
+                Fill(host, options, form, options.Rest.Skip(2));
             });
             int modifiers = 0;
             user.Run(() => command.Exec(ref modifiers, ref element));

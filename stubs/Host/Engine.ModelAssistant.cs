@@ -116,11 +116,11 @@ namespace Host
 
     // The engine's profile: its mapping keeps an element's language modifiers and attributes as the
     // tagged values LanguageModifiers and LanguageAttributes of the .Net profile.
-    public class EngineProfile
+    public partial class EngineProfile
     {
         public ITVSMapping Mapping { get; } = StandIn.For<ITVSMapping>(new TVSMapping());
 
-        public class TVSMapping
+        public partial class TVSMapping
         {
             public string get_Modifiers(object ModelObject) => ModelElement.Of(ModelObject).GetTaggedValueAsString(".Net", "LanguageModifiers");
 

@@ -6,8 +6,9 @@
 //   .<slot> = <value>              a slot (property) of the element above it with less indentation
 //   [<profile>] <tag> = <value>    a tagged value of that element
 //
-// The first element is the model's root; a name runs to the end of its line. Each element stands for
-// the UML interface of its kind (Kinds), or for IUMLNamedModelElement. Profiles (ModelServerProfiles.cs):
+// The first element is the model's root; a name runs to the end of its line (a relationship may have
+// none). Each element stands for the UML interface of its kind (Kinds), or for IUMLNamedModelElement.
+// Profiles (ModelServerProfiles.cs):
 //
 //   Profile <name>                 a profile of the model, .Version = <version>
 //     TaggedValueSet <name>        .elementKind = <kind of element it applies to>, .UICategoryName = ...
@@ -39,7 +40,7 @@ namespace Host
             StorageUnit = new StorageUnit(this, (File.GetAttributes(fileName) & FileAttributes.ReadOnly) != 0);
             Read(File.ReadAllLines(fileName), null, fileName);
             if (RootElement == null) throw new UsageException(fileName + ": no element");
-            Object = StandIn.For<RMSModel>(this);
+            Object = StandIn.For<ModelQuery>(this);
         }
 
         // Reads elements in the file format, each under the element above it with less indentation; the
@@ -63,7 +64,7 @@ namespace Host
                     above.Slots[m.Groups[1].Value] = m.Groups[2].Value;
                 else if (above != null && (m = Regex.Match(text, @"^\[([^\]]+)\]\s*(.+?)\s*=\s*(.*)$")).Success)
                     above.SetTaggedValueFromString(m.Groups[1].Value, m.Groups[2].Value, m.Groups[3].Value);
-                else if ((m = Regex.Match(text, @"^(\w+)\s+(.+)$")).Success && (above != null || RootElement == null))
+                else if ((m = Regex.Match(text, @"^(\w+)(?:\s+(.+))?$")).Success && (above != null || RootElement == null))
                 {
                     var element = new ModelElement(this, m.Groups[1].Value, m.Groups[2].Value, above);
                     if (above == null) RootElement = element;

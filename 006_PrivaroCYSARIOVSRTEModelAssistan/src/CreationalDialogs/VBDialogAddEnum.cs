@@ -172,7 +172,7 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
 					return;
 
 				IUMLGeneralization relationship = null;
-				relationship = (IUMLGeneralization) col.CreateElementByKindAt((short) RTE_ELEMENT_KIND.RTE_ELEMENT_KIND_GENERALIZATION, 0);
+				relationship = (IUMLGeneralization) col.CreateElementByKindAt((short) RTE_UML_METAMODEL_ELEMENT.RTE_MM_UML_GENERALIZATION, 0);
 				relationship.To = cls;
 			}
 			catch (Exception e)

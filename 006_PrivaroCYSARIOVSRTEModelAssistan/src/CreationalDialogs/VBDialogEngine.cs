@@ -492,7 +492,7 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
 				else if(strType.Equals("Integer"))
 					cSType = rteCSEnumType.rteCSEnumTypeInt32;
 				else if(strType.Equals("Long"))
-					cSType = rteCSEnumType.rteCSEnumTypeInt16;
+					cSType = rteCSEnumType.rteCSEnumTypeLong;
 				else if(strType.Equals("unspecified"))
 					cSType = rteCSEnumType.rteCSEnumTypeInvalid;
 
