@@ -57,7 +57,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.Parser
         // A parse error still keeps whatever elements were produced and reports WARNING rather
         // than ERROR; only a preprocessor failure aborts with ERROR.
         if (parseError)
-          result = new ParseResult(ParseStatus.WARNING);
+          result = new ParseResult(ParseStatus.WARNING, "syntax error " + yaccObject.ErrorPlace);
         else
           result = new ParseResult(ParseStatus.OK);
 
@@ -78,7 +78,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.Parser
     }
     public Language Language
     {
-      get { return Language.VB; }
+      get { return Language.VisualBasic; }
     }
     public bool IsSupportedFileExtension(string fileName)
     {

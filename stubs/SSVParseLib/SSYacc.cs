@@ -30,7 +30,8 @@ namespace SSVParseLib
     /// stackElement() given the lexeme. A production is reduced by calling reduce(number, size) while
     /// its symbols are still on the stack, where elementFromProduction(i) reads them (negative i
     /// reads the slots to their left); the symbols are then popped and reduce's element pushed.
-    /// parse() stops at the first token the table has no action for and returns true.
+    /// parse() stops at the first token the table has no action for and returns true; errorLexeme()
+    /// then gives that token.
     /// </summary>
     public class SSYacc
     {
@@ -40,6 +41,7 @@ namespace SSVParseLib
         private SSYaccStackElement[] m_elements = new SSYaccStackElement[64];
         private int m_top;
         private SSYaccStackElement m_root;
+        private SSLexLexeme m_errorLexeme;
 
         /// <summary>Number of right-hand-side symbols of the production being reduced.</summary>
         protected int m_productionSize;
@@ -57,6 +59,7 @@ namespace SSVParseLib
             m_top = 0;
             m_states[0] = 0;
             m_elements[0] = null;
+            m_errorLexeme = null;
             SSLexLexeme lexeme = m_lex.next();
             while (true)
             {
@@ -64,7 +67,10 @@ namespace SSVParseLib
                 if (lexeme == null)
                     terminal = 0;
                 else if (!m_table.TerminalOf.TryGetValue(lexeme.token(), out terminal))
+                {
+                    m_errorLexeme = lexeme;
                     return true;
+                }
                 int action = m_table.Action[m_states[m_top]][terminal];
                 if (action == SSYaccTable.AcceptAction)
                 {
@@ -72,7 +78,10 @@ namespace SSVParseLib
                     return false;
                 }
                 if (action == 0 || action == SSYaccTable.ErrorAction)
+                {
+                    m_errorLexeme = lexeme;
                     return true;
+                }
                 if (action > 0)
                 {
                     SSYaccStackElement element = stackElement();
@@ -112,6 +121,15 @@ namespace SSVParseLib
             if (slot < 1 || slot > m_top)
                 throw new ArgumentOutOfRangeException("q_index", q_index, "No parse stack element there");
             return m_elements[slot];
+        }
+
+        /// <summary>
+        /// The token parse() stopped at on a syntax error; null when it stopped at the end of the
+        /// input or did not stop on an error.
+        /// </summary>
+        public SSLexLexeme errorLexeme()
+        {
+            return m_errorLexeme;
         }
 
         /// <summary>The element of the start symbol, once parse() has succeeded.</summary>

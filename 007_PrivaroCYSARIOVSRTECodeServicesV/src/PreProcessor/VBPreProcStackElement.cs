@@ -1,6 +1,6 @@
 using System;
 using SSVParseLib;
-using VBCodeItems;
+using Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems;
 
 namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.Parser.PreProcessor
 {
