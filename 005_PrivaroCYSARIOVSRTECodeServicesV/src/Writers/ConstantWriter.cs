@@ -1,7 +1,6 @@
 namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
 {
 
-using Privaro.CYSARIO.VSRTE.Solutions;
 using System.Runtime.InteropServices;
 using Privaro.CYSARIO.VSRTE.CodeServices.CLOM;
 
@@ -121,6 +120,11 @@ public class ConstantWriter : ElementWriter, IConstantWriter
 		Owner.InitialValue = _initialValueInfo.Name;
 	}
 
+	public void SetInitialValue(string initialValue)
+	{
+		SetInitialValueText(ref _initialValueInfo, ref _whereEquals, initialValue, _type.TypeEndWhere());
+	}
+
 	/// <summary>
 	/// Generates the Constant
 	/// </summary>
@@ -147,8 +151,8 @@ public class ConstantWriter : ElementWriter, IConstantWriter
 		GenerateModifiers(code);
 		code.Append("Const " + Owner.Name);
 
-		// An empty type gives a constant with no As clause.
-		if (Owner.Type != "")
+		// A null or empty type gives a constant with no As clause.
+		if (Owner.Type != null && Owner.Type != "")
 		{
 			code.Append(" As " + Owner.Type);
 		}
