@@ -15,7 +15,7 @@ namespace Tests
             Assert.StartsWith("Lib: not supported", output);
         }
 
-        [Fact(Skip = "needs the VB parser (007) registered at start: without it the code services support no VB project")]
+        [Fact]
         public void CodeProjectShowsAVBProjectAsTheCodeServicesSeeIt()
         {
             string output = TypeServicesTests.Run(out int exitCode, "--solution", TypeServicesTests.Solution, "code-project", "App").Replace("\r", "");

@@ -1,0 +1,487 @@
+namespace Tests
+{
+    using System;
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.IO;
+    using System.Linq;
+    using System.Reflection;
+    using System.Text;
+    using Privaro.CYSARIO.VSRTE.CodeServices;
+    using Privaro.CYSARIO.VSRTE.CodeServices.VB.Parser;
+    using SSVParseLib;
+    using Xunit;
+
+    // The VB parser's jobs through the host (parse a file into the code model, edit it, resolve a
+    // name from it, the element at a caret and browsing to one), then the grammar's rules that the
+    // parser's actions rest on, its preprocessing step (conditional compilation), and the parser
+    // runtime's rules: longest match, reduce order, the stack left of a production.
+    public class VBParserTests
+    {
+        // Two projects: Geometry (Shapes.vb, with CR LF line ends as the IDE writes them) references
+        // Units and System.Xml.
+        private static string Data => Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(VBParserTests).Assembly.Location), "../../../data/vbparser"));
+
+        private static string Host(out int exitCode, string solution, params string[] args) =>
+            TypeServicesTests.Run(out exitCode, new[] { "--solution", solution }.Concat(args).ToArray()).Replace("\r", "");
+
+        // parse-vb on a file of its own in a VB project of its own.
+        private static string Parse(out int exitCode, string code)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "vbparser-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(folder, "App"));
+            File.WriteAllText(Path.Combine(folder, "App", "App.vbproj"),
+                "<Project xmlns=\"http://schemas.microsoft.com/developer/msbuild/2003\"><PropertyGroup Condition=\"'$(Configuration)|$(Platform)' == 'Debug|AnyCPU'\">"
+                + "<DefineDebug>true</DefineDebug></PropertyGroup><ItemGroup><Compile Include=\"Code.vb\" /></ItemGroup></Project>");
+            File.WriteAllText(Path.Combine(folder, "App", "Code.vb"), code);
+            try
+            {
+                return Host(out exitCode, folder, "parse-vb", "App", "Code.vb");
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        private static string Parse(string code)
+        {
+            string output = Parse(out int exitCode, code);
+            Assert.True(exitCode == 0, output);
+            return output;
+        }
+
+        [Fact]
+        public void ParseVBGivesTheCodeModelOfAFileWithItsKindsAccessTypesParametersAndLines()
+        {
+            string output = Host(out int exitCode, Data, "parse-vb", "Geometry", "Shapes.vb");
+
+            Assert.Equal(0, exitCode);
+            Assert.StartsWith("Shapes.vb: Success\n  option Strict On  [2:1-2:16]\n  imports System.Collections  [4:9-4:26]\n"
+                + "  imports Sizes = Acme.Units.Measures  [5:9-5:35]\n  imports System.Xml  [6:9-6:18]\n"
+                + "  attribute Assembly: CLSCompliant(True)  [8:2-8:29]\n  namespace Drawing  [10:1-90:13]\n"
+                + "    enum Kind As Byte public 'What a shape is.  [13:5-16:12]\n      member Round = 1 public  [14:9-14:17]\n"
+                + "      member Square public 'four sides  [15:9-15:27]\n    interface IShape public  [18:5-22:17]\n"
+                + "      inherits IComparable  [19:18-19:28]\n      property Area() As Double public ReadOnly  [20:9-20:42]\n", output);
+            Assert.Contains("    delegate Filter(ByVal s As IShape) As Boolean public  [24:5-24:65]\n"
+                + "    class <Serializable()> Shape public MustInherit  [26:5-74:13]\n      implements IShape  [28:20-28:25]\n"
+                + "      field _x As Integer private  [30:9-30:33]\n      field _y As Integer private  [30:9-30:33]\n"
+                + "      field Names As String() = New String() {\"a\", \"b\"} protected  [31:9-31:61]\n"
+                + "      field _timer As System.Timers.Timer private WithEvents  [32:9-32:56]\n"
+                + "      constant Sides As Integer = 0 public  [33:9-33:65]\n      constant Corners As Integer = 0 public  [33:9-33:65]\n"
+                + "      event Moved(ByVal dx As Integer) public Implements IShape.Moved  [35:9-35:71]\n"
+                + "      declare GetTickCount() As Integer private  [36:9-36:79]\n      constructor New() public  [38:9-40:15]\n"
+                + "      property Area() As Double public MustOverride ReadOnly Implements IShape.Area  [42:9-42:85]\n"
+                + "      property Item(ByVal index As Integer, Optional ByVal last As Boolean = False) As String public Default  [44:9-51:20]\n"
+                + "        get  [45:13-47:19]\n        set (ByVal Value As String)  [48:13-50:19]\n"
+                + "      method CompareTo(ByVal other As Object) As Integer public Implements IComparable.CompareTo  [53:9-62:20]\n"
+                + "      method OnTick(ByVal sender As Object, ByVal e As EventArgs) private Handles _timer.Elapsed  [64:9-69:15]\n"
+                + "      class Corner public  [71:9-73:17]\n        field At As Sizes.Length public  [72:13-72:37]\n"
+                + "    class Circle public  [77:5-88:13]\n      inherits Shape  [81:18-81:22]\n", output);
+        }
+
+        [Fact]
+        public void ParseVBGivesWhereAFileStopsOnASyntaxError()
+        {
+            string output = Parse(out int exitCode, "Public Class A\n    Public Sub F(\n    End Sub\nEnd Class\n");
+
+            Assert.Equal(1, exitCode);
+            Assert.Equal("Code.vb: FailedInParse: syntax error at line 2, column 18: end of line\n", output);
+        }
+
+        [Fact]
+        public void WriteVBEditsAParsedFileAndLeavesTheTextNoChangeTouches()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "vbparser-" + Guid.NewGuid().ToString("N"));
+            foreach (string file in Directory.GetFiles(Data, "*", SearchOption.AllDirectories))
+            {
+                string copy = Path.Combine(folder, file.Substring(Data.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                File.Copy(file, copy);
+            }
+            File.WriteAllLines(Path.Combine(folder, "changes"), new[]
+            {
+                "rename Drawing/Circle/Radius Diameter", "retype Drawing/Circle/Diameter Single", "value Drawing/Shape/Names Nothing",
+            });
+            try
+            {
+                string output = Host(out int exitCode, folder, "write-vb", "Geometry", "Shapes.vb", Path.Combine(folder, "changes"));
+
+                Assert.Equal(0, exitCode);
+                Assert.Equal("Shapes.vb: 3 changes written\n", output);
+                string before = File.ReadAllText(Path.Combine(Data, "Geometry", "Shapes.vb"));
+                Assert.Equal(before.Replace("Public Radius As Double", "Public Diameter As Single").Replace("= New String() {\"a\", \"b\"}", "= Nothing"),
+                    File.ReadAllText(Path.Combine(folder, "Geometry", "Shapes.vb")));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void ResolveVBFindsTypesOfTheProjectItsReferencesAndImportsAndNotAnUnknownName()
+        {
+            string output = Host(out int exitCode, Data, "resolve-vb", "Geometry", "Shapes.vb", "Drawing/Circle",
+                "Shape", "Sizes.Length", "XmlDocument", "System.Collections", "Nope");
+
+            Assert.Equal(1, exitCode);
+            Assert.Equal("Shapes.vb: Success\nShape: LangType Acme.Geometry.Drawing.Shape (project Geometry)\n"
+                + "Sizes.Length: LangType Acme.Units.Measures.Length (project Units)\n"
+                + "XmlDocument: CLRType System.Xml.XmlDocument (assembly System.Xml)\n"
+                + "System.Collections: Namespace System.Collections\nNope: not found\n", output);
+        }
+
+        [Fact]
+        public void SelectVBGivesTheElementAtTheCaretAndBrowseVBSelectsAnElementsLine()
+        {
+            string output = Host(out int exitCode, Data, "select-vb", "Geometry", "Shapes.vb", "59", "17");
+
+            Assert.Equal(0, exitCode);
+            Assert.Equal("Acme.Geometry.Drawing.Shape.CompareTo(:Object)\n", output);
+
+            output = Host(out exitCode, Data, "browse-vb", "Geometry", "Shapes.vb", "Drawing/Circle/Area");
+            Assert.Equal(0, exitCode);
+            Assert.Equal("Shapes.vb: Success\nShapes.vb line 83:         Public Overrides ReadOnly Property Area() As Double\n", output);
+        }
+
+        [Fact]
+        public void TheGrammarIsLalrWithoutConflicts()
+        {
+            var table = (SSYaccTable)Activator.CreateInstance(typeof(VBParser).Assembly.GetType("Privaro.CYSARIO.VSRTE.CodeServices.VB.Parser.VBYaccTable"), true);
+
+            Assert.Empty(table.Conflicts);
+        }
+
+        [Fact]
+        public void DeclarationsGiveTheCodeModelThePartsWhereTheActionsReadThem()
+        {
+            string output = Parse(
+                "Class A\n" +
+                "    Inherits B\n" +
+                "    Implements I1, I2\n" +
+                "    Private x(3) As Integer, y As New Foo(1, 2), z As New Bar()\n" +
+                "    Public Function F() Implements I1.F, I2.F\n" +
+                "    End Function\n" +
+                "    Private Sub H() Handles MyBase.Load, b.Click\n" +
+                "    End Sub\n" +
+                "    Public Event E As EventHandler\n" +
+                "    Public Declare Function G Lib \"k\" Alias \"GA\" (ByVal s As String) As Integer\n" +
+                "    Public Sub S(<Out()> ByRef a As Integer, Optional ByVal b() As Object = Nothing)\n" +
+                "    End Sub\n" +
+                "End Class\n");
+
+            Assert.Equal("Code.vb: Success\n  class A friend  [1:1-13:9]\n    inherits B  [2:14-2:14]\n"
+                + "    implements I1  [3:16-3:17]\n    implements I2  [3:20-3:21]\n"
+                + "    field x As Integer() = new Integer(3){} private  [4:5-4:63]\n    field y As Foo private  [4:5-4:63]\n"
+                + "    field z As Bar = new Bar() private  [4:5-4:63]\n    method F() public Implements I1.F, I2.F  [5:5-6:16]\n"
+                + "    method H() private Handles MyBase.Load, b.Click  [7:5-8:11]\n    event E As EventHandler public  [9:5-9:34]\n"
+                + "    declare G(ByVal s As String) As Integer public  [10:5-10:79]\n"
+                + "    method S(ByRef a As Integer, Optional ByVal b As Object() = Nothing) public  [11:5-12:11]\n", output);
+        }
+
+        [Fact]
+        public void ABodyIsATokenRunThatEndsAtItsOwnEndLine()
+        {
+            string output = Parse(
+                "Class A\n" +
+                "    Public Sub F(ByVal x As Integer)\n" +
+                "        Dim grid(,) As Integer = New Integer(1, 1) {}, s As String = \"End Sub\" ' End Sub\n" +
+                "        If x > 0 Then : Exit Sub : End If\n" +
+                "        Select Case x : Case 1 : End Select\n" +
+                "        With Me : .G(a:=1, b:=New Object() {2}) : End With\n" +
+                "        Try : Throw New Exception(\"x\") _\n" +
+                "          : Catch e As Exception When x = 1 : End Try\n" +
+                "        End\n" +
+                "    End Sub\n" +
+                "    Public Property P() As Integer\n" +
+                "        Get : Exit Property : End Get\n" +
+                "        Set(ByVal v As Integer) : End Set\n" +
+                "    End Property\n" +
+                "    Private Sub G()\n" +
+                "    End Sub\n" +
+                "End Class");
+
+            Assert.Equal("Code.vb: Success\n  class A friend  [1:1-17:9]\n    method F(ByVal x As Integer) public  [2:5-10:11]\n"
+                + "    property P() As Integer public  [11:5-14:16]\n      get  [12:9-12:37]\n      set (ByVal v As Integer)  [13:9-13:41]\n"
+                + "    method G() private  [15:5-16:11]\n", output);
+        }
+
+        [Fact]
+        public void AnElementTakesTheCommentLinesRightAboveItOrElseTheCommentAfterItOnItsLine()
+        {
+            string output = Parse(
+                "' the first type\n" +
+                "Class A\n" +
+                "    ' not the field's: a blank line follows\n" +
+                "\n" +
+                "    ' the field,\n" +
+                "    REM in two lines\n" +
+                "    Dim a As Integer ' after a\n" +
+                "    Dim b As String = \"'\" ' after b\n" +
+                "    Dim c, d As Integer : Dim e As Integer\n" +
+                "End Class");
+
+            Assert.Equal("Code.vb: Success\n  class A friend 'the first type  [2:1-10:9]\n"
+                + "    field a As Integer private 'the field, / in two lines  [7:5-7:30]\n"
+                + "    field b As String = \"'\" private 'after b  [8:5-8:35]\n"
+                + "    field c As Integer private  [9:5-9:25]\n    field d As Integer private  [9:5-9:25]\n"
+                + "    field e As Integer private  [9:27-9:42]\n", output);
+        }
+        // Lines marked "off" must come out blank, every other line unchanged.
+        private const string Nested =
+            "#Const LEVEL = 2\n" +
+            "Module M\n" +
+            "#If DEBUG Then\n" +
+            "    Sub Debugging()\n" +
+            "#If LEVEL > 2 Then ' a comment on a directive\n" +
+            "        Trace(3) ' off\n" +
+            "#ElseIf LEVEL = 2 And Not UNDEFINED Then\n" +
+            "        Trace(2)\n" +
+            "#Else\n" +
+            "        Trace(1) ' off\n" +
+            "#End If\n" +
+            "    End Sub\n" +
+            "#ElseIf STAGE = \"dev\" Then\n" +
+            "    Sub Dev() ' off\n" +
+            "#If LEVEL = 2 Then ' off\n" +
+            "    Sub Nested() ' off\n" +
+            "#End If ' off\n" +
+            "#Else\n" +
+            "    Sub Release() ' off\n" +
+            "#End If\n" +
+            "End Module\n";
+
+        [Fact]
+        public void PreProcessBlanksTheInactiveBranchesAndKeepsEveryOffset()
+        {
+            string output = PreProcess(Nested, "STAGE=\"dev\"", out ParseResult result);
+
+            Assert.True(result.IsInputValid, result.ErrorMessage);
+            AssertBlanked(Nested, output);
+        }
+
+        [Fact]
+        public void PreProcessTakesVBsRulesForUndefinedConstantsCaseLiteralsAndEmptyBranches()
+        {
+            string text =
+                "#If Not UNDEFINED Then\nA\n#End If\n" +
+                "#If debug Then\nB\n#End If\n" +
+                "#If TRACE Then\n#Else\nC\n#End If\n" +
+                "#If BARE AndAlso &H10 = 16 Then\nD\n#End If\n";
+
+            string output = PreProcess(text, "STAGE=\"dev\", BARE", out ParseResult result);
+
+            Assert.True(result.IsInputValid, result.ErrorMessage);
+            Assert.Equal(text, output);
+        }
+
+        [Fact]
+        public void PreProcessFailsOnAMalformedDirective()
+        {
+            PreProcess("Module M\n#If DEBUG = Then\nEnd Module\n#End If\n", "", out ParseResult result);
+
+            Assert.False(result.IsInputValid);
+        }
+
+        [Fact]
+        public void LexerTakesTheLongestMatchTheFirstRuleOnATieAndItsStates()
+        {
+            var parser = new TokenList("if iffy == = ' if == x\n#a line start rule\nx = #");
+
+            Assert.True(parser.parse());
+            Assert.Equal("If:if Id:iffy EqEq:== Eq:= Id:x", string.Join(" ", parser.Tokens));
+        }
+
+        [Fact]
+        public void ParserReducesByPrecedenceBeforePoppingAndReadsLeftOfTheProduction()
+        {
+            var parser = new Calculator("1 - 2 * 3 - 4");
+
+            Assert.False(parser.parse());
+            Assert.Equal("1/| 2/- 3/* * - 4/- -", string.Join(" ", parser.Log));
+            Assert.Equal(-9, ((Calculator.Element)parser.treeRoot()).Value);
+            Assert.True(new Calculator("1 - * 2").parse());
+        }
+
+        [Fact]
+        public void TablesTakeLalrLookaheads()
+        {
+            // Not SLR(1): FOLLOW(R) holds '=', which would clash with the shift after L.
+            var table = new LalrTable();
+            Assert.Empty(table.Conflicts);
+            Assert.False(new SSYacc(table, new SSLex(new CalculatorLex(), new SSLexStringConsumer("* 1 = 1"))).parse());
+        }
+
+        private static string PreProcess(string text, string defineConstants, out ParseResult result)
+        {
+            var project = new Project();
+            project.Properties["DefineDebug"] = true;
+            project.Properties["DefineTrace"] = false;
+            project.Properties["DefineConstants"] = defineConstants;
+            var file = new SourceFile(text);
+            project.AddChild(file);
+            var output = new StringBuilder(text);
+            MethodInfo preProcess = typeof(VBParser).GetMethod("PreProcess", BindingFlags.NonPublic | BindingFlags.Instance);
+            result = (ParseResult)preProcess.Invoke(new VBParser(), new object[] { output, file });
+            return output.ToString();
+        }
+
+        private static void AssertBlanked(string input, string output)
+        {
+            Assert.Equal(input.Length, output.Length);
+            string[] inLines = input.Split('\n'), outLines = output.Split('\n');
+            for (int i = 0; i < inLines.Length; i++)
+            {
+                if (inLines[i].EndsWith("' off"))
+                    Assert.Equal(new string(' ', inLines[i].Length), outLines[i]);
+                else
+                    Assert.Equal(inLines[i], outLines[i]);
+            }
+        }
+
+        private class Project : ProjectElement
+        {
+            public readonly Hashtable Properties = new Hashtable();
+            public Project() : base(null, "App") { }
+            public override string ModelProjectConfigurationName => "Debug";
+            public override string RootNamespace => "App";
+            public override string[] Imports => new string[0];
+            public override Hashtable GetConfigurationProperties(string configurationName) => Properties;
+        }
+
+        private class SourceFile : SourceFileElement
+        {
+            private readonly TextManager _text;
+            public SourceFile(string text) : base("Module1.vb") { _text = new TextManager(text); }
+            public override TextManager TextManager => _text;
+            public override void GenerateCode() { }
+            public override void Flush() { }
+        }
+
+        // Tokens If, Id, Eq, EqEq; a comment state after "'"; a rule for lines starting with '#'.
+        private class TokenLex : SSLexTable
+        {
+            public TokenLex()
+            {
+                Rule(0, "if", 10);
+                Rule(0, "[a-z]+", 11);
+                Rule(0, "=", 12);
+                Rule(0, "==", 13);
+                Rule(0, "[ \n]+", Ignore);
+                Rule(0, "^#[^\n]*", Ignore);
+                Rule(0, "'", Ignore, 1);
+                Rule(1, "[^\n]+", Ignore);
+                Rule(1, "\n", Ignore, 0);
+            }
+        }
+
+        private class TokenYacc : SSYaccTable
+        {
+            public TokenYacc()
+            {
+                Token("If", 10);
+                Token("Id", 11);
+                Token("Eq", 12);
+                Token("EqEq", 13);
+                Prod(1, "List", "");
+                Prod(2, "List", "List Tok");
+                Prod(10, "Tok", "If");
+                Prod(11, "Tok", "Id");
+                Prod(12, "Tok", "Eq");
+                Prod(13, "Tok", "EqEq");
+            }
+        }
+
+        private class TokenList : SSYacc
+        {
+            public readonly List<string> Tokens = new List<string>();
+            private static readonly string[] Names = { "If", "Id", "Eq", "EqEq" };
+            public TokenList(string text) : base(new TokenYacc(), new SSLex(new TokenLex(), new SSLexStringConsumer(text))) { }
+
+            public override SSYaccStackElement reduce(int q_prod, int q_size)
+            {
+                if (q_prod >= 10)
+                    Tokens.Add(Names[q_prod - 10] + ":" + new string(elementFromProduction(0).lexeme().lexeme()));
+                return base.reduce(q_prod, q_size);
+            }
+        }
+
+        private class CalculatorLex : SSLexTable
+        {
+            public CalculatorLex()
+            {
+                Rule(0, "[0-9]+", 1);
+                Rule(0, "-", 2);
+                Rule(0, "\\*", 3);
+                Rule(0, "=", 4);
+                Rule(0, " +", Ignore);
+            }
+        }
+
+        private class CalculatorYacc : SSYaccTable
+        {
+            public CalculatorYacc()
+            {
+                Token("Num", 1);
+                Token("Minus", 2);
+                Token("Star", 3);
+                Left("Minus");
+                Left("Star");
+                Prod(1, "E", "E Minus E");
+                Prod(2, "E", "E Star E");
+                Prod(3, "E", "Num");
+            }
+        }
+
+        // Logs each reduction: a number with the token left of it ("|" when there is none), or
+        // the operator of the production; the value is computed from the production's elements.
+        private class Calculator : SSYacc
+        {
+            public class Element : SSYaccStackElement
+            {
+                public int Value;
+            }
+
+            public readonly List<string> Log = new List<string>();
+            public Calculator(string text) : base(new CalculatorYacc(), new SSLex(new CalculatorLex(), new SSLexStringConsumer(text))) { }
+
+            public override SSYaccStackElement stackElement() => new Element();
+
+            public override SSYaccStackElement reduce(int q_prod, int q_size)
+            {
+                Assert.Equal(q_size, m_productionSize);
+                if (q_prod == 3)
+                {
+                    string left;
+                    try { left = Text(-1); }
+                    catch (ArgumentOutOfRangeException) { left = "|"; }
+                    Log.Add(Text(0) + "/" + left);
+                    return new Element { Value = int.Parse(Text(0)) };
+                }
+                Log.Add(Text(1));
+                int a = Value(0), b = Value(2);
+                return new Element { Value = q_prod == 1 ? a - b : a * b };
+            }
+
+            private string Text(int i) => new string(elementFromProduction(i).lexeme().lexeme());
+            private int Value(int i) => ((Element)elementFromProduction(i)).Value;
+        }
+
+        // S ::= L = R | R;  L ::= * R | id;  R ::= L   (with '*' as Star, id as Num)
+        private class LalrTable : SSYaccTable
+        {
+            public LalrTable()
+            {
+                Token("id", 1);
+                Token("Star", 3);
+                Token("Equal", 4);
+                Prod(1, "S", "L Equal R");
+                Prod(2, "S", "R");
+                Prod(3, "L", "Star R");
+                Prod(4, "L", "id");
+                Prod(5, "R", "L");
+            }
+        }
+    }
+}

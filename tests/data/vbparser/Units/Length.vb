@@ -1,0 +1,5 @@
+Namespace Measures
+    Public Structure Length
+        Public Meters As Double
+    End Structure
+End Namespace
