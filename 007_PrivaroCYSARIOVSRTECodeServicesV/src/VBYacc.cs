@@ -569,7 +569,8 @@ internal partial class VBYacc : SSYacc
 			
 		// Every range this parser reports is relative to the start of this range.
 		_parseRange = parseRange;
-		// Kept only so the text being parsed can be inspected; no range calculation reads it.
+		// Kept so the text being parsed can be inspected, and a syntax error placed in it (ErrorPlace);
+		// no range calculation reads it.
 		_inputText = inputText; // DEBUG
 	} 
 
