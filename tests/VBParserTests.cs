@@ -25,24 +25,36 @@ namespace Tests
         private static string Host(out int exitCode, string solution, params string[] args) =>
             TypeServicesTests.Run(out exitCode, new[] { "--solution", solution }.Concat(args).ToArray()).Replace("\r", "");
 
-        // parse-vb on a file of its own in a VB project of its own.
-        private static string Parse(out int exitCode, string code)
+        // A job of the host on a file of its own, Code.vb, in a VB project of its own, beside Other.vb
+        // when it is given: write-vb takes its changes as the arguments and gives its output, then the
+        // file's new code.
+        private static string Run(out int exitCode, string code, string other, string job, params string[] args)
         {
             string folder = Path.Combine(Path.GetTempPath(), "vbparser-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(folder, "App"));
             File.WriteAllText(Path.Combine(folder, "App", "App.vbproj"),
                 "<Project xmlns=\"http://schemas.microsoft.com/developer/msbuild/2003\"><PropertyGroup Condition=\"'$(Configuration)|$(Platform)' == 'Debug|AnyCPU'\">"
-                + "<DefineDebug>true</DefineDebug></PropertyGroup><ItemGroup><Compile Include=\"Code.vb\" /></ItemGroup></Project>");
+                + "<DefineDebug>true</DefineDebug></PropertyGroup><ItemGroup><Compile Include=\"Code.vb\" /><Compile Include=\"Other.vb\" /></ItemGroup></Project>");
             File.WriteAllText(Path.Combine(folder, "App", "Code.vb"), code);
+            if (other != null)
+                File.WriteAllText(Path.Combine(folder, "App", "Other.vb"), other);
+            if (job == "write-vb")
+            {
+                File.WriteAllLines(Path.Combine(folder, "changes"), args);
+                args = new[] { Path.Combine(folder, "changes") };
+            }
             try
             {
-                return Host(out exitCode, folder, "parse-vb", "App", "Code.vb");
+                string output = Host(out exitCode, folder, new[] { job, "App", "Code.vb" }.Concat(args).ToArray());
+                return job == "write-vb" ? output + File.ReadAllText(Path.Combine(folder, "App", "Code.vb")).Replace("\r", "") : output;
             }
             finally
             {
                 Directory.Delete(folder, true);
             }
         }
+
+        private static string Parse(out int exitCode, string code) => Run(out exitCode, code, null, "parse-vb");
 
         private static string Parse(string code)
         {
@@ -130,6 +142,16 @@ namespace Tests
                 + "Sizes.Length: LangType Acme.Units.Measures.Length (project Units)\n"
                 + "XmlDocument: CLRType System.Xml.XmlDocument (assembly System.Xml)\n"
                 + "System.Collections: Namespace System.Collections\nNope: not found\n", output);
+        }
+
+        [Fact]
+        public void ResolveVBFindsTheProjectsTypesWhenAnotherFileFailsToParse()
+        {
+            string output = Run(out int exitCode, "Public Class A\nEnd Class\nPublic Class B\nEnd Class\n",
+                "Public Class C\n    Public Sub F(\nEnd Class\n", "resolve-vb", "A", "B");
+
+            Assert.True(exitCode == 0, output);
+            Assert.Equal("Code.vb: Success\nB: LangType App.B (project App)\n", output);
         }
 
         [Fact]

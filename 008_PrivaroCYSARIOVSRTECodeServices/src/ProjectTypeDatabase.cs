@@ -120,7 +120,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices
 			foreach (StructuralElement element in projectElement.GetChildren()) 
 			{
 				SourceFileElement sourceFile = (SourceFileElement)element;
-				if (sourceFile is ImportsSourceFileElement) continue; // Skip the imports source file!
+				if (sourceFile is ImportsSourceFileElement || sourceFile.CompUnit == null) continue; // Skip the imports source file and a file that failed to parse!
 				foreach (string ns in sourceFile.CompUnit.RepresentedNamespaces()) 
 				{
 					SemanticNamespace smtns = this.GetNamespace(ns); 
