@@ -203,6 +203,20 @@ namespace Tests
         }
 
         [Fact]
+        public void AnElementWithNoAccessKeywordTakesVBsDefaultForItsContainer()
+        {
+            string output = Parse("Module Mo\n    Sub M()\n    End Sub\n    Event E()\n    Const K = 1\n"
+                + "    Declare Sub Beep Lib \"k\" ()\n    Enum NE\n        A\n    End Enum\n    Delegate Sub ND()\nEnd Module\n"
+                + "Structure S\n    Const K = 1\n    Dim f As Integer\nEnd Structure\nInterface I\n    Sub M()\nEnd Interface\nEnum E1\n    A\nEnd Enum\nDelegate Sub D()\n");
+
+            Assert.Equal("Code.vb: Success\n  module Mo friend  [1:1-11:10]\n    method M() public  [2:5-3:11]\n    event E() public  [4:5-4:13]\n"
+                + "    constant K = 1 private  [5:5-5:15]\n    declare Beep() public  [6:5-6:31]\n    enum NE public  [7:5-9:12]\n"
+                + "      member A public  [8:9-8:9]\n    delegate ND() public  [10:5-10:21]\n  structure S friend  [12:1-15:13]\n"
+                + "    constant K = 1 public  [13:5-13:15]\n    field f As Integer public  [14:5-14:20]\n  interface I friend  [16:1-18:13]\n"
+                + "    method M() public  [17:5-17:11]\n  enum E1 friend  [19:1-21:8]\n    member A public  [20:5-20:5]\n  delegate D() friend  [22:1-22:16]\n", output);
+        }
+
+        [Fact]
         public void ABodyIsATokenRunThatEndsAtItsOwnEndLine()
         {
             string output = Parse(

@@ -189,14 +189,13 @@ public class ConstantWriter : ElementWriter, IConstantWriter
 		{
 			if (_access == Access.Unspecified)
 			{
-				// Class and module constants both fall back to ProtectedInternal, structure
-				// constants to Private.
+				// Class and module constants fall back to Private, structure constants to Public.
 				if ((_owner.Parent as LangClass) != null)
-					return Access.ProtectedInternal;
-				if ((_owner.Parent as LangModule) != null)
-					return Access.ProtectedInternal;
-				if ((_owner.Parent as LangStruct) != null)
 					return Access.Private;
+				if ((_owner.Parent as LangModule) != null)
+					return Access.Private;
+				if ((_owner.Parent as LangStruct) != null)
+					return Access.Public;
 
 				// Hey, this shouldn't happen! Complain to the CLF
 				Owner.ReportBug("Unexpected call to DerivedAccess!");

@@ -213,14 +213,14 @@ public class DelegateWriter : ElementWriter, IDelegateWriter
 		{
 			if (_access == Access.Unspecified)
 			{
-				// Cast assumes the owner is a LangType; nested delegates default to Private,
-				// top-level ones to Public.
+				// Cast assumes the owner is a LangType; nested delegates default to Public,
+				// top-level ones to Friend.
 				if (((LangType)_owner).IsNestedType)
-					// This is a nested type, so the member access defaults to Private	
-					return Access.Private;
-				else
-					// This is a top level type, so the member access defaults to Public
+					// This is a nested type, so the member access defaults to Public
 					return Access.Public;
+				else
+					// This is a top level type, so the member access defaults to Friend
+					return Access.Friend;
 			}
 			else
 				return _access;

@@ -143,11 +143,11 @@ public class EnumWriter : ElementWriter, IEnumWriter
 			if (_access == Access.Unspecified)
 			{
 				if (((LangType)_owner).IsNestedType)
-					// This is a nested type, so the member access defaults to Private	
-					return Access.Private;
-				else
-					// This is a top level type, so the member access defaults to Public
+					// This is a nested type, so the member access defaults to Public
 					return Access.Public;
+				else
+					// This is a top level type, so the member access defaults to Friend
+					return Access.Friend;
 			}
 			else
 				return _access;

@@ -329,15 +329,15 @@ public partial class EventWriter : ElementWriter, IEventWriter
 		{
 			if (_access == Access.Unspecified)
 			{
-				// Every recognised container gives Private; any other parent is reported as a bug.
+				// Every recognised container gives Public; any other parent is reported as a bug.
 				if ((_owner.Parent as LangClass) != null)
-					return Access.Private;
+					return Access.Public;
 				if ((_owner.Parent as LangModule) != null)
-					return Access.Private;
+					return Access.Public;
 				if ((_owner.Parent as LangStruct) != null)
-					return Access.Private;
+					return Access.Public;
 				if ((_owner.Parent as LangInterface) != null)
-					return Access.Private;
+					return Access.Public;
 
 				// Hey, this shouldn't happen! Complain to the CLF
 				Owner.ReportBug("Unexpected call to DerivedAccess!");

@@ -664,25 +664,25 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
 		{
 			get
 			{
-				// When no access is given explicitly, every supported parent yields Private. Any
+				// When no access is given explicitly, every supported parent yields Public. Any
 				// other parent is reported and gives Unknown.
 				if ( _access == Access.Unknown )
 				{
 					if ( Owner.Parent is LangClass )
 					{
-						return Access.Private;
+						return Access.Public;
 					}
 					else if ( Owner.Parent is LangModule )
 					{
-						return Access.Private;
+						return Access.Public;
 					}
 					else if ( Owner.Parent is LangStruct )
 					{
-						return Access.Private;
+						return Access.Public;
 					}
 					else if ( Owner.Parent is LangInterface )
 					{
-						return Access.Private;
+						return Access.Public;
 					}
 					else
 					{

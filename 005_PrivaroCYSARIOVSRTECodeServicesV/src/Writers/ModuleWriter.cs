@@ -105,8 +105,8 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
 			{
 				if ( _access == Access.Unknown )
 				{
-					// Without explicit access a module is treated as Public.
-					return Access.Public; //default for a module
+					// Without explicit access a module is treated as Friend.
+					return Access.Friend; //default for a module
 				}
 				else
 				{
