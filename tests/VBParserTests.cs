@@ -132,6 +132,16 @@ namespace Tests
         }
 
         [Fact]
+        public void AnAccessChangeOnParsedCodeReplacesTheKeywordWithNoSpaceLeftOver()
+        {
+            string output = Run(out int exitCode, "Class C\n    Private Sub M()\n    End Sub\n    Public Shared Sub O()\n    End Sub\nEnd Class\n",
+                null, "write-vb", "access C/M public", "access C/O friend");
+
+            Assert.True(exitCode == 0, output);
+            Assert.Equal("Code.vb: 2 changes written\nClass C\n    Public Sub M()\n    End Sub\n    Shared Friend Sub O()\n    End Sub\nEnd Class\n", output);
+        }
+
+        [Fact]
         public void ResolveVBFindsTypesOfTheProjectItsReferencesAndImportsAndNotAnUnknownName()
         {
             string output = Host(out int exitCode, Data, "resolve-vb", "Geometry", "Shapes.vb", "Drawing/Circle",

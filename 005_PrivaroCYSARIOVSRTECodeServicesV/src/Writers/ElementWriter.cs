@@ -459,10 +459,10 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
 
 		protected void RemoveModifier(TextInfo modifierInfo)
 		{
-			// The text is erased only while synching. During creation, only the in-memory list
-			// changes.
+			// The text, with the space that parts it from the next word, is erased only while
+			// synching. During creation, only the in-memory list changes.
 			if (Synching())
-				TextManager.Erase(modifierInfo.Where);
+				TextManager.Erase(new TextRange(modifierInfo.Where.Begin, modifierInfo.Where.End + Space.Length));
 			_modifiers.Remove(modifierInfo);
 		}
 
