@@ -142,6 +142,15 @@ namespace Tests
         }
 
         [Fact]
+        public void ATypeAddedToAParsedNamespaceGoesBeforeItsEnd()
+        {
+            string output = Run(out int exitCode, "Namespace Shop\n    Class A\n    End Class\nEnd Namespace\n", null, "write-vb", "add class Shop/B");
+
+            Assert.True(exitCode == 0, output);
+            Assert.Equal("Code.vb: 1 changes written\nNamespace Shop\n    Class A\n    End Class\nClass B\n End Class\nEnd Namespace\n", output);
+        }
+
+        [Fact]
         public void ResolveVBFindsTypesOfTheProjectItsReferencesAndImportsAndNotAnUnknownName()
         {
             string output = Host(out int exitCode, Data, "resolve-vb", "Geometry", "Shapes.vb", "Drawing/Circle",

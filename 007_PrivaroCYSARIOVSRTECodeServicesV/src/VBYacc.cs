@@ -1307,6 +1307,8 @@ internal partial class VBYacc : SSYacc
 			roseTreeWriter6.NameSource = ValueAndLocation(1);
 			// Symbol 3 holds the member list, already in source order.
 			yyNamespaceDeclaration.AddChildren(GetElement(3).List);
+			// New members are inserted just before "End Namespace".
+			roseTreeWriter6.SetAdditionLocations(ElementRange(4).Begin);
 			// Doc comment handling. 
 			this.ProcessDocComment(yyNamespaceDeclaration);
 

@@ -78,7 +78,20 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
 			RemoveLangElement(nestedType);
 		}
 
+		public void SetAdditionLocations(TextRef addMember)
+		{
+			_whereAddMember = addMember;
+		}
+
+		protected override TextRef AddChildWhere(LangElement child, ref string addBefore, ref string addAfter)
+		{
+			addBefore = "";
+			addAfter = "";
+			return _whereAddMember;
+		}
+
 		// Member variables
 		private LangNamespace	_owner = null;
+		private TextRef _whereAddMember = TextRef.Nil;
 	}
 }
