@@ -198,18 +198,12 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
 		}
 
 		/// <summary>
-		/// Checks if the passed identifier is a C# keyword (case-sensitive, as C# is).
+		/// Checks if the passed identifier is a C# keyword (case-sensitive, as C# is), with the
+		/// services' keyword list.
 		/// </summary>
 		public override bool IsLanguageKeyword(String strIdentifier)
 		{
-			String strKeywords = ";abstract;as;base;bool;break;byte;case;catch;char;checked;class;const;continue;" +
-				"decimal;default;delegate;do;double;else;enum;event;explicit;extern;false;finally;fixed;float;for;" +
-				"foreach;goto;if;implicit;in;int;interface;internal;is;lock;long;namespace;new;null;object;operator;" +
-				"out;override;params;private;protected;public;readonly;ref;return;sbyte;sealed;short;sizeof;" +
-				"stackalloc;static;string;struct;switch;this;throw;true;try;typeof;uint;ulong;unchecked;unsafe;" +
-				"ushort;using;virtual;void;volatile;while;";
-
-			return -1 != strKeywords.IndexOf(";" + strIdentifier + ";");
+			return Privaro.CYSARIO.VSRTE.Services.Semantic.SemanticUtilities.IsCSharpKeyword(strIdentifier);
 		}
 
 		/// <summary>
