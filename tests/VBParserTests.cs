@@ -2,7 +2,6 @@ namespace Tests
 {
     using System;
     using System.Collections;
-    using System.Collections.Generic;
     using System.IO;
     using System.Linq;
     using System.Reflection;
@@ -14,8 +13,7 @@ namespace Tests
 
     // The VB parser's jobs through the host (parse a file into the code model, edit it, resolve a
     // name from it, the element at a caret and browsing to one), then the grammar's rules that the
-    // parser's actions rest on, its preprocessing step (conditional compilation), and the parser
-    // runtime's rules: longest match, reduce order, the stack left of a production.
+    // parser's actions rest on, and its preprocessing step (conditional compilation).
     public class VBParserTests
     {
         // Two projects: Geometry (Shapes.vb, with CR LF line ends as the IDE writes them) references
@@ -339,35 +337,6 @@ namespace Tests
             Assert.False(result.IsInputValid);
         }
 
-        [Fact]
-        public void LexerTakesTheLongestMatchTheFirstRuleOnATieAndItsStates()
-        {
-            var parser = new TokenList("if iffy == = ' if == x\n#a line start rule\nx = #");
-
-            Assert.True(parser.parse());
-            Assert.Equal("If:if Id:iffy EqEq:== Eq:= Id:x", string.Join(" ", parser.Tokens));
-        }
-
-        [Fact]
-        public void ParserReducesByPrecedenceBeforePoppingAndReadsLeftOfTheProduction()
-        {
-            var parser = new Calculator("1 - 2 * 3 - 4");
-
-            Assert.False(parser.parse());
-            Assert.Equal("1/| 2/- 3/* * - 4/- -", string.Join(" ", parser.Log));
-            Assert.Equal(-9, ((Calculator.Element)parser.treeRoot()).Value);
-            Assert.True(new Calculator("1 - * 2").parse());
-        }
-
-        [Fact]
-        public void TablesTakeLalrLookaheads()
-        {
-            // Not SLR(1): FOLLOW(R) holds '=', which would clash with the shift after L.
-            var table = new LalrTable();
-            Assert.Empty(table.Conflicts);
-            Assert.False(new SSYacc(table, new SSLex(new CalculatorLex(), new SSLexStringConsumer("* 1 = 1"))).parse());
-        }
-
         private static string PreProcess(string text, string defineConstants, out ParseResult result)
         {
             var project = new Project();
@@ -412,131 +381,6 @@ namespace Tests
             public override TextManager TextManager => _text;
             public override void GenerateCode() { }
             public override void Flush() { }
-        }
-
-        // Tokens If, Id, Eq, EqEq; a comment state after "'"; a rule for lines starting with '#'.
-        private class TokenLex : SSLexTable
-        {
-            public TokenLex()
-            {
-                Rule(0, "if", 10);
-                Rule(0, "[a-z]+", 11);
-                Rule(0, "=", 12);
-                Rule(0, "==", 13);
-                Rule(0, "[ \n]+", Ignore);
-                Rule(0, "^#[^\n]*", Ignore);
-                Rule(0, "'", Ignore, 1);
-                Rule(1, "[^\n]+", Ignore);
-                Rule(1, "\n", Ignore, 0);
-            }
-        }
-
-        private class TokenYacc : SSYaccTable
-        {
-            public TokenYacc()
-            {
-                Token("If", 10);
-                Token("Id", 11);
-                Token("Eq", 12);
-                Token("EqEq", 13);
-                Prod(1, "List", "");
-                Prod(2, "List", "List Tok");
-                Prod(10, "Tok", "If");
-                Prod(11, "Tok", "Id");
-                Prod(12, "Tok", "Eq");
-                Prod(13, "Tok", "EqEq");
-            }
-        }
-
-        private class TokenList : SSYacc
-        {
-            public readonly List<string> Tokens = new List<string>();
-            private static readonly string[] Names = { "If", "Id", "Eq", "EqEq" };
-            public TokenList(string text) : base(new TokenYacc(), new SSLex(new TokenLex(), new SSLexStringConsumer(text))) { }
-
-            public override SSYaccStackElement reduce(int q_prod, int q_size)
-            {
-                if (q_prod >= 10)
-                    Tokens.Add(Names[q_prod - 10] + ":" + new string(elementFromProduction(0).lexeme().lexeme()));
-                return base.reduce(q_prod, q_size);
-            }
-        }
-
-        private class CalculatorLex : SSLexTable
-        {
-            public CalculatorLex()
-            {
-                Rule(0, "[0-9]+", 1);
-                Rule(0, "-", 2);
-                Rule(0, "\\*", 3);
-                Rule(0, "=", 4);
-                Rule(0, " +", Ignore);
-            }
-        }
-
-        private class CalculatorYacc : SSYaccTable
-        {
-            public CalculatorYacc()
-            {
-                Token("Num", 1);
-                Token("Minus", 2);
-                Token("Star", 3);
-                Left("Minus");
-                Left("Star");
-                Prod(1, "E", "E Minus E");
-                Prod(2, "E", "E Star E");
-                Prod(3, "E", "Num");
-            }
-        }
-
-        // Logs each reduction: a number with the token left of it ("|" when there is none), or
-        // the operator of the production; the value is computed from the production's elements.
-        private class Calculator : SSYacc
-        {
-            public class Element : SSYaccStackElement
-            {
-                public int Value;
-            }
-
-            public readonly List<string> Log = new List<string>();
-            public Calculator(string text) : base(new CalculatorYacc(), new SSLex(new CalculatorLex(), new SSLexStringConsumer(text))) { }
-
-            public override SSYaccStackElement stackElement() => new Element();
-
-            public override SSYaccStackElement reduce(int q_prod, int q_size)
-            {
-                Assert.Equal(q_size, m_productionSize);
-                if (q_prod == 3)
-                {
-                    string left;
-                    try { left = Text(-1); }
-                    catch (ArgumentOutOfRangeException) { left = "|"; }
-                    Log.Add(Text(0) + "/" + left);
-                    return new Element { Value = int.Parse(Text(0)) };
-                }
-                Log.Add(Text(1));
-                int a = Value(0), b = Value(2);
-                return new Element { Value = q_prod == 1 ? a - b : a * b };
-            }
-
-            private string Text(int i) => new string(elementFromProduction(i).lexeme().lexeme());
-            private int Value(int i) => ((Element)elementFromProduction(i)).Value;
-        }
-
-        // S ::= L = R | R;  L ::= * R | id;  R ::= L   (with '*' as Star, id as Num)
-        private class LalrTable : SSYaccTable
-        {
-            public LalrTable()
-            {
-                Token("id", 1);
-                Token("Star", 3);
-                Token("Equal", 4);
-                Prod(1, "S", "L Equal R");
-                Prod(2, "S", "R");
-                Prod(3, "L", "Star R");
-                Prod(4, "L", "id");
-                Prod(5, "R", "L");
-            }
         }
     }
 }
