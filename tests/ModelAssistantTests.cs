@@ -38,6 +38,10 @@ namespace Tests
             Assert.Contains("      Attribute IShape_Name\n        .TypeExpression = String\n", circle);
             Assert.Contains("      Dependency \n        .To = Geometry::Circle::IShape_Name#3\n        .Consumer = Geometry::Circle::IShape_Name#1\n", circle);
             Assert.Contains("      Realization \n        .To = Geometry::IShape::Name\n        .Consumer = Geometry::Circle::IShape_Name#1\n", circle);
+            // The event association is copied under its implementation's name, with its mapping, and realizes the interface's end.
+            Assert.Contains("      Association \n        .To = Geometry::ShapeHandler\n        .Stereotype = event\n        .End1Stereotype = event\n        .End1IsNavigable = true\n"
+                + "        .End1Name = IShape_Moved\n        [.Net] LanguageAttributes = <NonSerialized()>\n        Realization \n          .To = Geometry::IShape::::End1\n", circle);
+            Assert.DoesNotContain("message:", output);
             Assert.Contains("      Operation Area\n        .Visibility = Public\n        [.Net] LanguageModifiers = override \n", circle);
             Assert.Equal(output.Substring(output.IndexOf("Model Shapes")), File.ReadAllText(model).Replace("\r", ""));
         }
@@ -58,7 +62,7 @@ namespace Tests
             string output = ServicesTests.Run(out int exitCode, "--model", Shapes, "choose-type", "Geometry::Circle", "--pick", "Types from Models/Shapes/Geometry/IShape");
             Assert.Equal(0, exitCode);
             Assert.Contains("Basic Types\n  Boolean\n  Byte\n", output);
-            Assert.Contains("Types from Models\n  Shapes\n    Geometry\n      IShape\n      Shape\n      Circle\n      Square\ntype: Geometry.IShape\nelement: Geometry::IShape\n", output);
+            Assert.Contains("Types from Models\n  Shapes\n    Geometry\n      IShape\n      Shape\n      Circle\n      Square\n      ShapeHandler\ntype: Geometry.IShape\nelement: Geometry::IShape\n", output);
         }
 
         [Fact]
@@ -109,7 +113,8 @@ namespace Tests
         {
             var m = new Opened();
             var shape = m.Element<IUMLInterface>("Geometry::IShape");
-            Assert.Equal(new[] { "Name", "Draw", "Move" }, Opened.Names(m.Interfaces.GetInterfaceMembers(shape)));
+            // The last is the unnamed event association.
+            Assert.Equal(new[] { "Name", "Draw", "Move", "" }, Opened.Names(m.Interfaces.GetInterfaceMembers(shape)));
             Assert.Equal(new[] { "get_Name", "set_Name" }, Opened.Names(m.Interfaces.GetAttributeAccessors(m.Element<IUMLAttribute>("Geometry::IShape::Name"))));
             Assert.Equal(new[] { "IShape" }, Opened.Names(m.Interfaces.GetInterfacesImplementedInClass(m.Element<IUMLClass>("Geometry::Square"))));
 
@@ -121,6 +126,28 @@ namespace Tests
             // The existing member of that signature implements it: no second one is made.
             Assert.Single(Opened.Names(square.GetOperations()));
             Assert.Equal(new[] { "Draw" }, Opened.Names(m.Interfaces.GetMembersRealizedByImplementation(m.Element<RMSElement>("Geometry::Square::IShape_Draw"))));
+
+            // So does an event association whose end has the implementation's name: it realizes the interface's end.
+            RMSElement moved = shape.GetAssociations().Item(1);
+            m.Interfaces.AddImplementationInClass(square, moved, "IShape_Moved", false);
+            Assert.Single(Opened.Names(square.GetAssociations()));
+            Assert.Equal(square.GetAssociations().Item(1), m.Interfaces.GetMemberImplementionInClass(square, moved));
+        }
+
+        [Fact]
+        public void AnAbstractClassesEventAssociationIsOverriddenByTheClassesOwnAndTheAbstractOneIsKept()
+        {
+            var m = new Opened();
+            var abstractClasses = new AbstractClassUtilities();
+            abstractClasses.Initialize(m.Host.Rte);
+            var circle = m.Element<IUMLClass>("Geometry::Circle");
+            RMSElement resized = m.Element<IUMLClass>("Geometry::Shape").GetAssociations().Item(1);
+            Assert.Null(abstractClasses.GetMemberImplementionInClass(circle, resized));
+            abstractClasses.AddImplementationInClass(circle, resized, "Resized", true);
+            var own = (IUMLAssociation)abstractClasses.GetMemberImplementionInClass(circle, resized);
+            Assert.Equal("Resized", own.End1Name);
+            Assert.Equal("override Overridable", m.Host.Rte.Profile.Mapping.get_Modifiers(own));
+            Assert.Equal("Overridable", m.Host.Rte.Profile.Mapping.get_Modifiers(resized));
         }
 
         [Fact]

@@ -231,6 +231,30 @@ namespace Host
         public string End1Name { get => Slot("End1Name"); set => SetSlot("End1Name", value); }
         public string End1Stereotype { get => Slot("End1Stereotype"); set => SetSlot("End1Stereotype", value); }
         public bool End1IsNavigable { get => Slot("End1IsNavigable") == "true"; set => Slots["End1IsNavigable"] = value ? "true" : "false"; }
+        public string End1TypeExpression { get => Slot("End1TypeExpression"); set => SetSlot("End1TypeExpression", value); }
+
+        // An association's two ends (IUMLAssociationEnd), which its End1 slots describe; a relationship
+        // refers to one as <association>::End1. End1 is the end at the supplier (.To) that the
+        // association's consumer (its owner) uses, End2 the end at the consumer that the supplier uses.
+        ModelElement[] ends;
+        IEnumerable<ModelElement> Ends => Kind != "Association" ? Enumerable.Empty<ModelElement>() : ends ?? (ends = new[] { "End1", "End2" }.Select(name =>
+        {
+            var end = new ModelElement(Model, "AssociationEnd", name, this);
+            Children.Remove(end);
+            return end;
+        }).ToArray());
+
+        public RMSElement IUMLAssociationEnd_get_Consumer() => (Name == "End1" ? Owner.Ref("Consumer") ?? Owner.Owner : Owner.Ref("To"))?.Object;
+
+        ModelElement EndConsumedBy(object consumer) => Ends.FirstOrDefault(end => Of(end.IUMLAssociationEnd_get_Consumer())?.Equals(consumer) == true);
+
+        public IUMLAssociationEnd GetAssociationEndConsumedBy(IUMLNamedModelElement consumer) => (IUMLAssociationEnd)EndConsumedBy(consumer)?.Object;
+
+        public IUMLAssociationEnd GetAssociationEndSuppliedBy(IUMLNamedModelElement supplier)
+        {
+            ModelElement other = EndConsumedBy(supplier);
+            return other == null ? null : (IUMLAssociationEnd)Ends.First(end => end != other).Object;
+        }
     }
 
     public partial class EngineProfile

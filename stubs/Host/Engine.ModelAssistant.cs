@@ -115,20 +115,23 @@ namespace Host
     }
 
     // The engine's profile: its mapping keeps an element's language modifiers and attributes as the
-    // tagged values LanguageModifiers and LanguageAttributes of the .Net profile.
+    // tagged values LanguageModifiers and LanguageAttributes of the .Net profile; an association end's
+    // are its association's.
     public partial class EngineProfile
     {
         public ITVSMapping Mapping { get; } = StandIn.For<ITVSMapping>(new TVSMapping());
 
         public partial class TVSMapping
         {
-            public string get_Modifiers(object ModelObject) => ModelElement.Of(ModelObject).GetTaggedValueAsString(".Net", "LanguageModifiers");
+            static ModelElement Mapped(object ModelObject) => ModelElement.Of(ModelObject).Kind == "AssociationEnd" ? ModelElement.Of(ModelObject).Owner : ModelElement.Of(ModelObject);
 
-            public void set_Modifiers(object ModelObject, string LHS) { ModelElement.Of(ModelObject).SetOrRemoveTaggedValue(".Net", "LanguageModifiers", LHS); }
+            public string get_Modifiers(object ModelObject) => Mapped(ModelObject).GetTaggedValueAsString(".Net", "LanguageModifiers");
 
-            public string get_Attributes(object ModelObject) => ModelElement.Of(ModelObject).GetTaggedValueAsString(".Net", "LanguageAttributes");
+            public void set_Modifiers(object ModelObject, string LHS) { Mapped(ModelObject).SetOrRemoveTaggedValue(".Net", "LanguageModifiers", LHS); }
 
-            public void set_Attributes(object ModelObject, string value) { ModelElement.Of(ModelObject).SetOrRemoveTaggedValue(".Net", "LanguageAttributes", value); }
+            public string get_Attributes(object ModelObject) => Mapped(ModelObject).GetTaggedValueAsString(".Net", "LanguageAttributes");
+
+            public void set_Attributes(object ModelObject, string value) { Mapped(ModelObject).SetOrRemoveTaggedValue(".Net", "LanguageAttributes", value); }
         }
     }
 

@@ -5,7 +5,10 @@
 //
 // In a model file a relationship is an element under its owner, e.g. `Realization IShape` with
 // `.To = Geometry::IShape` (a qualified name, the supplier; A::B#2 is the second B); its consumer is
-// its owner unless a `.Consumer` slot names another element.
+// its owner unless a `.Consumer` slot names another element. An association (an event: `Association`
+// with `.To` = the delegate, `.Stereotype = event`, `.End1Name`, `.End1Stereotype`, `.End1IsNavigable`,
+// `.End1TypeExpression`) has two ends, A::B::::End1 for the unnamed association of A::B (the end at
+// .To) and ::End2 (Commands.ModelAssistantDialogs.cs).
 namespace Host
 {
     using System;
@@ -45,6 +48,7 @@ namespace Host
             Kinds["Generalization"] = typeof(IUMLGeneralization);
             Kinds["Dependency"] = typeof(IUMLDependency);
             Kinds["Association"] = typeof(IUMLAssociation);
+            Kinds["AssociationEnd"] = typeof(IUMLAssociationEnd);
         }
 
         readonly Dictionary<string, ModelElement> refs = new Dictionary<string, ModelElement>();
@@ -106,7 +110,7 @@ namespace Host
             foreach (string part in qualifiedName.Split(new[] { "::" }, StringSplitOptions.None))
             {
                 string[] numbered = part.Split('#');
-                element = element.Children.Where(c => c.Name == numbered[0]).Skip(numbered.Length > 1 ? int.Parse(numbered[1]) - 1 : 0).FirstOrDefault();
+                element = element.Children.Concat(element.Ends).Where(c => c.Name == numbered[0]).Skip(numbered.Length > 1 ? int.Parse(numbered[1]) - 1 : 0).FirstOrDefault();
                 if (element == null) break;
             }
             return element;

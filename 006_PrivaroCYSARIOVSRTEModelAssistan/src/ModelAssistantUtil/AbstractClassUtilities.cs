@@ -385,11 +385,10 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.ModelAssistantUtil
 								// the end supplied by the original container, and it carries the
 								// new name on End1.
 								UML70INTERFACELib.IUMLAssociationEnd lParentEnd = lOriginal.GetAssociationEndSuppliedBy((UML70INTERFACELib.IUMLNamedModelElement)lParent);
-								lExistingMember = (RMSLib.RMSElement)lParentEnd;
 
 								UML70INTERFACELib.IUMLClass lImplementingClass = (UML70INTERFACELib.IUMLClass)lParentEnd.Consumer;
 								UML70INTERFACELib.IUMLAssociation lSigned = (UML70INTERFACELib.IUMLAssociation)(pClass.CreateAssociationTo((UML70INTERFACELib.IUMLNamedModelElement)lImplementingClass));
-								lNewMember = (RMSLib.RMSElement)lSigned;
+								lExistingMember = lNewMember = (RMSLib.RMSElement)lSigned;
 
 								lSigned.StereotypeName = lOriginal.StereotypeName;
 								lSigned.End1Stereotype = lOriginal.End1Stereotype;

@@ -383,7 +383,6 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.ModelAssistantUtil {
                                 // The end supplied by the interface's container is what the class
                                 // copies; its consumer becomes the target of the new association.
                                 pOrigEndToCopy = pOrigAssociation.GetAssociationEndSuppliedBy(pContainer);
-                                pNewMemberForWrapping = (RMSElement)pOrigEndToCopy;
 
                                 IUMLClass pClassToSupply;
                                 pClassToSupply = (IUMLClass)pOrigEndToCopy.Consumer;
@@ -391,7 +390,7 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.ModelAssistantUtil {
                                 IUMLAssociation pNewAssociation;
 
                                 pNewAssociation = pClass.CreateAssociationTo((IUMLNamedModelElement)pClassToSupply);
-                                pNewMember = (RMSElement)pNewAssociation;
+                                pNewMemberForWrapping = pNewMember = (RMSElement)pNewAssociation;
 
                                 pNewAssociation.StereotypeName = pOrigAssociation.StereotypeName;
                                 pNewAssociation.End1Stereotype = pOrigAssociation.End1Stereotype;
