@@ -123,7 +123,11 @@ namespace Host
 
         public partial class TVSMapping
         {
-            static ModelElement Mapped(object ModelObject) => ModelElement.Of(ModelObject).Kind == "AssociationEnd" ? ModelElement.Of(ModelObject).Owner : ModelElement.Of(ModelObject);
+            static ModelElement Mapped(object ModelObject)
+            {
+                ModelElement element = ModelElement.Of(ModelObject);
+                return element.Kind == "AssociationEnd" ? element.Owner : element;
+            }
 
             public string get_Modifiers(object ModelObject) => Mapped(ModelObject).GetTaggedValueAsString(".Net", "LanguageModifiers");
 
