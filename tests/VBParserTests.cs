@@ -367,7 +367,7 @@ namespace Tests
         private class Project : ProjectElement
         {
             public readonly Hashtable Properties = new Hashtable();
-            public Project() : base(null, "App") { }
+            public Project() : base(new CodeServicesManager(), "App") { }
             public override string ModelProjectConfigurationName => "Debug";
             public override string RootNamespace => "App";
             public override string[] Imports => new string[0];
