@@ -1,12 +1,12 @@
 namespace RosePackage;
 
 /// <summary>
-/// Marked dual in the type library but declared IUnknown-based, so calls bind by vtable slot and
-/// the DispIds are not used for dispatch.
+/// Marked dual in the type library and declared dual, so calls bind by vtable slot after the
+/// IDispatch methods.
 /// </summary>
 [System.Runtime.InteropServices.ComImport]
 [System.Runtime.InteropServices.TypeLibTypeAttribute((System.Int16)System.Runtime.InteropServices.TypeLibTypeFlags.FDual)]
-[System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+[System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsDual)]
 [System.Runtime.InteropServices.GuidAttribute("6179E90F-9DD7-4EBF-A38F-5CA02439524B")]
 public interface IRoseDiagramExpandFilter
 {
