@@ -104,7 +104,7 @@ namespace RosePackage
 			{
 				// The count is taken before any removal. That lets the check below tell whether
 				// the list held only the sink being removed.
-				int nCount = m_aEventSinkHelpers.Count;
+				int nCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int i = 0; i < nCount; i++)
 				{
 					_IRoseGridControlEvents_SinkHelper EventSink = (_IRoseGridControlEvents_SinkHelper)m_aEventSinkHelpers[i];
@@ -160,7 +160,7 @@ namespace RosePackage
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int nCount = m_aEventSinkHelpers.Count;
+				int nCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int i = 0; i < nCount; i++)
 				{
 					_IRoseGridControlEvents_SinkHelper EventSink = (_IRoseGridControlEvents_SinkHelper)m_aEventSinkHelpers[i];
@@ -302,7 +302,7 @@ namespace RosePackage
 			{
 				// Captured before RemoveAt, so a value of 1 means the removed sink was the last
 				// one.
-				int nCount = m_aEventSinkHelpers.Count;
+				int nCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int i = 0; i < nCount; i++)
 				{
 					IRoseModelHandlerEvents_SinkHelper EventSink = (IRoseModelHandlerEvents_SinkHelper)m_aEventSinkHelpers[i];
@@ -355,7 +355,7 @@ namespace RosePackage
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int nCount = m_aEventSinkHelpers.Count;
+				int nCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int i = 0; i < nCount; i++)
 				{
 					IRoseModelHandlerEvents_SinkHelper EventSink = (IRoseModelHandlerEvents_SinkHelper)m_aEventSinkHelpers[i];
@@ -403,7 +403,7 @@ namespace RosePackage
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int nCount = m_aEventSinkHelpers.Count;
+				int nCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int i = 0; i < nCount; i++)
 				{
 					IRoseModelHandlerEvents_SinkHelper EventSink = (IRoseModelHandlerEvents_SinkHelper)m_aEventSinkHelpers[i];
@@ -451,7 +451,7 @@ namespace RosePackage
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int nCount = m_aEventSinkHelpers.Count;
+				int nCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int i = 0; i < nCount; i++)
 				{
 					IRoseModelHandlerEvents_SinkHelper EventSink = (IRoseModelHandlerEvents_SinkHelper)m_aEventSinkHelpers[i];
@@ -621,7 +621,7 @@ namespace RosePackage
 			{
 				// Counted before removal. The value 1 means the list becomes empty and the
 				// connection state is reset.
-				int nCount = m_aEventSinkHelpers.Count;
+				int nCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int i = 0; i < nCount; i++)
 				{
 					_IRoseModelElementSelectionControlEvents_SinkHelper EventSink = (_IRoseModelElementSelectionControlEvents_SinkHelper)m_aEventSinkHelpers[i];
@@ -673,7 +673,7 @@ namespace RosePackage
 			{
 				// Same removal rule as above. Sinks for checked-set changes have a null selection
 				// delegate and are skipped.
-				int nCount = m_aEventSinkHelpers.Count;
+				int nCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int i = 0; i < nCount; i++)
 				{
 					_IRoseModelElementSelectionControlEvents_SinkHelper EventSink = (_IRoseModelElementSelectionControlEvents_SinkHelper)m_aEventSinkHelpers[i];
