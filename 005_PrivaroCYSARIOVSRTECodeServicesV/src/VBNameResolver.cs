@@ -524,6 +524,10 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems
       foreach( LangUsingStatement use in importCompUnit.Imports ) 
       {
         SemanticNamespace importedNamespace = TypeDatabase.GetNamespace(use.Name);
+        if( importedNamespace == null )
+        {
+          continue;
+        }
 
         LangType moduleTypeMatch = null;
         try 
