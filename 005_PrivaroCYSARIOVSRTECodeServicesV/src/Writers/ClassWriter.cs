@@ -148,8 +148,8 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
 		{
 			BaseWriter bw = baseInterface.Writer as BaseWriter;
 			// If the first interface of a shared clause is removed, the next one takes over the
-			// keyword and its leading comma is erased. Index 1 assumes the removed interface is
-			// still at index 0 of BaseInterfaces.
+			// keyword and its leading comma is erased. The neighbour is found by position, which
+			// assumes the removed interface is still in BaseInterfaces.
 			if (bw.IsFirst)
 			{
 				if (bw.IsLast)
@@ -159,7 +159,8 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
 					TextManager.Erase(bw.ElementRange);
 
 					StructuralElements remainingInterfaces = Owner.BaseInterfaces;
-					LangBase nextImplements = (LangBase)((ArrayList)remainingInterfaces)[1];
+					int removedIndex = ((ArrayList)remainingInterfaces).IndexOf(baseInterface);
+					LangBase nextImplements = (LangBase)((ArrayList)remainingInterfaces)[removedIndex + 1];
 					BaseWriter bwNext = (BaseWriter)nextImplements.Writer;
 					TextManager.Erase(bwNext.WhereComma);
 					bwNext.WhereComma = TextRange.Nil;
