@@ -132,6 +132,18 @@ public class DelegateWriter : ElementWriter, IDelegateWriter
 				{
 					// ++curPos extends the range by one character so exactly the comma is erased.
 					TextManager.Erase(new TextRange(curPos, ++curPos));
+					return;
+				}
+			}
+
+			// No comma follows, so this was the last parameter: erase from the comma before it, if any,
+			// up to the ")".
+			TextRef prevPos = elemRange.Begin;
+			for (prevPos--; prevPos.getChar()!='('; prevPos--)
+			{
+				if (prevPos.getChar()==',')
+				{
+					TextManager.Erase(new TextRange(prevPos, curPos));
 					break;
 				}
 			}
