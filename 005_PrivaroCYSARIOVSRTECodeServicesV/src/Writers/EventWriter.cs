@@ -136,13 +136,28 @@ public partial class EventWriter : ElementWriter, IEventWriter
 			// Note: CheckState has ensure there are parameters.
 			// The next character tells us what separator to use
 			// including advancing to the next parameter
+			bool separatorErased = false;
 			for (;curPos.getChar()!=')'; curPos++)
 			{
 				if (curPos.getChar()==',')
 				{
 					TextManager.Erase(new TextRange(curPos, ++curPos));
+					separatorErased = true;
 					break;
 				}
+			}
+
+			// The last parameter has no following comma, so erase from the one before it up to the ")".
+			if (!separatorErased && !_parenRange.Begin.IsNil())
+			{
+				TextRef lastComma = TextRef.Nil;
+				for (TextRef pos = _parenRange.Begin; pos.getChar()!=')'; pos++)
+				{
+					if (pos.getChar()==',')
+						lastComma = pos;
+				}
+				if (!lastComma.IsNil())
+					TextManager.Erase(new TextRange(lastComma, curPos));
 			}
 
 		}
