@@ -97,7 +97,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
         /// <summary>
         /// The parameter range is erased first, then the scan goes forward from its start to the
         /// first comma before ')' and erases that one character. For a last parameter no comma
-        /// follows, so the one before it stays.
+        /// follows, so the comma after the previous parameter is erased instead.
         /// </summary>
         public void RemoveParameter(LangParameter parameter)
         {
@@ -110,6 +110,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
                 TextManager.Erase(paramWriter.ElementRange);
 
                 // Now get the comma between the params
+                bool removedComma = false;
                 for (; where.getChar() != ')'; where++)
                 {
                     char ch = where.getChar();
@@ -118,7 +119,35 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
                         // The range runs from the comma to the next character, so only the comma
                         // goes.
                         TextManager.Erase(new TextRange(where, (++where)));
+                        removedComma = true;
                         break;
+                    }
+                }
+
+                // A last parameter has no comma after it, so the text from the comma after the previous
+                // parameter up to the ")" goes.
+                if (!removedComma)
+                {
+                    LangParameter previous = null;
+                    foreach (LangParameter lp in Owner.Parameters)
+                    {
+                        if (lp.Equals(parameter))
+                        {
+                            break;
+                        }
+                        previous = lp;
+                    }
+                    if (previous != null)
+                    {
+                        TextRef prevWhere = ((ParameterWriter)previous.Writer).ElementRange.Begin;
+                        for (; prevWhere.getChar() != ')'; prevWhere++)
+                        {
+                            if (prevWhere.getChar() == ',')
+                            {
+                                TextManager.Erase(new TextRange(prevWhere, where));
+                                break;
+                            }
+                        }
                     }
                 }
             }
