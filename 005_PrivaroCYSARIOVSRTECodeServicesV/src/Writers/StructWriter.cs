@@ -87,9 +87,10 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
                     code.Append("Implements ").Append(lb.Name).Append(CrLf);
                 }
 
-                // The trailing space keeps the first child or "End Structure" from joining the
-                // last token of the body.
-                code.Append(Owner.BodyText).Append(" ");
+                // A body text that does not end with a line break gets one, so the first child or
+                // "End Structure" does not join its last line.
+                string bodyText = Owner.BodyText;
+                code.Append(bodyText).Append(bodyText != null && bodyText.Length > 0 && !bodyText.EndsWith("\n") ? CrLf : " ");
 
 			    foreach (LangElement element in Owner.GetChildren())
 			    {
