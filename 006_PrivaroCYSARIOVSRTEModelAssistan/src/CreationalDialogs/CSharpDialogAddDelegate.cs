@@ -152,7 +152,7 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
                 if (openFileDialog.ShowDialog(this) == DialogResult.OK)
                 {
                     string filePath = openFileDialog.FileName;
-                    if (filePath.StartsWith(projPath))
+                    if (projPath.Length > 0 && filePath.StartsWith(projPath + Path.DirectorySeparatorChar))
                     {
                         // This strips the project folder and its following separator, leaving a
                         // project-relative path.
@@ -199,8 +199,7 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
             action.Complete();
             action = null;
 
-            // With an empty result, StartsWith always succeeds and Remove(0, 1) drops the path's
-            // first character.
+            // Callers treat an empty result as a file that is not in the project.
             return "";
         }
 
@@ -232,7 +231,7 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
                 if (Path.IsPathRooted(textBoxSourceFile.Text))
                 {
                     String strErrMsg = GetProjectPath((IUMLElement)TargetElement);
-                    if (textBoxSourceFile.Text.StartsWith(strErrMsg))
+                    if (strErrMsg.Length > 0 && textBoxSourceFile.Text.StartsWith(strErrMsg + Path.DirectorySeparatorChar))
                         textBoxSourceFile.Text = textBoxSourceFile.Text.Remove(0, strErrMsg.Length + 1);
                     else
                     {
