@@ -150,7 +150,7 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
 		{
 			// This overwrites any path already typed in the box with whatever the engine returns.
 			textBoxSourceFile.Text = dlgEngine.GetSourceFile( (IUMLElement) TargetElement, 
-				"Enter a Source File Name for Interface", "Visual Basic|*.vb" );
+				"Enter a Source File Name for Struct", "C# Files|*.cs" );
 		}
 
 		private void buttonOK_Click(object sender, System.EventArgs e)
