@@ -840,9 +840,8 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
                 OpenFileDialog openSourceFile = new OpenFileDialog();
                 openSourceFile.Title = strTitle;
                 openSourceFile.Filter = strFilter;
-                // When no solution project matches the model name this is the empty string, every
-                // chosen path then starts with it, and the first character of the full path is
-                // dropped.
+                // When no solution project matches the model name this is the empty string, and
+                // every chosen file is then rejected as outside the project.
                 string projectPath = GetProjectPath(TargetElement);
                 openSourceFile.InitialDirectory = projectPath;
                 
@@ -852,9 +851,9 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
                 while (openSourceFile.ShowDialog() == DialogResult.OK)
                 {
                     string strSource = openSourceFile.FileName;
-                    // The prefix test is a plain string comparison, so a file in a sibling folder
-                    // whose name begins with the project folder name also passes.
-                    if (strSource.StartsWith(projectPath))
+                    // The project folder must be followed by a separator, so a file in a sibling
+                    // folder whose name begins with the project folder name does not pass.
+                    if (projectPath.Length > 0 && strSource.StartsWith(projectPath + Path.DirectorySeparatorChar))
                     {
                         // The project directory carries no trailing separator, so one extra
                         // character is dropped to make the path relative; a project in "C:\P" and
