@@ -153,7 +153,8 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
 
 				// Add any parameters, if any (for indexed properties) 
 				string strName = string.Copy(this.textBoxName.Text);
-				dlgEngine.AddParametersToPropertyName(ref strName, this.paramsUserControl.GetEnumerator());
+				if (this.checkBoxSpecifyParameters.Checked)
+					dlgEngine.AddParametersToPropertyName(ref strName, this.paramsUserControl.GetEnumerator());
 				// The rename happens last, after the accessors were made and found under the plain
 				// name.
 				umlAttributeProperty.Name = strName;
