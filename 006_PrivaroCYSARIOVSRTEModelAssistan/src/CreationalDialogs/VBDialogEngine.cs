@@ -185,12 +185,12 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
 				if(strParamName.StartsWith(strParamArray))
 				{
 					strParamModifier = "ByVal ParamArray";
-					int ndx = strParamName.IndexOf(" ", nBegin);
+					int ndx = strParamName.IndexOf(" ");
 					if(ndx < 0)
 					{
 						return false;
 					}
-					strParamName = strParamName.Substring(ndx);
+					strParamName = strParamName.Substring(ndx + 1);
 				}
 
 				//check if there is initializer in optional parameters
