@@ -22,6 +22,7 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.ModelAssistantUtil
 		{
 			bEnabled = false;
 			traceOptions = new System.Collections.Hashtable(11);
+			Initialize(Reporter, strTraceOption);
 		}
 
 		/// <summary>
