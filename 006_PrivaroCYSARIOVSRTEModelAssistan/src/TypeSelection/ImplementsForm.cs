@@ -390,7 +390,7 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.TypeSelection
 		{
 			TreeNode[] children = collectInterfaceOperations (pIntf);
 			string rmsName = m_modelUtil.GetRMSName ((RMSElement)pIntf);
-			TreeNode newRoot = new TreeNode (rmsName, (int)imageIndex.checkedIntfImage, (int)imageIndex.checkedIntfImage, children);
+			TreeNode newRoot = (children == null) ? new TreeNode (rmsName, (int)imageIndex.checkedIntfImage, (int)imageIndex.checkedIntfImage) : new TreeNode (rmsName, (int)imageIndex.checkedIntfImage, (int)imageIndex.checkedIntfImage, children);
 			newRoot.Tag = pIntf;
 			m_interfaces.Nodes.Add (newRoot);
 			determineOperationsState (newRoot);
@@ -537,6 +537,12 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.TypeSelection
 						retVal[itemsFilled].Tag = op;
 						itemsFilled++;
 					}
+				}
+				if (itemsFilled < count)
+				{
+					TreeNode[] filled = new TreeNode[itemsFilled];
+					Array.Copy (retVal, filled, itemsFilled);
+					retVal = filled;
 				}
 				return retVal;
 			}
@@ -1066,6 +1072,7 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.TypeSelection
 								m_abstractClassUtil.AddImplementationInClass (m_implementor, tIm, true);
 							}
 						}
+						checkedOps.Clear();
 					}
 					// Renames are applied after all implementations are added.
 					foreach (RMSElement element in nodesToModify)
