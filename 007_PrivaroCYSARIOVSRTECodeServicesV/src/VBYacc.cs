@@ -2061,7 +2061,7 @@ internal partial class VBYacc : SSYacc
 
 			// Stored as the raw token text of each symbol.
 			yyMethodDeclarationSub.CharSet = GetElementValue(3);
-			yyMethodDeclarationSub.Library = GetElementValue(6);
+			yyMethodDeclarationSub.Library = GetElementValue(7);
 			// Null when the alias clause is absent, since the empty production gives no value.
 			yyMethodDeclarationSub.Alias = GetElementValue(8);
 
