@@ -133,6 +133,8 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.CLOM
 		/// <returns>The new base class.</returns>
 		public virtual LangBase CreateBaseClass()
 		{
+			if (_base != null)
+				RemoveBaseClass();
 			CompUnitObject.CreatingElementFromModel();
 			_base = new LangBase(ElementState.CreatingFromModel, ProjectElement.Factory.CreateBaseWriter());
 			_base.BaseKind = BaseKind.ClassBase;
