@@ -102,6 +102,8 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.CLOM
       IConstantWriter constWriter = _writer.RekindToConstant();
       LangConstant constant = new LangConstant(ElementState.SyncWithCode, constWriter);
       constant.Type = _type;
+      constant.Name = this.Name;
+      constant.InitialValue = _initialValue;
       // The constant is added to the parent before this field is removed, so the parent is still
       // reachable through this.Parent.
       this.Parent.AddChild(constant);
