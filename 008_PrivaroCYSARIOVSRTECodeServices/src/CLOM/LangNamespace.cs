@@ -148,9 +148,8 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.CLOM
 
     public void RemoveNamespace(LangNamespace theNamespace)
     {
-      // The result of Synching is ignored and no writer call is made; only the child is removed
-      // from the model.
-      Synching();
+      // The writer is told first, as in RemoveModule, then the child is removed from the model.
+      if (Synching()) _writer.RemoveNamespace(theNamespace);
       RemoveChild(theNamespace);
     }
     #region Inherited
