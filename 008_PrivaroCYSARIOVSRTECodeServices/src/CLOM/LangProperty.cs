@@ -339,9 +339,9 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.CLOM
 		/// </summary>
 		public void RemoveGetter()
 		{
-			// Checks the cache and not Getter, so a getter that was never read or created is left
-			// in place.
-			if (_getter == null)
+			// Checks Getter and not the cache, so a parsed getter that was never read is found
+			// as well.
+			if (Getter == null)
 				return;
 			if (Synching())
 				_writer.RemoveGetter(Getter);
@@ -363,9 +363,8 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.CLOM
 
 		public void RemoveSetter()
 		{
-			// Same as RemoveGetter: only a setter that has already been cached or created is
-			// removed.
-			if (_setter == null)
+			// Same as RemoveGetter: a parsed setter that was never read is removed as well.
+			if (Setter == null)
 				return;
 			if (Synching())
 				_writer.RemoveSetter(Setter);
