@@ -556,6 +556,10 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices
 		{
 			Dte.ProjectItem item = document.ProjectItem;
 			LangCompUnit compUnit = GetLangCompUnit(item);
+			if (compUnit == null)
+			{
+				return null;
+			}
 			Dte.TextSelection selection = (Dte.TextSelection)document.Selection;
 			// The anchor point offset picks the element; with a selection running backwards the
 			// anchor is the end the user started from.
