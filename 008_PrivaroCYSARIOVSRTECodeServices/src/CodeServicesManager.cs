@@ -143,13 +143,14 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices
 
 			_operationCount--;
 			// Only the call that returns the count to 0 finalizes. Calls that go below zero are
-			// reported and do nothing else.
+			// reported and put the count back to 0.
 			if (_operationCount > 0)
 				return;
 
 			if (_operationCount < 0)
 			{
 				Reporter.Bug("CodeServicesManager.EndRteOperation: Count underflow - wasn't BeginRteOperation called?");
+				_operationCount = 0;
 				return;
 			}
 			finalizeRteOperation();
