@@ -316,7 +316,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices
 			int lengthOfCommonNamespacePart = deepestNamespace.FullName.Length;
 			if (lengthOfCommonNamespacePart == typeFullName.Length)
 				return null;
-			string shortTypeName = typeFullName.Substring(lengthOfCommonNamespacePart+1);
+			string shortTypeName = lengthOfCommonNamespacePart == 0 ? typeFullName : typeFullName.Substring(lengthOfCommonNamespacePart+1);
 			return deepestNamespace.GetLangType(shortTypeName);
 		}
 
