@@ -228,7 +228,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices
 							// at their text.
 							for (int i = 0; i < howmanyspaces; i++)
 							{
-								if (Char.IsWhiteSpace(lineStart.getChar()) == false)
+								if (lineStart.Equals(end) || lineStart.getChar() == CR || lineStart.getChar() == LF || Char.IsWhiteSpace(lineStart.getChar()) == false)
 									break;
 								else
 									lineStart++;
@@ -425,6 +425,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices
 			// save the erased string, and insert it in the appropriate
 			// textmanager
 			string erasedString = _text.ToString(from.Begin.Index, from.Length);
+			to.Validate(to_textManager);
 			// The text is cut before the insert into the target. That insert creates its own
 			// history record over there.
 			_text.Remove(from.Begin.Index, from.Length);
@@ -572,7 +573,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices
 
 			int numRemoved = 0;
 			int where = text.IndexOf('\n', 0, _index);
-			while (where > 0 && where < _index)
+			while (where >= 0 && where < _index)
 			{
 				numRemoved++;
 				where = text.IndexOf('\n', where+1, _index - (where+1));
