@@ -100,6 +100,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices
 				// in _name.
 				NameChanged(_name, value);
 				_name = value;
+				InvalidateFullName();
 			}
 		}
 
