@@ -747,11 +747,31 @@ namespace RTE
         }
         
         /// <summary>
-        /// Only finalization is suppressed. Helpers still in the list are not unadvised here, so
-        /// their connections stay registered with the engine.
+        /// Unadvises every helper still in the list, drops the connection point and suppresses
+        /// finalization.
         /// </summary>
         public void Dispose()
         {
+            System.Threading.Monitor.Enter(this);
+
+            try
+            {
+                if ((this.m_ConnectionPoint != null))
+                {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int index = 0; (index < count); index = (index + 1))
+                    {
+                        RTE.__GeneratorEvents_SinkHelper helper = ((RTE.__GeneratorEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
             System.GC.SuppressFinalize(this);
         }
     }
