@@ -216,6 +216,9 @@ namespace RTE {
         public void remove_Sorting(RTE.__EngineEvents_SortingEventHandler aHandler) {
             System.Threading.Monitor.Enter(this);
             try {
+                if ((this.m_aEventSinkHelpers == null)) {
+                    return;
+                }
                 int tmpCount = this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 // With no helpers the loop is skipped, so removing from an empty provider does
@@ -279,6 +282,9 @@ namespace RTE {
         public void remove_Synchronized(RTE.__EngineEvents_SynchronizedEventHandler aHandler) {
             System.Threading.Monitor.Enter(this);
             try {
+                if ((this.m_aEventSinkHelpers == null)) {
+                    return;
+                }
                 int tmpCount = this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if ((0 < tmpCount)) {
@@ -650,6 +656,9 @@ namespace RTE {
         public void remove_GettingEngine(RTE.__EngineEvents_GettingEngineEventHandler aHandler) {
             System.Threading.Monitor.Enter(this);
             try {
+                if ((this.m_aEventSinkHelpers == null)) {
+                    return;
+                }
                 int tmpCount = this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if ((0 < tmpCount)) {
