@@ -682,6 +682,20 @@ namespace RTE
 
         public void Dispose()
         {        
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    int aEventSinkHelpersCount = m_aEventSinkHelpers.Count;
+                    for (int index = 0; index < aEventSinkHelpersCount; index++)
+                    {
+                        __SyncTreeEvents_SinkHelper curHelper = (__SyncTreeEvents_SinkHelper)m_aEventSinkHelpers[index];
+                        m_ConnectionPoint.Unadvise(curHelper.m_dwCookie);
+                    }
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
 	}
