@@ -64,7 +64,7 @@ namespace RTE
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     __AdaptorEvents_SinkHelper helper = (__AdaptorEvents_SinkHelper) this.m_aEventSinkHelpers[i];
@@ -120,7 +120,7 @@ namespace RTE
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     __AdaptorEvents_SinkHelper helper = (__AdaptorEvents_SinkHelper) this.m_aEventSinkHelpers[i];
@@ -176,7 +176,7 @@ namespace RTE
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     __AdaptorEvents_SinkHelper helper = (__AdaptorEvents_SinkHelper) this.m_aEventSinkHelpers[i];
