@@ -81,7 +81,7 @@ namespace RTE {
       {
         // The count is taken once before the loop. That holds because the loop breaks right after
         // RemoveAt, so the shortened list is never indexed again.
-        int count = m_aEventSinkHelpers.Count;
+        int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
         for (int index = 0; index<count; index++)
         {
           __StructorEvents_SinkHelper currentSinkHelper = (__StructorEvents_SinkHelper)m_aEventSinkHelpers[index];
@@ -140,7 +140,7 @@ namespace RTE {
       Monitor.Enter(this);
       try
       {
-        int count = m_aEventSinkHelpers.Count;
+        int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
         for (int index = 0; index<count; index++)
         {
           __StructorEvents_SinkHelper currentSinkHelper = (__StructorEvents_SinkHelper)m_aEventSinkHelpers[index];
@@ -193,7 +193,7 @@ namespace RTE {
       Monitor.Enter(this);
       try
       {
-        int count = m_aEventSinkHelpers.Count;
+        int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
         for (int index = 0; index<count; index++)
         {
           __StructorEvents_SinkHelper currentSinkHelper = (__StructorEvents_SinkHelper)m_aEventSinkHelpers[index];
@@ -246,7 +246,7 @@ namespace RTE {
       Monitor.Enter(this);
       try
       {
-        int count = m_aEventSinkHelpers.Count;
+        int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
         for (int index = 0; index<count; index++)
         {
           __StructorEvents_SinkHelper currentSinkHelper = (__StructorEvents_SinkHelper)m_aEventSinkHelpers[index];
@@ -299,7 +299,7 @@ namespace RTE {
       Monitor.Enter(this);
       try
       {
-        int count = m_aEventSinkHelpers.Count;
+        int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
         for (int index = 0; index<count; index++)
         {
           __StructorEvents_SinkHelper currentSinkHelper = (__StructorEvents_SinkHelper)m_aEventSinkHelpers[index];
@@ -352,7 +352,7 @@ namespace RTE {
       Monitor.Enter(this);
       try
       {
-        int count = m_aEventSinkHelpers.Count;
+        int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
         for (int index = 0; index<count; index++)
         {
           __StructorEvents_SinkHelper currentSinkHelper = (__StructorEvents_SinkHelper)m_aEventSinkHelpers[index];
@@ -405,7 +405,7 @@ namespace RTE {
       Monitor.Enter(this);
       try
       {
-        int count = m_aEventSinkHelpers.Count;
+        int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
         for (int index = 0; index<count; index++)
         {
           __StructorEvents_SinkHelper currentSinkHelper = (__StructorEvents_SinkHelper)m_aEventSinkHelpers[index];
@@ -458,7 +458,7 @@ namespace RTE {
       Monitor.Enter(this);
       try
       {
-        int count = m_aEventSinkHelpers.Count;
+        int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
         for (int index = 0; index<count; index++)
         {
           __StructorEvents_SinkHelper currentSinkHelper = (__StructorEvents_SinkHelper)m_aEventSinkHelpers[index];
@@ -511,7 +511,7 @@ namespace RTE {
       Monitor.Enter(this);
       try
       {
-        int count = m_aEventSinkHelpers.Count;
+        int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
         for (int index = 0; index<count; index++)
         {
           __StructorEvents_SinkHelper currentSinkHelper = (__StructorEvents_SinkHelper)m_aEventSinkHelpers[index];
@@ -564,7 +564,7 @@ namespace RTE {
       Monitor.Enter(this);
       try
       {
-        int count = m_aEventSinkHelpers.Count;
+        int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
         for (int index = 0; index<count; index++)
         {
           __StructorEvents_SinkHelper currentSinkHelper = (__StructorEvents_SinkHelper)m_aEventSinkHelpers[index];
@@ -617,7 +617,7 @@ namespace RTE {
       Monitor.Enter(this);
       try
       {
-        int count = m_aEventSinkHelpers.Count;
+        int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
         for (int index = 0; index<count; index++)
         {
           __StructorEvents_SinkHelper currentSinkHelper = (__StructorEvents_SinkHelper)m_aEventSinkHelpers[index];
@@ -670,7 +670,7 @@ namespace RTE {
       Monitor.Enter(this);
       try
       {
-        int count = m_aEventSinkHelpers.Count;
+        int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
         for (int index = 0; index<count; index++)
         {
           __StructorEvents_SinkHelper currentSinkHelper = (__StructorEvents_SinkHelper)m_aEventSinkHelpers[index];
@@ -723,7 +723,7 @@ namespace RTE {
       Monitor.Enter(this);
       try
       {
-        int count = m_aEventSinkHelpers.Count;
+        int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
         for (int index = 0; index<count; index++)
         {
           __StructorEvents_SinkHelper currentSinkHelper = (__StructorEvents_SinkHelper)m_aEventSinkHelpers[index];
@@ -776,7 +776,7 @@ namespace RTE {
       Monitor.Enter(this);
       try
       {
-        int count = m_aEventSinkHelpers.Count;
+        int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
         for (int index = 0; index<count; index++)
         {
           __StructorEvents_SinkHelper currentSinkHelper = (__StructorEvents_SinkHelper)m_aEventSinkHelpers[index];
@@ -829,7 +829,7 @@ namespace RTE {
       Monitor.Enter(this);
       try
       {
-        int count = m_aEventSinkHelpers.Count;
+        int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
         for (int index = 0; index<count; index++)
         {
           __StructorEvents_SinkHelper currentSinkHelper = (__StructorEvents_SinkHelper)m_aEventSinkHelpers[index];
@@ -882,7 +882,7 @@ namespace RTE {
       Monitor.Enter(this);
       try
       {
-        int count = m_aEventSinkHelpers.Count;
+        int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
         for (int index = 0; index<count; index++)
         {
           __StructorEvents_SinkHelper currentSinkHelper = (__StructorEvents_SinkHelper)m_aEventSinkHelpers[index];
@@ -935,7 +935,7 @@ namespace RTE {
       Monitor.Enter(this);
       try
       {
-        int count = m_aEventSinkHelpers.Count;
+        int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
         for (int index = 0; index<count; index++)
         {
           __StructorEvents_SinkHelper currentSinkHelper = (__StructorEvents_SinkHelper)m_aEventSinkHelpers[index];
