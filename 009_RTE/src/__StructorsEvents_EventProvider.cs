@@ -79,7 +79,7 @@ namespace RTE
             {
                 // The count is taken before RemoveAt. The loop breaks right after removing, so it
                 // never reads past the shortened list.
-                int nCount = m_aEventSinkHelpers.Count;
+                int nCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 
                 for (int i = 0; i < nCount; i++)
                 {
@@ -143,7 +143,7 @@ namespace RTE
             Monitor.Enter(this);
             try
             {
-                int nCount = m_aEventSinkHelpers.Count;
+                int nCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 
                 for (int i = 0; i < nCount; i++)
                 {
@@ -205,7 +205,7 @@ namespace RTE
             Monitor.Enter(this);
             try
             {
-                int nCount = m_aEventSinkHelpers.Count;
+                int nCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 
                 for (int i = 0; i < nCount; i++)
                 {
