@@ -177,10 +177,10 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
                     // project-relative path, dropping the folder and the separator after it (for a
                     // folder of length 10, the text keeps characters from index 11 on).
                     String strErrMsg = GetProjectFolder((IUMLElement)TargetElement);
-                    // StartsWith here is case-sensitive and has no check for a separator boundary,
-                    // so a sibling folder whose name only extends the project folder's name also
-                    // passes.
-                    if (textBoxSourceFile.Text.StartsWith(strErrMsg))
+                    // StartsWith here is case-sensitive, and the folder must be followed by a
+                    // separator, so a sibling folder whose name only extends the project folder's
+                    // name does not pass.
+                    if (strErrMsg.Length > 0 && textBoxSourceFile.Text.StartsWith(strErrMsg + Path.DirectorySeparatorChar))
                         textBoxSourceFile.Text = textBoxSourceFile.Text.Remove(0, strErrMsg.Length + 1);
                     else
                     {

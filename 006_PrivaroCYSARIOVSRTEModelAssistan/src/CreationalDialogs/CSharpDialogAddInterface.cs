@@ -88,9 +88,9 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
 				if(Path.IsPathRooted(textBoxSourceFile.Text))
 				{
 					strInitialDir = GetProjectFolder((IUMLElement)TargetElement);
-					// This is an ordinary string prefix test, so a sibling folder such as
-					// "C:\Proj2" also matches "C:\Proj".
-					if(textBoxSourceFile.Text.StartsWith(strInitialDir)
+					// The folder must be followed by a separator, so a sibling folder such as
+					// "C:\Proj2" does not match "C:\Proj".
+					if(strInitialDir.Length > 0 && textBoxSourceFile.Text.StartsWith(strInitialDir + Path.DirectorySeparatorChar)
 						== true)
 					{
 						// The extra 1 removes the path separator after the folder. For example,
