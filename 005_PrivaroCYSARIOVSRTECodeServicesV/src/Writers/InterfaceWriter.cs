@@ -140,8 +140,8 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
 
 				// The second element becomes the first, so its comma needs to be erased
 				StructuralElements baseInterfaces = Owner.BaseInterfaces;
-				// Index 1 assumes the base list still holds the removed element at index 0.
-				LangBase last = (LangBase)baseInterfaces[1];
+				// The next one is found by position, so the base list must still hold the removed element.
+				LangBase last = (LangBase)baseInterfaces[baseInterfaces.IndexOf(baseInterface) + 1];
 				BaseWriter baseLastWriter = (BaseWriter)last.Writer;
 				TextManager.Erase(baseLastWriter.WhereComma);
 				return;

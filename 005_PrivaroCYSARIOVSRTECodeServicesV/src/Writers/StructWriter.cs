@@ -124,9 +124,9 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
                 {
                     TextManager.Erase(info.ElementRange);
                     StructuralElements baseInterfaces = Owner.BaseInterfaces;
-                    // Index 1 is taken as the next interface, so the model list must still hold
+                    // The next interface is found by position, so the model list must still hold
                     // the one being removed when this runs.
-                    LangBase next = (LangBase)(baseInterfaces[1]);
+                    LangBase next = (LangBase)(baseInterfaces[baseInterfaces.IndexOf(baseInterface) + 1]);
                     BaseWriter writer = (BaseWriter)next.Writer;
                     TextManager.Erase(writer.WhereComma);
                 }
