@@ -123,9 +123,7 @@ namespace RTE
 
             try
             {
-                // This reads Count before any null check. After the last helper has been removed
-                // the list is null, so that state cannot reach this line without an exception.
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if ((0 < count))
                 {
@@ -198,7 +196,7 @@ namespace RTE
 
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if ((0 < count))
                 {
@@ -261,7 +259,7 @@ namespace RTE
 
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if ((0 < count))
                 {
@@ -324,7 +322,7 @@ namespace RTE
 
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if ((0 < count))
                 {
@@ -387,7 +385,7 @@ namespace RTE
 
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if ((0 < count))
                 {
@@ -453,7 +451,7 @@ namespace RTE
 
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if ((0 < count))
                 {
@@ -516,7 +514,7 @@ namespace RTE
 
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if ((0 < count))
                 {
@@ -579,7 +577,7 @@ namespace RTE
 
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if ((0 < count))
                 {
@@ -642,7 +640,7 @@ namespace RTE
 
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if ((0 < count))
                 {
@@ -705,7 +703,7 @@ namespace RTE
 
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if ((0 < count))
                 {

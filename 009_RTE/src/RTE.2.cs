@@ -338,6 +338,9 @@ namespace RTE {
         public void remove_SynchronizedChildren(RTE.__EngineEvents_SynchronizedChildrenEventHandler aHandler) {
             System.Threading.Monitor.Enter(this);
             try {
+                if ((this.m_aEventSinkHelpers == null)) {
+                    return;
+                }
                 int tmpCount = this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if ((0 < tmpCount)) {
@@ -391,6 +394,9 @@ namespace RTE {
         public void remove_SynchronizingChildren(RTE.__EngineEvents_SynchronizingChildrenEventHandler aHandler) {
             System.Threading.Monitor.Enter(this);
             try {
+                if ((this.m_aEventSinkHelpers == null)) {
+                    return;
+                }
                 int tmpCount = this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if ((0 < tmpCount)) {
@@ -444,6 +450,9 @@ namespace RTE {
         public void remove_SynchronizedReferences(RTE.__EngineEvents_SynchronizedReferencesEventHandler aHandler) {
             System.Threading.Monitor.Enter(this);
             try {
+                if ((this.m_aEventSinkHelpers == null)) {
+                    return;
+                }
                 int tmpCount = this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if ((0 < tmpCount)) {
@@ -497,6 +506,9 @@ namespace RTE {
         public void remove_SynchronizingReferences(RTE.__EngineEvents_SynchronizingReferencesEventHandler aHandler) {
             System.Threading.Monitor.Enter(this);
             try {
+                if ((this.m_aEventSinkHelpers == null)) {
+                    return;
+                }
                 int tmpCount = this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if ((0 < tmpCount)) {
@@ -550,6 +562,9 @@ namespace RTE {
         public void remove_Synchronizing(RTE.__EngineEvents_SynchronizingEventHandler aHandler) {
             System.Threading.Monitor.Enter(this);
             try {
+                if ((this.m_aEventSinkHelpers == null)) {
+                    return;
+                }
                 int tmpCount = this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if ((0 < tmpCount)) {
@@ -603,6 +618,9 @@ namespace RTE {
         public void remove_RefiningMode(RTE.__EngineEvents_RefiningModeEventHandler aHandler) {
             System.Threading.Monitor.Enter(this);
             try {
+                if ((this.m_aEventSinkHelpers == null)) {
+                    return;
+                }
                 int tmpCount = this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if ((0 < tmpCount)) {

@@ -135,7 +135,7 @@ namespace RTE
             Monitor.Enter(this);
             try
             {
-                int eventSinkCount = m_aEventSinkHelpers.Count;
+                int eventSinkCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (int index = 0; index < eventSinkCount; index++)
                 {
                     __CommandEvents_SinkHelper eventSink;
@@ -194,7 +194,7 @@ namespace RTE
             Monitor.Enter(this);
             try
             {
-                int eventSinkCount = m_aEventSinkHelpers.Count;
+                int eventSinkCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (int index = 0; index < eventSinkCount; index++)
                 {
                     __CommandEvents_SinkHelper eventSink;
@@ -245,7 +245,7 @@ namespace RTE
             Monitor.Enter(this);
             try
             {
-                int eventSinkCount = m_aEventSinkHelpers.Count;
+                int eventSinkCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (int index = 0; index < eventSinkCount; index++)
                 {
                     __CommandEvents_SinkHelper eventSink;
@@ -412,7 +412,7 @@ namespace RTE
             Monitor.Enter(this);
             try
             {
-                int eventSinkCount = m_aEventSinkHelpers.Count;
+                int eventSinkCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (int index = 0; index < eventSinkCount; index++)
                 {
                     __NavAccMapEvents_SinkHelper eventSink;
@@ -465,7 +465,7 @@ namespace RTE
             Monitor.Enter(this);
             try
             {
-                int eventSinkCount = m_aEventSinkHelpers.Count;
+                int eventSinkCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (int index = 0; index < eventSinkCount; index++)
                 {
                     __NavAccMapEvents_SinkHelper eventSink;

@@ -72,7 +72,7 @@ namespace RTE
             {
                 // Count is captured before RemoveAt; the loop exits with break right after
                 // removing, so the stale bound is never used to index past the end.
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     __AccessorEvents_SinkHelper helper = (__AccessorEvents_SinkHelper) this.m_aEventSinkHelpers[i];
@@ -132,7 +132,7 @@ namespace RTE
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     __AccessorEvents_SinkHelper helper = (__AccessorEvents_SinkHelper) this.m_aEventSinkHelpers[i];
@@ -188,7 +188,7 @@ namespace RTE
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     __AccessorEvents_SinkHelper helper = (__AccessorEvents_SinkHelper) this.m_aEventSinkHelpers[i];
@@ -244,7 +244,7 @@ namespace RTE
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     __AccessorEvents_SinkHelper helper = (__AccessorEvents_SinkHelper) this.m_aEventSinkHelpers[i];
@@ -300,7 +300,7 @@ namespace RTE
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     __AccessorEvents_SinkHelper helper = (__AccessorEvents_SinkHelper) this.m_aEventSinkHelpers[i];
@@ -356,7 +356,7 @@ namespace RTE
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     __AccessorEvents_SinkHelper helper = (__AccessorEvents_SinkHelper) this.m_aEventSinkHelpers[i];
@@ -412,7 +412,7 @@ namespace RTE
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     __AccessorEvents_SinkHelper helper = (__AccessorEvents_SinkHelper) this.m_aEventSinkHelpers[i];
@@ -468,7 +468,7 @@ namespace RTE
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     __AccessorEvents_SinkHelper helper = (__AccessorEvents_SinkHelper) this.m_aEventSinkHelpers[i];
@@ -524,7 +524,7 @@ namespace RTE
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     __AccessorEvents_SinkHelper helper = (__AccessorEvents_SinkHelper) this.m_aEventSinkHelpers[i];
@@ -580,7 +580,7 @@ namespace RTE
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
                     __AccessorEvents_SinkHelper helper = (__AccessorEvents_SinkHelper) this.m_aEventSinkHelpers[i];

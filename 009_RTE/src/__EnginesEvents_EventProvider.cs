@@ -59,8 +59,7 @@ namespace RTE
                         System.Threading.Monitor.Enter(this);
 			try
 			{
-				// Throws if the list is null because no add has run yet.
-				int len = m_aEventSinkHelpers.Count;
+				int len = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				int index = 0;
 				if (0 < len)
 				{
@@ -118,7 +117,7 @@ namespace RTE
                         System.Threading.Monitor.Enter(this);
 			try
 			{
-				int len = m_aEventSinkHelpers.Count;
+				int len = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				int index = 0;
 				if (0 < len)
 				{
@@ -171,7 +170,7 @@ namespace RTE
                         System.Threading.Monitor.Enter(this);
 			try
 			{
-				int len = m_aEventSinkHelpers.Count;
+				int len = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				int index = 0;
 				if (0 < len)
 				{

@@ -68,9 +68,7 @@ namespace RTE
                         System.Threading.Monitor.Enter(this);
 			try
 			{
-				// Calling this before any add finds m_aEventSinkHelpers null and throws
-				// NullReferenceException.
-				int len = m_aEventSinkHelpers.Count;
+				int len = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				int index = 0;
 				if (0 < len)
 				{
@@ -131,7 +129,7 @@ namespace RTE
                         System.Threading.Monitor.Enter(this);
 			try
 			{
-				int len = m_aEventSinkHelpers.Count;
+				int len = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				int index = 0;
 				if (0 < len)
 				{
@@ -184,7 +182,7 @@ namespace RTE
                         System.Threading.Monitor.Enter(this);
 			try
 			{
-				int len = m_aEventSinkHelpers.Count;
+				int len = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				int index = 0;
 				if (0 < len)
 				{

@@ -58,8 +58,7 @@ namespace RTE
                         System.Threading.Monitor.Enter(this);
 			try
 			{
-				// Throws NullReferenceException if no add has run yet.
-				int len = m_aEventSinkHelpers.Count;
+				int len = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				int index = 0;
 				if (0 < len)
 				{

@@ -61,8 +61,7 @@ namespace RTE
                         System.Threading.Monitor.Enter(this);
 			try
 			{
-				// Throws if called before any add, because the list is still null.
-				int len = m_aEventSinkHelpers.Count;
+				int len = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				int index = 0;
 				if (0 < len)
 				{
@@ -121,7 +120,7 @@ namespace RTE
                         System.Threading.Monitor.Enter(this);
 			try
 			{
-				int len = m_aEventSinkHelpers.Count;
+				int len = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				int index = 0;
 				if (0 < len)
 				{
@@ -174,7 +173,7 @@ namespace RTE
                         System.Threading.Monitor.Enter(this);
 			try
 			{
-				int len = m_aEventSinkHelpers.Count;
+				int len = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				int index = 0;
 				if (0 < len)
 				{
