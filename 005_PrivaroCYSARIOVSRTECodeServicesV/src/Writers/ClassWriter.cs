@@ -63,7 +63,10 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
 			foreach (LangBase implements in (ArrayList) Owner.BaseInterfaces)
 				code.Append("Implements ").Append(implements.Name).Append(CrLf);
 
-			code.Append(Owner.BodyText).Append(" ");
+			// A body text that does not end with a line break gets one, so the first child or
+			// "End Class" does not join its last line.
+			string bodyText = Owner.BodyText;
+			code.Append(bodyText).Append(bodyText != null && bodyText.Length > 0 && !bodyText.EndsWith("\n") ? CrLf : " ");
 			{
 				foreach (StructuralElement child in Owner.GetChildren())
 				{
