@@ -140,6 +140,18 @@ namespace Tests
         }
 
         [Fact]
+        public void RemovingTheLastParameterOfADelegateEventOrSetBlockTakesTheCommaBeforeIt()
+        {
+            string output = Run(out int exitCode, "Class C\n    Delegate Sub D(ByVal a As Integer, ByVal b As Integer)\n    Event E(ByVal a As Integer, ByVal b As Integer)\n"
+                + "    Property P(ByVal i As Integer) As Integer\n        Set(ByVal i As Integer, ByVal Value As Integer)\n        End Set\n    End Property\nEnd Class\n",
+                null, "write-vb", "remove C/D/b", "remove C/E/b", "remove C/P/set/Value");
+
+            Assert.True(exitCode == 0, output);
+            Assert.Equal("Code.vb: 3 changes written\nClass C\n    Delegate Sub D(ByVal a As Integer)\n    Event E(ByVal a As Integer)\n"
+                + "    Property P(ByVal i As Integer) As Integer\n        Set(ByVal i As Integer)\n        End Set\n    End Property\nEnd Class\n", output);
+        }
+
+        [Fact]
         public void ATypeAddedToAParsedNamespaceGoesBeforeItsEnd()
         {
             string output = Run(out int exitCode, "Namespace Shop\n    Class A\n    End Class\nEnd Namespace\n", null, "write-vb", "add class Shop/B");
