@@ -19,7 +19,8 @@ namespace Host
         public Ide Ide => ide ?? (ide = new Ide(this));
 
         // The IDE object that the engine hands over.
-        public EnvDTE.DTE Dte => dte ?? (dte = StandIn.For<EnvDTE.DTE>(Ide));
+        // (_DTE extends DTE, so the one stand-in serves callers of both.)
+        public EnvDTE.DTE Dte => dte ?? (dte = StandIn.For<EnvDTE._DTE>(Ide));
     }
 
     public partial class Engine
@@ -66,6 +67,15 @@ namespace Host
         }
 
         public System.Collections.IEnumerator GetEnumerator() => items.GetEnumerator();
+    }
+
+    public class IdeSolution : IdeObject
+    {
+        readonly Ide ide;
+
+        public IdeSolution(Ide ide) { this.ide = ide; }
+
+        public EnvDTE.Projects Projects => new IdeCollection(ide.Projects.Select(p => (object)p.As<EnvDTE.Project>()), p => ((EnvDTE.Project)p).Name).As<EnvDTE.Projects>();
     }
 
     public partial class Ide : IdeObject
@@ -134,6 +144,9 @@ namespace Host
         public EnvDTE.Documents Documents => new IdeCollection(OpenDocuments.Select(d => (object)d.As<EnvDTE.Document>()), d => ((EnvDTE.Document)d).Name).As<EnvDTE.Documents>();
 
         public EnvDTE.ItemOperations ItemOperations => As<EnvDTE.ItemOperations>();
+
+        // The solution, whose projects the model assistant's dialogs search for a model's project.
+        public EnvDTE.Solution Solution => new IdeSolution(this).As<EnvDTE.Solution>();
 
         // ItemOperations members (the IDE object plays both)
         public bool IsFileOpen(string fileName, string viewKind) => FindOpenDocument(fileName) != null;
