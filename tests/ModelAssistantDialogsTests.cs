@@ -133,6 +133,27 @@ namespace Tests
         }
 
         [Fact]
+        public void ARootedSourceFileMustLieInTheFolderOfTheModelsProject()
+        {
+            string output = Run("zoo-vb", 1, out string saved, "vbclass", "Animals", "name=Cat", "sourcefile=/tmp/elsewhere/Cat.vb");
+            Assert.Equal("message: The source file must be in the folder of the project.\nthe dialog stays open: cancel\n", output);
+            string solution = Path.Combine(Path.GetTempPath(), "zoo-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(solution, "Zoo"));
+            File.WriteAllText(Path.Combine(solution, "Zoo", "Zoo.vbproj"), "<Project xmlns=\"http://schemas.microsoft.com/developer/msbuild/2003\" />");
+            string model = Path.Combine(solution, "zoo.model");
+            File.Copy(Path.Combine(Examples, "zoo.model"), model);
+            output = ServicesTests.Run(out int exitCode, "--solution", solution, "--model", model, "model-command", "csharpclass", "Animals", "name=Dog",
+                "sourcefile=" + Path.Combine(solution, "Zoo2", "Dog.cs"));
+            Assert.Equal(1, exitCode);
+            Assert.Equal("message: The source file must be in the folder of the project.\nthe dialog stays open: cancel\n", output);
+            output = ServicesTests.Run(out exitCode, "--solution", solution, "--model", model, "model-command", "csharpclass", "Animals", "name=Dog",
+                "sourcefile=" + Path.Combine(solution, "Zoo", "Dog.cs"));
+            Assert.Equal(0, exitCode);
+            Assert.Contains("      [RTE] Class Source = Dog.cs\n", File.ReadAllText(model).Replace("\r", ""));
+            Directory.Delete(solution, true);
+        }
+
+        [Fact]
         public void AnEmptyOrInvalidNameGetsTheDialogsMessageAndCreatesNothing()
         {
             string output = Run("zoo", 1, out string saved, "csharpclass", "Animals", "name=2Dogs");
