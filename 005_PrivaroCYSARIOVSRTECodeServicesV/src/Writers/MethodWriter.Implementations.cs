@@ -1,4 +1,4 @@
-// File: MethodWriter.2.cs
+// File: MethodWriter.Implementations.cs
 using System;
 using Privaro.CYSARIO.VSRTE.CodeServices.CLOM;
 

@@ -1,4 +1,4 @@
-// File: PropertyWriter.2.cs
+// File: PropertyWriter.Implementations.cs
 using System;
 using Privaro.CYSARIO.VSRTE.CodeServices.CLOM;
 
