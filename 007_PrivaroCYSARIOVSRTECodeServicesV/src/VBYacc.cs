@@ -1171,7 +1171,7 @@ internal partial class VBYacc : SSYacc
 			roseTreeWriter.WhereModifier = ElementRange(0, 1);
 
 			// The flag comes from the token kind of the first symbol.
-			yyFileAttribute.IsAssembly = (GetElement(0).lexeme().token() == vbIdentifierOrKeywordLib);
+			yyFileAttribute.IsAssembly = (GetElement(0).lexeme().token() == VBLex.vbTokenAssembly);
 
 			yyEmpty = new VBStackElement(yyFileAttribute);
 			break;
