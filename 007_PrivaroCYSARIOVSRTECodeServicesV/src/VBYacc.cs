@@ -2228,20 +2228,16 @@ internal partial class VBYacc : SSYacc
 			yyEmpty = new VBStackElement();
 			// Builds the dotted name, for example "obj" + "." + "Evt" + "" gives "obj.Evt", or
 			// ".Sub" at the end gives "obj.Evt.Sub".
-			String temp1 = (GetElementValue(0) + '.' + GetElementValue(2)) + GetElementValue(3);
-			TextRange range = ElementRange(0, 3);
-			TextInfo info = new TextInfo(temp1, range);
-			yyEmpty.List.Add(info);
+			String dottedName = (GetElementValue(0) + '.' + GetElementValue(2)) + GetElementValue(3);
+			yyEmpty.List.Add(new TextInfo(dottedName, ElementRange(0, 3)));
 			break;
 			}
 			
 			case vbEventMemberSpecifierMyBase: {
 			// EventMemberSpecifier ::= vbIdentifierOrKeywordMyBase@MyBase vbDot@Left vbIdentifier DotIdentifierQualifierOpt@Right
 			yyEmpty = new VBStackElement();
-			String temp2 = (GetElementValue(0) + '.' + GetElementValue(2)) + GetElementValue(3);
-			TextRange range1 = ElementRange(0, 3);
-			TextInfo info1 = new TextInfo(temp2, range1);
-			yyEmpty.List.Add(info1);
+			String dottedName = (GetElementValue(0) + '.' + GetElementValue(2)) + GetElementValue(3);
+			yyEmpty.List.Add(new TextInfo(dottedName, ElementRange(0, 3)));
 			break;
 			}
 
@@ -2522,8 +2518,7 @@ internal partial class VBYacc : SSYacc
 			yyEmpty = new VBStackElement();
 			yyEmpty.List.Add(ValueAndLocation(0));
 			// The exact text of the array modifier; null when there is none.
-			String temp3 = ElementRange(1).Image;
-			yyEmpty.List.Add(temp3);
+			yyEmpty.List.Add(ElementRange(1).Image);
 			break;
 			}
 			
