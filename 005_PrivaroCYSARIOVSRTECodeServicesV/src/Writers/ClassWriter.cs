@@ -60,7 +60,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
 
 			// Each interface gets its own Implements line, even though the parser can read them
 			// from a shared, comma-separated clause.
-			foreach (LangBase implements in (ArrayList) Owner.BaseInterfaces)
+			foreach (LangBase implements in Owner.BaseInterfaces)
 				code.Append("Implements ").Append(implements.Name).Append(CrLf);
 
 			// A body text that does not end with a line break gets one, so the first child or
@@ -162,8 +162,8 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
 					TextManager.Erase(bw.ElementRange);
 
 					StructuralElements remainingInterfaces = Owner.BaseInterfaces;
-					int removedIndex = ((ArrayList)remainingInterfaces).IndexOf(baseInterface);
-					LangBase nextImplements = (LangBase)((ArrayList)remainingInterfaces)[removedIndex + 1];
+					int removedIndex = remainingInterfaces.IndexOf(baseInterface);
+					LangBase nextImplements = (LangBase)remainingInterfaces[removedIndex + 1];
 					BaseWriter bwNext = (BaseWriter)nextImplements.Writer;
 					TextManager.Erase(bwNext.WhereComma);
 					bwNext.WhereComma = TextRange.Nil;
