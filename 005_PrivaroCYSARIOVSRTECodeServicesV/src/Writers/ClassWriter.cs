@@ -63,10 +63,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
 			foreach (LangBase implements in Owner.BaseInterfaces)
 				code.Append("Implements ").Append(implements.Name).Append(CrLf);
 
-			// A body text that does not end with a line break gets one, so the first child or
-			// "End Class" does not join its last line.
-			string bodyText = Owner.BodyText;
-			code.Append(bodyText).Append(bodyText != null && bodyText.Length > 0 && !bodyText.EndsWith("\n") ? CrLf : " ");
+			AppendBodyText(code, Owner.BodyText);
 			{
 				foreach (StructuralElement child in Owner.GetChildren())
 				{

@@ -136,17 +136,8 @@ public class DelegateWriter : ElementWriter, IDelegateWriter
 				}
 			}
 
-			// No comma follows, so this was the last parameter: erase from the comma before it, if any,
-			// up to the ")".
-			TextRef prevPos = elemRange.Begin;
-			for (prevPos--; prevPos.getChar()!='('; prevPos--)
-			{
-				if (prevPos.getChar()==',')
-				{
-					TextManager.Erase(new TextRange(prevPos, curPos));
-					break;
-				}
-			}
+			// No comma follows, so this was the last parameter: the comma before it goes.
+			EraseCommaBeforeLastParameter(Owner.Parameters, parameter, curPos);
 
 		}
 		catch(Exception e)

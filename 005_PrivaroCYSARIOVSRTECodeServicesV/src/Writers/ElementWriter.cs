@@ -451,6 +451,26 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
 			get { return Owner.HasMoved; }	
 		}
 
+		/// <summary>
+		/// Erases the comma before a removed parameter that no comma follows: the text from the end
+		/// of the parameter before it up to close, the ")" of the list. A sole parameter has none.
+		/// </summary>
+		protected void EraseCommaBeforeLastParameter(StructuralElements parameters, LangParameter parameter, TextRef close)
+		{
+			int index = parameters.IndexOf(parameter);
+			if (index > 0)
+				TextManager.Erase(new TextRange(((LangParameter)parameters[index - 1]).Writer.ElementRange.End, close));
+		}
+
+		/// <summary>
+		/// Appends a body text, then a line break when the text does not end with one, so the first
+		/// child or the End line does not join its last line; else a space.
+		/// </summary>
+		protected static void AppendBodyText(System.Text.StringBuilder code, string bodyText)
+		{
+			code.Append(bodyText).Append(bodyText != null && bodyText.Length > 0 && !bodyText.EndsWith(Lf) ? CrLf : " ");
+		}
+
 		protected void MoveNotPermitted()
 		{
 			if (HasMoved)

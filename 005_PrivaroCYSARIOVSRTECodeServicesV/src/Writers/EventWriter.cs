@@ -147,18 +147,9 @@ public partial class EventWriter : ElementWriter, IEventWriter
 				}
 			}
 
-			// The last parameter has no following comma, so erase from the one before it up to the ")".
-			if (!separatorErased && !_parenRange.Begin.IsNil())
-			{
-				TextRef lastComma = TextRef.Nil;
-				for (TextRef pos = _parenRange.Begin; pos.getChar()!=')'; pos++)
-				{
-					if (pos.getChar()==',')
-						lastComma = pos;
-				}
-				if (!lastComma.IsNil())
-					TextManager.Erase(new TextRange(lastComma, curPos));
-			}
+			// The last parameter has no following comma, so the one before it goes.
+			if (!separatorErased)
+				EraseCommaBeforeLastParameter(Owner.Parameters, parameter, curPos);
 
 		}
 		catch(Exception e)

@@ -103,10 +103,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
                     code.Append("Inherits ");
                     code.Append(baseInt.Name + BaseWriter.CrLf);
                 }
-                // A body text that does not end with a line break gets one, so the first child or
-                // "End Interface" does not join its last line.
-                string bodyText = Owner.BodyText;
-                code.Append(bodyText).Append(bodyText != null && bodyText.Length > 0 && !bodyText.EndsWith("\n") ? BaseWriter.CrLf : " ");
+                AppendBodyText(code, Owner.BodyText);
 
                 // Generate body
                 foreach (LangElement child in Owner.GetChildren())

@@ -75,10 +75,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
 			GenerateAttributes(code);
 			GenerateModifiers(code);
 			code.Append("Module " + Owner.Name + CrLf);
-			// A space is appended after the body text before the child members are emitted, or a
-			// line break after a body text that does not end with one.
-			string bodyText = Owner.BodyText;
-			code.Append(bodyText).Append(bodyText != null && bodyText.Length > 0 && !bodyText.EndsWith("\n") ? CrLf : " ");
+			AppendBodyText(code, Owner.BodyText);
 			foreach(LangElement element in Owner.GetChildren())
 				element.CodeString(code);
 			code.Append("End Module\r\n");

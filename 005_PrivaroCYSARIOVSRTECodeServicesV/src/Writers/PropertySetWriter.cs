@@ -124,31 +124,10 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
                     }
                 }
 
-                // A last parameter has no comma after it, so the text from the comma after the previous
-                // parameter up to the ")" goes.
+                // A last parameter has no comma after it, so the comma after the previous parameter goes.
                 if (!removedComma)
                 {
-                    LangParameter previous = null;
-                    foreach (LangParameter lp in Owner.Parameters)
-                    {
-                        if (lp.Equals(parameter))
-                        {
-                            break;
-                        }
-                        previous = lp;
-                    }
-                    if (previous != null)
-                    {
-                        TextRef prevWhere = ((ParameterWriter)previous.Writer).ElementRange.Begin;
-                        for (; prevWhere.getChar() != ')'; prevWhere++)
-                        {
-                            if (prevWhere.getChar() == ',')
-                            {
-                                TextManager.Erase(new TextRange(prevWhere, where));
-                                break;
-                            }
-                        }
-                    }
+                    EraseCommaBeforeLastParameter(Owner.Parameters, parameter, where);
                 }
             }
             catch (Exception e)

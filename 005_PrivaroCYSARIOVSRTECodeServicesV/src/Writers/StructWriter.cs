@@ -87,10 +87,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
                     code.Append("Implements ").Append(lb.Name).Append(CrLf);
                 }
 
-                // A body text that does not end with a line break gets one, so the first child or
-                // "End Structure" does not join its last line.
-                string bodyText = Owner.BodyText;
-                code.Append(bodyText).Append(bodyText != null && bodyText.Length > 0 && !bodyText.EndsWith("\n") ? CrLf : " ");
+                AppendBodyText(code, Owner.BodyText);
 
 			    foreach (LangElement element in Owner.GetChildren())
 			    {
