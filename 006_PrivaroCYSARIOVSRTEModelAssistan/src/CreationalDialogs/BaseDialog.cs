@@ -160,6 +160,15 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
 		}
 
 		/// <summary>
+		/// Whether a path lies in a project folder: the folder and a separator begin it. An empty
+		/// folder, where no project was found, holds no file.
+		/// </summary>
+		internal static bool IsInFolder(string path, string folder)
+		{
+			return folder.Length > 0 && path.StartsWith(folder + System.IO.Path.DirectorySeparatorChar);
+		}
+
+		/// <summary>
 		/// Gets the project folder for this model .
 		/// </summary>
 		protected String GetProjectFolder(IUMLElement umlElement)

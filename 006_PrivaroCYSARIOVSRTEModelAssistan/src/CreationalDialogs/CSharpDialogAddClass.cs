@@ -180,7 +180,7 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
                     // StartsWith here is case-sensitive, and the folder must be followed by a
                     // separator, so a sibling folder whose name only extends the project folder's
                     // name does not pass.
-                    if (strErrMsg.Length > 0 && textBoxSourceFile.Text.StartsWith(strErrMsg + Path.DirectorySeparatorChar))
+                    if (IsInFolder(textBoxSourceFile.Text, strErrMsg))
                         textBoxSourceFile.Text = textBoxSourceFile.Text.Remove(0, strErrMsg.Length + 1);
                     else
                     {

@@ -152,7 +152,7 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
                 if (openFileDialog.ShowDialog(this) == DialogResult.OK)
                 {
                     string filePath = openFileDialog.FileName;
-                    if (projPath.Length > 0 && filePath.StartsWith(projPath + Path.DirectorySeparatorChar))
+                    if (IsInFolder(filePath, projPath))
                     {
                         // This strips the project folder and its following separator, leaving a
                         // project-relative path.
@@ -231,7 +231,7 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
                 if (Path.IsPathRooted(textBoxSourceFile.Text))
                 {
                     String strErrMsg = GetProjectPath((IUMLElement)TargetElement);
-                    if (strErrMsg.Length > 0 && textBoxSourceFile.Text.StartsWith(strErrMsg + Path.DirectorySeparatorChar))
+                    if (IsInFolder(textBoxSourceFile.Text, strErrMsg))
                         textBoxSourceFile.Text = textBoxSourceFile.Text.Remove(0, strErrMsg.Length + 1);
                     else
                     {

@@ -117,7 +117,7 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
                     // Same project-relative rule as in the other dialogs: a rooted path outside
                     // the project folder is rejected, and one inside it is shortened.
                     String strErrMsg = GetProjectFolder((IUMLElement)TargetElement);
-                    if (strErrMsg.Length > 0 && textBoxSourceFile.Text.StartsWith(strErrMsg + Path.DirectorySeparatorChar))
+                    if (IsInFolder(textBoxSourceFile.Text, strErrMsg))
                         textBoxSourceFile.Text = textBoxSourceFile.Text.Remove(0, strErrMsg.Length + 1);
                     else
                     {

@@ -90,7 +90,7 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
 					strInitialDir = GetProjectFolder((IUMLElement)TargetElement);
 					// The folder must be followed by a separator, so a sibling folder such as
 					// "C:\Proj2" does not match "C:\Proj".
-					if(strInitialDir.Length > 0 && textBoxSourceFile.Text.StartsWith(strInitialDir + Path.DirectorySeparatorChar)
+					if(IsInFolder(textBoxSourceFile.Text, strInitialDir)
 						== true)
 					{
 						// The extra 1 removes the path separator after the folder. For example,

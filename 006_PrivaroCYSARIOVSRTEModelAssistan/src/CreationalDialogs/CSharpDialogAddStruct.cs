@@ -99,7 +99,7 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
 					string projectFolder = GetProjectFolder( (IUMLElement) TargetElement );
 					// The prefix test compares characters exactly, including case. A rooted path
 					// outside the project folder fails validation.
-					if ( projectFolder.Length > 0 && textBoxSourceFile.Text.StartsWith( projectFolder + System.IO.Path.DirectorySeparatorChar ) )
+					if ( IsInFolder(textBoxSourceFile.Text, projectFolder) )
 						textBoxSourceFile.Text = textBoxSourceFile.Text.Remove(0, projectFolder.Length+1);
 					else
 					{

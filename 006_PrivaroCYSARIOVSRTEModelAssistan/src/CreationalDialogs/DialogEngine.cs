@@ -853,7 +853,7 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
                     string strSource = openSourceFile.FileName;
                     // The project folder must be followed by a separator, so a file in a sibling
                     // folder whose name begins with the project folder name does not pass.
-                    if (projectPath.Length > 0 && strSource.StartsWith(projectPath + Path.DirectorySeparatorChar))
+                    if (BaseDialog.IsInFolder(strSource, projectPath))
                     {
                         // The project directory carries no trailing separator, so one extra
                         // character is dropped to make the path relative; a project in "C:\P" and

@@ -181,7 +181,7 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
 				{
 					// Get the folder of the project
 					strProjectFolder = GetProjectFolder((IUMLElement) TargetElement);
-					if (strProjectFolder.Length > 0 && textBoxSourceFile.Text.StartsWith(strProjectFolder + Path.DirectorySeparatorChar))
+					if (IsInFolder(textBoxSourceFile.Text, strProjectFolder))
 						textBoxSourceFile.Text = textBoxSourceFile.Text.Remove(0, strProjectFolder.Length + 1);
 					else
 					{
@@ -230,7 +230,7 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
 			while (openFileDialog.ShowDialog(this) == DialogResult.OK)
 			{
 				string strFileName = openFileDialog.FileName;
-				if (strProjectFolder.Length > 0 && strFileName.StartsWith(strProjectFolder + Path.DirectorySeparatorChar))
+				if (IsInFolder(strFileName, strProjectFolder))
 				{
 				  textBoxSourceFile.Text = strFileName;
 				  return;

@@ -86,7 +86,7 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
 				{
 					// Get the folder of the project
 					strProjectFolder = GetProjectFolder((IUMLElement) TargetElement);
-					if (strProjectFolder.Length > 0 && textBoxSourceFile.Text.StartsWith(strProjectFolder + Path.DirectorySeparatorChar))
+					if (IsInFolder(textBoxSourceFile.Text, strProjectFolder))
 						textBoxSourceFile.Text = textBoxSourceFile.Text.Remove(0, strProjectFolder.Length + 1);
 					else
 					{

@@ -97,7 +97,7 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
 				{
 					// It is a rooted string now check if it is contained in the project folder
 					string projFolder = GetProjectFolder((IUMLElement)this.TargetElement);
-					if (projFolder.Length > 0 && this.textBoxSourceFile.Text.StartsWith(projFolder + System.IO.Path.DirectorySeparatorChar))
+					if (IsInFolder(this.textBoxSourceFile.Text, projFolder))
 					{
 						// It is located in the project folder, so remove the project folder info.
 						this.textBoxSourceFile.Text = this.textBoxSourceFile.Text.Remove(0, projFolder.Length + 1);
