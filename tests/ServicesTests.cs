@@ -47,6 +47,10 @@ namespace Tests
             Assert.Contains("undo: interval 1\n  " + changed + ": old\n  " + created + ": (none)\n", output);
             Assert.Contains("redo: interval 1\n  " + changed + ": new\n  " + created + ": born\n", output);
             Assert.Contains("flush: journal through -1, images kept: 0\n", output);
+            // A file that the interval empties is undone and redone the same way.
+            folder = Folder("old", out changed);
+            output = Run(out exitCode, "--solution", folder, "undo", "open", "change", changed, "", "close", "undo", "redo");
+            Assert.Contains("undo: interval 1\n  " + changed + ": old\nredo: interval 1\n  " + changed + ": \n", output);
         }
 
         [Fact]

@@ -58,7 +58,7 @@ namespace Privaro.CYSARIO.VSRTE.Services.Undo
         /// This value gets compared to the one saved in mNewCRC or mOldCRC
         /// at the time of undo/redo.
         /// </summary>
-        /// <returns>32-bit unsigned CRC summary or uint.MaxValue; should not be 0.</returns>
+        /// <returns>32-bit unsigned CRC summary, or uint.MaxValue for an absent resource (and for empty text).</returns>
         private uint CurrentCRC()
         {
             if (UndoManager.gTrace) { UndoManager.gRTE.Reporter.Trace("undo:CurrentCRC: Get CRC for resource " + mNamedResource.Name, "", null); }
@@ -112,7 +112,8 @@ namespace Privaro.CYSARIO.VSRTE.Services.Undo
             bool bDecision = true;
             StringBuilder sb = new StringBuilder();
             uint CurrentCRCValue = CurrentCRC();
-            if (CurrentCRCValue == uint.MaxValue)
+            // The resource itself tells whether it is absent: empty text also has the CRC uint.MaxValue.
+            if (mNamedResource.Resource == null)
             {
                 // An expected CRC of 0 means the resource should be absent; a missing resource is
                 // then the correct state.
