@@ -152,6 +152,17 @@ namespace Tests
         }
 
         [Fact]
+        public void RemovingBothInterfacesOfAClauseInEitherOrderRemovesTheClause()
+        {
+            string output = Run(out int exitCode, "Class C\n    Implements IA, IB\nEnd Class\nInterface I\n    Inherits IA, IB\nEnd Interface\n"
+                + "Structure S\n    Implements IA, IB\n    Dim x As Integer\nEnd Structure\n",
+                null, "write-vb", "remove C/IB", "remove C/IA", "remove I/IB", "remove I/IA", "remove S/IA", "remove S/IB");
+
+            Assert.True(exitCode == 0, output);
+            Assert.Equal("Code.vb: 6 changes written\nClass C\n    End Class\nInterface I\n    End Interface\nStructure S\n        Dim x As Integer\nEnd Structure\n", output);
+        }
+
+        [Fact]
         public void ATypeAddedToAParsedNamespaceGoesBeforeItsEnd()
         {
             string output = Run(out int exitCode, "Namespace Shop\n    Class A\n    End Class\nEnd Namespace\n", null, "write-vb", "add class Shop/B");

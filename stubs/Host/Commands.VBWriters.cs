@@ -10,7 +10,8 @@
 //                            mustoverride, notoverridable, overloads, readonly, writeonly, withevents,
 //                            byval, byref, optional, params, sub, function, ...) or its VB keyword
 //   remove <path>
-// A path names elements from the file down, with "/" between the names (Sales/Customer/Rename/name);
+// A path names elements from the file down, with "/" between the names (Sales/Customer/Rename/name),
+// a base of an Inherits or Implements clause by its name when no member has it;
 // a property's blocks are "get" and "set". Blank lines and lines that start with # are skipped.
 namespace Host
 {
@@ -181,7 +182,8 @@ namespace Host
             {
                 StructuralElement element = Find(unit, path);
                 string name = element.GetType().Name.Substring("Lang".Length);
-                name = name == "PropertyGet" ? "Getter" : name == "PropertySet" ? "Setter" : element is LangType && !(element is LangModule) ? "NestedType" : name;
+                name = name == "PropertyGet" ? "Getter" : name == "PropertySet" ? "Setter" : element is LangType && !(element is LangModule) ? "NestedType"
+                    : element is LangBase b ? (b.BaseKind == BaseKind.ClassBase ? "BaseClass" : "BaseInterface") : name;
                 MethodInfo remove = element.Parent.GetType().GetMethods().FirstOrDefault(m => m.Name == "Remove" + name && m.GetParameters().Length <= 1)
                     ?? throw new InvalidOperationException(Describe(element.Parent) + " cannot remove " + Describe(element));
                 Invoke(remove, element.Parent, remove.GetParameters().Length == 0 ? new object[0] : new object[] { element });
@@ -213,7 +215,7 @@ namespace Host
                     var property = found as LangProperty;
                     StructuralElement next = property != null && name.Equals("get", StringComparison.OrdinalIgnoreCase) ? property.Getter
                         : property != null && name.Equals("set", StringComparison.OrdinalIgnoreCase) ? (StructuralElement)property.Setter
-                        : found.GetChildren().FirstOrDefault(c => !(c is LangBase) && string.Equals(c.Name, name, StringComparison.OrdinalIgnoreCase));
+                        : found.GetChildren().OrderBy(c => c is LangBase).FirstOrDefault(c => string.Equals(c.Name, name, StringComparison.OrdinalIgnoreCase));
                     found = next ?? throw new InvalidOperationException(Describe(found) + " holds no " + name);
                 }
                 return found;

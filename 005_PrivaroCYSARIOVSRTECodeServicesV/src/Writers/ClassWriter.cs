@@ -170,9 +170,11 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
 			else
 			{
 				// A later entry is removed together with the comma before it, so "A, B" becomes
-				// "A".
+				// "A", and A then ends the clause.
 				TextManager.Erase(bw.WhereComma);
 				TextManager.Erase(bw.ElementRange);
+				if (bw.IsLast)
+					((BaseWriter)((LangBase)Owner.BaseInterfaces[Owner.BaseInterfaces.IndexOf(baseInterface) - 1]).Writer).WhereEndLine = bw.WhereEndLine;
 			}
 		}
 

@@ -144,12 +144,17 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
 				LangBase last = (LangBase)baseInterfaces[baseInterfaces.IndexOf(baseInterface) + 1];
 				BaseWriter baseLastWriter = (BaseWriter)last.Writer;
 				TextManager.Erase(baseLastWriter.WhereComma);
+				baseLastWriter.WhereComma = TextRange.Nil;
+				baseLastWriter.WhereKeyword = baseIntWriter.WhereKeyword;
 				return;
 			}
 
-			// Not the first element; Remove element along with the comma
+			// Not the first element; Remove element along with the comma, and the element before
+			// it then ends the clause
 			TextManager.Erase(baseIntWriter.WhereComma);
 			TextManager.Erase(baseIntWriter.ElementRange);
+			if (baseIntWriter.IsLast)
+				((BaseWriter)((LangBase)Owner.BaseInterfaces[Owner.BaseInterfaces.IndexOf(baseInterface) - 1]).Writer).WhereEndLine = baseIntWriter.WhereEndLine;
 		}
 
 		public void SetNew(bool isNew)

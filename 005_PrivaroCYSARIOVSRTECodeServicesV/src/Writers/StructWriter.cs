@@ -126,12 +126,16 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
                     LangBase next = (LangBase)(baseInterfaces[baseInterfaces.IndexOf(baseInterface) + 1]);
                     BaseWriter writer = (BaseWriter)next.Writer;
                     TextManager.Erase(writer.WhereComma);
+                    writer.WhereComma = TextRange.Nil;
+                    writer.WhereKeyword = info.WhereKeyword;
                 }
             }
             else
             {
                 TextManager.Erase(info.WhereComma);
                 TextManager.Erase(info.ElementRange);
+                if (info.IsLast)
+                    ((BaseWriter)((LangBase)Owner.BaseInterfaces[Owner.BaseInterfaces.IndexOf(baseInterface) - 1]).Writer).WhereEndLine = info.WhereEndLine;
             }
         }
 
