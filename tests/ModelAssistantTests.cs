@@ -148,6 +148,10 @@ namespace Tests
             Assert.Equal("Resized", own.End1Name);
             Assert.Equal("override Overridable", m.Host.Rte.Profile.Mapping.get_Modifiers(own));
             Assert.Equal("Overridable", m.Host.Rte.Profile.Mapping.get_Modifiers(resized));
+            // A property is made beside a plain attribute of another name, which keeps its modifiers.
+            abstractClasses.AddImplementationInClass(circle, m.Element<RMSElement>("Geometry::IShape::Name"), true);
+            Assert.Equal(new[] { "radius", "Name" }, Opened.Names(circle.GetAttributes()));
+            Assert.Equal("", m.Host.Rte.Profile.Mapping.get_Modifiers(m.Element<RMSElement>("Geometry::Circle::radius")));
         }
 
         [Fact]

@@ -218,11 +218,10 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.ModelAssistantUtil
 										UML70INTERFACELib.IUMLAttribute lLocalMember = (UML70INTERFACELib.IUMLAttribute)pMember;
 										UML70INTERFACELib.IUMLAttribute lTargetMember = (UML70INTERFACELib.IUMLAttribute)lExistingMember;
 
-										// A property accessor and a plain attribute count as a
-										// collision whenever their stereotypes differ, even when
-										// their names do not match.
-										if (lTargetMember.StereotypeName !=
-											lLocalMember.StereotypeName)
+										// A property accessor and a plain attribute of the same
+										// name collide although their stereotypes differ.
+										if ((lTargetMember.StereotypeName !=
+											lLocalMember.StereotypeName) && (lExistingMember.Name == pName))
 										{
 											lCollisionDetected = true; 
 											break;
