@@ -152,6 +152,10 @@ namespace Tests
             abstractClasses.AddImplementationInClass(circle, m.Element<RMSElement>("Geometry::IShape::Name"), true);
             Assert.Equal(new[] { "radius", "Name" }, Opened.Names(circle.GetAttributes()));
             Assert.Equal("", m.Host.Rte.Profile.Mapping.get_Modifiers(m.Element<RMSElement>("Geometry::Circle::radius")));
+            // An interface that the class doesn't realize yet gets its realization.
+            var shape = m.Element<IUMLClass>("Geometry::Shape");
+            abstractClasses.AddImplementationInClass(shape, m.Element<RMSElement>("Geometry::IShape"), true);
+            Assert.Equal("IShape", ((IUMLRealization)shape.GetRealizations().Item(1)).Supplier.Name);
         }
 
         [Fact]

@@ -161,9 +161,14 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.ModelAssistantUtil
 					UML70INTERFACELib.IUMLNamedModelElement lMember;
 					if (pMember is UML70INTERFACELib.IUMLInterface)
 					{
-						// For an interface no member is created, so the override modifier below is
-						// applied through lExistingMember, which is still null on this path.
+						// For an interface no member is created: the class realizes it, and no
+						// override modifier is applied.
 						lMember = pClass;
+						UML70INTERFACELib.IUMLRealization lRealization = (UML70INTERFACELib.IUMLRealization)lRelationCollection.CreateElementByKindAt(RTE.MappingConstants.umlRealization, 0);
+						lRealization.Supplier = (UML70INTERFACELib.IUMLNamedModelElement)pMember;
+						lModelAction.Complete();
+						mRTE.Services.ModelAssistantActionManager.CloseUndo();
+						return;
 					}
 					else
 					{
