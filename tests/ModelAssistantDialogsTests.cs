@@ -51,6 +51,9 @@ namespace Tests
             Assert.StartsWith("    Class Cat\n      .Visibility = Protected\n      [.Net] LanguageModifiers = protected internal\n      [RTE] Class Abstract = False\n"
                 + "      [RTE] ClassIsSealed = True\n      [RTE] ClassIsNew = False\n      [RTE] Class Source = Cat.vb\n      Realization \n        .To = Animals::IFeedable\n"
                 + "      Operation Feed\n        .Visibility = Private\n", vb);
+            // The base class becomes the class's generalization.
+            Assert.EndsWith("      Generalization \n        .To = Animals::Animal\n", Add("zoo", "csharpclass", "Animals", "name=Dog", "baseclass=Animals.Animal"));
+            Assert.EndsWith("      Generalization \n        .To = Animals::Animal\n", Add("zoo-vb", "vbclass", "Animals", "name=Cat", "baseclass=Animals.Animal"));
         }
 
         [Fact]
@@ -69,6 +72,9 @@ namespace Tests
                 Add("zoo", "csharpinterface", "Animals", "name=IWalker", "access=protected", "new"));
             Assert.Equal("    Interface IWalker\n      .Visibility = Implementation\n      [RTE] ClassIsNew = False\n      [.Net] LanguageAttributes = <Serializable()>\n",
                 Add("zoo-vb", "vbinterface", "Animals", "name=IWalker", "access=Friend", "attributes=<Serializable()>"));
+            // The base interfaces become its generalizations.
+            Assert.EndsWith("      Generalization \n        .To = Animals::INamed\n", Add("zoo", "csharpinterface", "Animals", "name=IPet", "interfaces=Animals.INamed"));
+            Assert.EndsWith("      Generalization \n        .To = Animals::INamed\n", Add("zoo-vb", "vbinterface", "Animals", "name=IPet", "interfaces=Animals.INamed"));
         }
 
         [Fact]

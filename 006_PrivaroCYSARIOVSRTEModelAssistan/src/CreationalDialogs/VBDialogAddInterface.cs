@@ -155,6 +155,10 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
 				// Set the sourcefile where the interface should be located (a constraint)
 				dlgEngine.SetElementSourceFile(umlInterface, this.textBoxSourceFile.Text);
 
+				// The chosen base interfaces become its generalizations.
+				foreach (IUMLInterface baseInterface in this.addInterfacesControl1.SelectedInterfaces)
+					((IUMLGeneralization)umlInterface.GetRelationshipCollection().CreateElementByKindAt((short)RTE_UML_METAMODEL_ELEMENT.RTE_MM_UML_GENERALIZATION, 0)).To = baseInterface;
+
 				this.createdElement = umlInterface;
 			}
 			catch (Exception exception)
