@@ -180,8 +180,8 @@ public class ConstantWriter : ElementWriter, IConstantWriter
 	/// access resides at the Enum container level. Some of the settings are automatically taken 
 	/// care of by Visual Studio, by denoting them as modifiers.
 	/// For Enum's denotes as ProtectedInternal
-	/// For Module's and Class's denotes as Public
-	/// For Struct's denotes as Private
+	/// For Module's and Class's denotes as Private
+	/// For Struct's denotes as Public
 	/// </summary>
 	public override Access Access
 	{
