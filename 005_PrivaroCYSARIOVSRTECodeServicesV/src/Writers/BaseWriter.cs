@@ -69,5 +69,15 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
 		{
 			get { return !_followingEndLine.IsEmpty(); }
 		}
+
+		/// <summary>
+		/// Called when this entry, not the first of its clause, is removed from the bases: if it was
+		/// the last, the entry before it now ends the clause.
+		/// </summary>
+		public void HandOnEndLine(StructuralElements bases)
+		{
+			if (IsLast)
+				((BaseWriter)((LangBase)bases[bases.IndexOf(Owner) - 1]).Writer).WhereEndLine = _followingEndLine;
+		}
 	}
 }

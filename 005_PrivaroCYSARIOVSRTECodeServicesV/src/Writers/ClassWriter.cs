@@ -173,8 +173,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
 				// "A", and A then ends the clause.
 				TextManager.Erase(bw.WhereComma);
 				TextManager.Erase(bw.ElementRange);
-				if (bw.IsLast)
-					((BaseWriter)((LangBase)Owner.BaseInterfaces[Owner.BaseInterfaces.IndexOf(baseInterface) - 1]).Writer).WhereEndLine = bw.WhereEndLine;
+				bw.HandOnEndLine(Owner.BaseInterfaces);
 			}
 		}
 

@@ -153,8 +153,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
 			// it then ends the clause
 			TextManager.Erase(baseIntWriter.WhereComma);
 			TextManager.Erase(baseIntWriter.ElementRange);
-			if (baseIntWriter.IsLast)
-				((BaseWriter)((LangBase)Owner.BaseInterfaces[Owner.BaseInterfaces.IndexOf(baseInterface) - 1]).Writer).WhereEndLine = baseIntWriter.WhereEndLine;
+			baseIntWriter.HandOnEndLine(Owner.BaseInterfaces);
 		}
 
 		public void SetNew(bool isNew)

@@ -134,8 +134,7 @@ namespace Privaro.CYSARIO.VSRTE.CodeServices.VB.CodeItems.Writers
             {
                 TextManager.Erase(info.WhereComma);
                 TextManager.Erase(info.ElementRange);
-                if (info.IsLast)
-                    ((BaseWriter)((LangBase)Owner.BaseInterfaces[Owner.BaseInterfaces.IndexOf(baseInterface) - 1]).Writer).WhereEndLine = info.WhereEndLine;
+                info.HandOnEndLine(Owner.BaseInterfaces);
             }
         }
 
