@@ -232,7 +232,7 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
                 // The base class, when a model holds it, becomes the class's generalization.
                 IUMLClass baseClass = dlgEngine.FindUmlClass(comboBoxBaseClass.Text, "");
                 if (baseClass != null)
-                    ((IUMLGeneralization)element.GetRelationshipCollection().CreateElementByKindAt((short)RTE_UML_METAMODEL_ELEMENT.RTE_MM_UML_GENERALIZATION, 0)).To = baseClass;
+                    dlgEngine.CreateGeneralization(element, baseClass);
 
                 // createdElement is assigned only after every setter has succeeded; an exception
                 // leaves the element in the model but does not record it.

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO;
 using UML70INTERFACELib;
-using RTE;
 
 namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
 {
@@ -134,7 +133,7 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
 				dlgEngine.SetElementSourceFile(umlInterface, textBoxSourceFile.Text);
 				// The chosen base interfaces become its generalizations.
 				foreach (IUMLInterface baseInterface in addInterfacesControl1.SelectedInterfaces)
-					((IUMLGeneralization)umlInterface.GetRelationshipCollection().CreateElementByKindAt((short)RTE_UML_METAMODEL_ELEMENT.RTE_MM_UML_GENERALIZATION, 0)).To = baseInterface;
+					dlgEngine.CreateGeneralization(umlInterface, baseInterface);
 
 				this.createdElement = umlInterface;
 			}

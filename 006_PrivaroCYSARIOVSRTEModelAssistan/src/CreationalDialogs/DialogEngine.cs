@@ -1712,6 +1712,14 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
                 intfUtil.ImplementInterfaceInClass(pClass, interface_);
             }
         }
+
+        /// <summary>
+        /// Makes the classifier a specialization of the base, through a generalization to it.
+        /// </summary>
+        internal void CreateGeneralization(IUMLClassifier umlClassifier, IUMLClassifier baseClassifier)
+        {
+            ((IUMLGeneralization)umlClassifier.GetRelationshipCollection().CreateElementByKindAt((short)RTE_UML_METAMODEL_ELEMENT.RTE_MM_UML_GENERALIZATION, 0)).To = baseClassifier;
+        }
 		#endregion[ UML Handling Methods ]
 
 	}

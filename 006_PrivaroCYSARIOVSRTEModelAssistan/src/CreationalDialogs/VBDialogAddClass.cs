@@ -146,7 +146,7 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
 				// The base class, when a model holds it, becomes the class's generalization.
 				IUMLClass baseClass = dlgEngine.FindUmlClass(comboBoxBaseClass.Text, "");
 				if (baseClass != null)
-					((IUMLGeneralization)umlClass.GetRelationshipCollection().CreateElementByKindAt((short)RTE_UML_METAMODEL_ELEMENT.RTE_MM_UML_GENERALIZATION, 0)).To = baseClass;
+					dlgEngine.CreateGeneralization(umlClass, baseClass);
 
 				// The element is recorded only after every property is set. An exception on the
 				// way leaves it unrecorded.

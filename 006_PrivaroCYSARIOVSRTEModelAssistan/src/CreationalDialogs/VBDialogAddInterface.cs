@@ -157,7 +157,7 @@ namespace Privaro.CYSARIO.VSRTE.ModelAssistant.CreationalDialogs
 
 				// The chosen base interfaces become its generalizations.
 				foreach (IUMLInterface baseInterface in this.addInterfacesControl1.SelectedInterfaces)
-					((IUMLGeneralization)umlInterface.GetRelationshipCollection().CreateElementByKindAt((short)RTE_UML_METAMODEL_ELEMENT.RTE_MM_UML_GENERALIZATION, 0)).To = baseInterface;
+					dlgEngine.CreateGeneralization(umlInterface, baseInterface);
 
 				this.createdElement = umlInterface;
 			}
